@@ -1,0 +1,16 @@
+namespace VALLAREX.DiagnosticLayer.Defines
+{
+    /// <summary>
+    /// The controller hardware of an ECU read-out: E310 and E300 carry DIWA3, EDS DIWA5,
+    /// MD13_7_kV01 DIWA5H, VIAB the VIAB family.
+    /// </summary>
+    public enum ECUHardwareTyp
+    {
+        unknown = 0,
+        E310,
+        E300,
+        EDS,
+        MD13_7_kV01,
+        VIAB
+    }//enum
+}

@@ -1,0 +1,12 @@
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+
+namespace VALLAREX.DiagnosticLayer.ECUFile
+{
+    /// <summary>
+    /// Read-out of a DIWA5 controller; the family's data blocks are members of this class.
+    /// </summary>
+    public class KWP_DIWA5_ECUFile : KWP_ECUFile
+    {
+        public KWP_IdentificationData IdentificationData = new KWP_IdentificationData();
+    }//class
+}
