@@ -1,0 +1,13 @@
+namespace VALLAREX.BasisApplicationLayer.Security
+{
+    /// <summary>
+    /// The user's access level, lowest first.
+    /// </summary>
+    public enum UserLevel
+    {
+        Customer,
+        Service,
+        Expert,
+        Developer
+    }
+}

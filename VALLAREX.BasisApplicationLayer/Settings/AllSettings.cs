@@ -1,0 +1,12 @@
+namespace VALLAREX.BasisApplicationLayer.Settings
+{
+    /// <summary>
+    /// Everything the settings file holds, one set per area.
+    /// </summary>
+    public class AllSettings
+    {
+        public PathsAndFilesSets PathsAndFilesSets = new PathsAndFilesSets();
+        public EOLSets EOLSets = new EOLSets();
+        public DIWAAdaptionSets DIWAAdaptionSets = new DIWAAdaptionSets();
+    }
+}
