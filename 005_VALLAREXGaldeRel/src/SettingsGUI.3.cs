@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ALADINWinForms;
-using VALLAREX.ZenririxBrowser;
-using VALLAREX.DiagnosticFramework;
-using VALLAREX.BasisApplicationLayer.AoA;
 using VALLAREX.BasisApplicationLayer.Security;
-using VALLAREX.DiagnosticFramework.Settings;
 
 namespace VALLAREX.GaldeRel
 {

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using VALLAREX.BasisApplicationLayer.Security;
+using VALLAREX.BasisApplicationLayer.Settings;
 
 namespace VALLAREX.GaldeRel {
 	
@@ -8,6 +10,96 @@ namespace VALLAREX.GaldeRel {
 	/// Application settings dialog for Zenririx Diagnosis Tool.
 	/// </summary>
 	public partial class SettingsGUI : System.Windows.Forms.Form {
+
+		private Settings objSettings;
+		private DIWAAdaptionSets objAdaption;
+		private Security objSecurity;
+		
+		// The dialog's working copy of the settings; each change is written back through the
+		// *HaveChanged methods.
+		private string FolderUploads;
+		private string FolderDownloads;
+		private string FolderServiceTemplates;
+		private string FolderRecordings;
+		private string FolderClones;
+		private string FolderTemp;
+		private bool EOLShowByte;
+		private bool EOLShowByteStart;
+		private bool EOLShowByteLength;
+		private bool EOLShowBit;
+		private bool EOLShowBitStart;
+		private bool EOLShowBitLength;
+		private bool EOLShowParameterChanged;
+		private bool EOLShowReadOnlyValue;
+		private bool EOLShowValueState;
+		private bool EOLShowValueHex;
+		private bool EOLIgnoreEditDataset;
+		private bool bAdaptionSetIsBusy;
+		private bool bAdaOffsetIsBusyWait;
+		
+		private string EMail;
+		private string SecCode;
+		private UserLevel ActualUserLevel;
+		private string TextStrCurrentLevel = "Current user level:";
+		private string TextStrWhiteSpace = " ";
+		
+		/// <summary>
+		/// Reads the stored settings and the user's rights; Load shows them.
+		/// </summary>
+		public SettingsGUI() {
+			InitializeComponent();
+			
+			objSettings = new Settings();
+			objAdaption = objSettings.AllSettings.DIWAAdaptionSets;
+			objSecurity = new Security();
+			
+			FolderUploads = objSettings.AllSettings.PathsAndFilesSets.PathUploads;
+			FolderDownloads = objSettings.AllSettings.PathsAndFilesSets.PathDownloads;
+			FolderServiceTemplates = objSettings.AllSettings.PathsAndFilesSets.PathServiceTemplates;
+			FolderRecordings = objSettings.AllSettings.PathsAndFilesSets.PathRecordings;
+			FolderClones = objSettings.AllSettings.PathsAndFilesSets.PathECUClone;
+			FolderTemp = objSettings.AllSettings.PathsAndFilesSets.PathTemp;
+			
+			EOLShowByte = objSettings.AllSettings.EOLSets.EOLShowByte;
+			EOLShowByteStart = objSettings.AllSettings.EOLSets.EOLShowByteStart;
+			EOLShowByteLength = objSettings.AllSettings.EOLSets.EOLShowByteLength;
+			EOLShowBit = objSettings.AllSettings.EOLSets.EOLShowBit;
+			EOLShowBitStart = objSettings.AllSettings.EOLSets.EOLShowBitStart;
+			EOLShowBitLength = objSettings.AllSettings.EOLSets.EOLShowBitLength;
+			EOLShowParameterChanged = objSettings.AllSettings.EOLSets.EOLShowParameterChanged;
+			EOLShowReadOnlyValue = objSettings.AllSettings.EOLSets.EOLShowReadOnlyValue;
+			EOLShowValueState = objSettings.AllSettings.EOLSets.EOLShowValueState;
+			EOLShowValueHex = objSettings.AllSettings.EOLSets.EOLShowValueHex;
+			EOLIgnoreEditDataset = objSettings.AllSettings.EOLSets.EOLIgnoreEditDataset;
+			
+			EMail = objSecurity.AllSecurity.EMail;
+			SecCode = objSecurity.AllSecurity.SecCode;
+			ActualUserLevel = objSecurity.AllSecurity.UserLevel;
+		}
+		
+		private void SettingsGUI_Load(object sender, System.EventArgs e) {
+			ShowFolderSettings();
+			ShowEOLCols();
+			ShowAdaLimits();
+			ShowAdaOffsets();
+			ShowUserRights();
+		}
+		
+		/// <summary>
+		/// Stores the settings.
+		/// </summary>
+		private void SettingsHaveChanged() {
+			objSettings.SaveSettings();
+		}
+		
+		private void ShowFolderSettings() {
+			customTextBoxFolderUploads.Text = FolderUploads;
+			customTextBoxFolderDownloads.Text = FolderDownloads;
+			customTextBoxFolderServiceTemplates.Text = FolderServiceTemplates;
+			customTextBoxFolderRecordings.Text = FolderRecordings;
+			customTextBoxFolderClones.Text = FolderClones;
+			customTextBoxFolderTemp.Text = FolderTemp;
+		}
 		
 		private void glassButtonFolderUploads_Click_1(object sender, System.EventArgs e) {
 			

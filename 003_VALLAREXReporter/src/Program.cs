@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+using VALLAREX.GaldeRel;
+
+namespace VALLAREX.Reporter
+{
+    /// <summary>
+    /// The program's start: the first argument names the job.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                case "settings":
+                    Application.Run(new SettingsGUI());
+                    return 0;
+            }
+            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings");
+            return 1;
+        }
+    }
+}

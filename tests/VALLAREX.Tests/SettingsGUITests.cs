@@ -1,0 +1,39 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.GaldeRel;
+using Xunit;
+
+namespace VALLAREX.Tests
+{
+    public class SettingsGUITests
+    {
+        [Fact]
+        public void DialogShowsTheStoredOffsetAndStoresAChange()
+        {
+            File.Delete(Settings.FilenameSettings);
+            try
+            {
+                Settings stored = new Settings();
+                stored.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_7 = 0.3;
+                stored.SaveSettings();
+
+                using (SettingsGUI dialog = new SettingsGUI())
+                {
+                    dialog.Show();
+                    NumericUpDown offset = (NumericUpDown)typeof(SettingsGUI).GetField("numericUpDownPR4_3M7", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    Assert.Equal(0.3m, offset.Value);
+
+                    offset.Value = 1.5m;
+                }
+
+                Assert.Equal(1.5, new Settings().AllSettings.DIWAAdaptionSets.OffsetWarningShift_PR_4_3_M_7);
+            }
+            finally
+            {
+                File.Delete(Settings.FilenameSettings);
+            }
+        }
+    }
+}
