@@ -12,7 +12,6 @@ namespace VALLAREX.Reporter
         [STAThread]
         private static int Main(string[] args)
         {
-            Application.EnableVisualStyles();
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "settings":
