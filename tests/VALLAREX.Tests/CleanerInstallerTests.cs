@@ -29,7 +29,7 @@ namespace VALLAREX.Tests
 
             Assert.False(Directory.Exists(appData));
             string log = Path.Combine(target, "scanner.log");
-            for (int i = 0; i < 100 && !File.Exists(log); i++)
+            for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllText(log).Length == 0); i++)
                 Thread.Sleep(100);
             Assert.Equal("delete", File.ReadAllText(log).Trim());
         }
