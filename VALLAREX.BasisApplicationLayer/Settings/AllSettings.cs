@@ -8,5 +8,7 @@ namespace VALLAREX.BasisApplicationLayer.Settings
         public PathsAndFilesSets PathsAndFilesSets = new PathsAndFilesSets();
         public EOLSets EOLSets = new EOLSets();
         public DIWAAdaptionSets DIWAAdaptionSets = new DIWAAdaptionSets();
+        public ReportingSets ReportingSets = new ReportingSets();
+        public ApplicationSets ApplicationSets = new ApplicationSets();
     }
 }
