@@ -8,5 +8,7 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_VIAB_ECUFile : KWP_ECUFile
     {
         public KWP_IdentificationData IdentificationData = new KWP_IdentificationData();
+        public KWP_IdentDataScalingList IdentificationDataScalingList = new KWP_IdentDataScalingList();
+        public KWP_EventMemory EventMemory = new KWP_EventMemory();
     }//class
 }

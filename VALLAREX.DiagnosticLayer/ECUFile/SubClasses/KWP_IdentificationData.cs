@@ -7,5 +7,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     /// </summary>
     public class KWP_IdentificationData : ECUField
     {
+        #region Attributes
+        // VIAB: version, material number, info and date of loader, hardware, software, data set
+        // and total control; version, material and serial number and date of the component's
+        // total control.
+        public string LoaderVersion, LoaderMatNr, LoaderInfo, LoaderDate;
+        public string HardwareVersion, HardwareMatNr, HardwareInfo, HardwareDate;
+        public string SoftwareVersion, SoftwareMatNr, SoftwareInfo, SoftwareDate;
+        public string DataSetVersion, DataSetMatNr, DataSetInfo, DataSetDate;
+        public string TotalControlVersion, TotalControlMatNr, TotalControlInfo, TotalControlDate;
+        public string ComponentTotalControlVersion, ComponentTotalControlMatNr, ComponentTotalControlSerialNr, ComponentTotalControlDate;
+        #endregion//Attributes
     }//class
 }
