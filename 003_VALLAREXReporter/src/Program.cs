@@ -1,6 +1,9 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using VALLAREX.GaldeRel;
+
+[assembly: InternalsVisibleTo("VALLAREX.Tests")]
 
 namespace VALLAREX.Reporter
 {

@@ -2365,6 +2365,8 @@ namespace VALLAREX.Reporter
 
             //setting internal variables containing the path names
             strActualReportsFolder = strFolderName;
+            // the images the pages link to
+            ReportImages.WriteImagesFolder(objSetting.AllSettings.PathsAndFilesSets.PathReports);
 
 
             //if the folder is not created, then creating the folder

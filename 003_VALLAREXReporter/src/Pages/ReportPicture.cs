@@ -97,7 +97,7 @@ namespace VALLAREX.Reporter.Pages
             Graphics graphics;
             Bitmap bitmap;
             bool dataInRange = true;
-            bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicOverview);
+            bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicOverview);
             graphics = Graphics.FromImage(bitmap);
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             try
@@ -179,14 +179,14 @@ namespace VALLAREX.Reporter.Pages
                             else
                                 graphics.DrawString("> 250", HighlightFont, stdBrush, (float)counterX, (float)(baseLine - 17));
                             if (EventData[index].Highlight)
-                                graphics.DrawImage(ResourceReportImage.arrow, arrowPoint);
+                                graphics.DrawImage(ResourceReportEventMem.arrow, arrowPoint);
                             baseLine += 40;
                         }
                         // When a row is out of range, nothing that was drawn is kept. A fresh
                         // background carrying only the message is saved instead.
                         if (!dataInRange)
                         {
-                            bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicOverview);
+                            bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicOverview);
                             graphics = Graphics.FromImage(bitmap);
                             graphics.CompositingQuality = CompositingQuality.HighQuality;
                             Point messagePoint = new Point(365, 255);
@@ -202,7 +202,7 @@ namespace VALLAREX.Reporter.Pages
                     // Constants.strError is returned only if that fallback cannot be saved either.
                     try
                     {
-                        bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicOverview);
+                        bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicOverview);
                         graphics = Graphics.FromImage(bitmap);
                         graphics.CompositingQuality = CompositingQuality.HighQuality;
                         Point messagePoint = new Point(365, 255);
@@ -238,14 +238,14 @@ namespace VALLAREX.Reporter.Pages
             if (data.OccurenceCounter == 1)
             {
                 if (!data.IsActive)
-                    bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicRelativeOne);
+                    bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicRelativeOne);
                 else
-                    bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicRelativeOneActive1);
+                    bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicRelativeOneActive);
             }
             else if (!data.IsActive)
-                bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicRelativeFew);
+                bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicRelativeFew);
             else
-                bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicRelativeFewActive1);
+                bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicRelativeFewActive);
             graphics = Graphics.FromImage(bitmap);
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             try
@@ -272,7 +272,7 @@ namespace VALLAREX.Reporter.Pages
                     {
                         // The fallback always uses the single-occurrence, inactive background,
                         // whatever the input was.
-                        bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicRelativeOne);
+                        bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicRelativeOne);
                         graphics = Graphics.FromImage(bitmap);
                         graphics.CompositingQuality = CompositingQuality.HighQuality;
                         Point messagePoint = new Point(365, 255);
@@ -306,14 +306,14 @@ namespace VALLAREX.Reporter.Pages
             if (data.OccurenceCounter == 1)
             {
                 if (!data.IsActive)
-                    bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicAbsoluteOne);
+                    bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicAbsoluteOne);
                 else
-                    bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicAbsoluteOneActive1);
+                    bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicAbsoluteOneActive);
             }
             else if (!data.IsActive)
-                bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicAbsoluteFew);
+                bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicAbsoluteFew);
             else
-                bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicAbsoluteFewActive1);
+                bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicAbsoluteFewActive);
             graphics = Graphics.FromImage(bitmap);
             graphics.CompositingQuality = CompositingQuality.HighQuality;
             try
@@ -363,7 +363,7 @@ namespace VALLAREX.Reporter.Pages
                 {
                     try
                     {
-                        bitmap = new Bitmap(ResourceReportImage.TimeStampsBasicAbsoluteOne);
+                        bitmap = new Bitmap(ResourceReportEventMem.TimeStampsBasicAbsoluteOne);
                         graphics = Graphics.FromImage(bitmap);
                         graphics.CompositingQuality = CompositingQuality.HighQuality;
                         Point messagePoint = new Point(365, 255);

@@ -31,6 +31,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
         protected HtmlTabFieldFormat FormatWhiteValueActive;
         protected HtmlTabFieldFormat FormatWhiteValueInActive;
         protected HtmlTabFieldFormat FormatVLegendBright;
+        protected HtmlTabFieldFormat FormatValue;
 
         protected ReportPageHeaderGenerator objPageHeaderGen;
         protected XMLReader objXmlReader;
@@ -150,6 +151,8 @@ namespace VALLAREX.Reporter.Pages.VIAB
             bg.width = -1;
             bg.classe = HtmlStyle.czbb;
             bg.prozent = false;
+            // The plain value cell of the overview is the plain background cell.
+            FormatValue = bg;
 
             FormatWhiteValueActive.align = Alignment.Standard;
             FormatWhiteValueActive.valign = Valignment.Standard;

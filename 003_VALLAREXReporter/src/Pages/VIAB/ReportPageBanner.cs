@@ -3,12 +3,8 @@ using System.Text;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.Interfaces;
-using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Parameters;
-using VALLAREX.DiagnosticLayer.DataItems;
 
 namespace VALLAREX.Reporter.Pages.VIAB
 {

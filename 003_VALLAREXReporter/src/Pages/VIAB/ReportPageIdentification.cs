@@ -3,12 +3,8 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using VALLAREX.Reporter.HTML;
-using VALLAREX.Reporter.Images;
-using VALLAREX.Reporter.Settings;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.Utilities;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

@@ -1,6 +1,5 @@
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Settings;
-using VALLAREX.BasisClasses.Reporting;
 
 using System.IO;
 using System.Text;
