@@ -8,5 +8,6 @@ namespace VALLAREX.BasisApplicationLayer.Settings
         public PathsAndFilesSets PathsAndFilesSets = new PathsAndFilesSets();
         public EOLSets EOLSets = new EOLSets();
         public DIWAAdaptionSets DIWAAdaptionSets = new DIWAAdaptionSets();
+        public UserDataSets UserDataSets = new UserDataSets();
     }
 }

@@ -8,5 +8,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_DIWA5_ECUFile : KWP_ECUFile
     {
         public KWP_IdentificationData IdentificationData = new KWP_IdentificationData();
+        public KWP_ServiceData ServiceData = new KWP_ServiceData();
     }//class
 }

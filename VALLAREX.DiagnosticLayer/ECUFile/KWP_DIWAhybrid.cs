@@ -8,5 +8,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_DIWAhybrid : KWP_ECUFile
     {
         public KWP_DIWAhybrid_IdentificationData IdentificationData = new KWP_DIWAhybrid_IdentificationData();
+        public KWP_ServiceData ServiceData = new KWP_ServiceData();
     }//class
 }

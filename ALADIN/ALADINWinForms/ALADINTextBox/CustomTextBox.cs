@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace ALADIN.ALADINWinForms.ALADINTextBox
 {
     /// <summary>
@@ -5,5 +7,15 @@ namespace ALADIN.ALADINWinForms.ALADINTextBox
     /// </summary>
     public class CustomTextBox : System.Windows.Forms.TextBox
     {
+        /// <summary>
+        /// When set, typed characters outside ASCII are refused.
+        /// </summary>
+        public bool OnlyASCII { get; set; }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            e.Handled = OnlyASCII && e.KeyChar > 127;
+            base.OnKeyPress(e);
+        }
     }
 }

@@ -7,5 +7,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     /// </summary>
     public class KWP_IdentificationData : ECUField
     {
+        /// <summary>
+        /// Version and serial number of the transmission the controller belongs to.
+        /// </summary>
+        public string ComponentTransmissionVersion;
+        public string ComponentTransmissionSerialNr;
     }//class
 }
