@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using VALLAREX.GaldeRel;
+using VALLAREX.IxmeRio;
 
 namespace VALLAREX.Reporter
 {
@@ -17,8 +18,11 @@ namespace VALLAREX.Reporter
                 case "settings":
                     Application.Run(new SettingsGUI());
                     return 0;
+                case "servicedata":
+                    Application.Run(new ServiceDataWindow());
+                    return 0;
             }
-            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings");
+            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata");
             return 1;
         }
     }

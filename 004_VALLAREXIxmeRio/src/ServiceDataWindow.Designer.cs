@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using VALLAREX.VALLAREXUserFunctionLibrary;
-using VALLAREXGeneral;
-using ZenririxIDLLibrary;
 
 namespace VALLAREX.IxmeRio {
 	public partial class ServiceDataWindow {
