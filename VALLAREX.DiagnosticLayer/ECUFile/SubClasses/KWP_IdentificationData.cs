@@ -17,6 +17,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         public string DataSetVersion, DataSetMatNr, DataSetInfo, DataSetDate;
         public string TotalControlVersion, TotalControlMatNr, TotalControlInfo, TotalControlDate;
         public string ComponentTotalControlVersion, ComponentTotalControlMatNr, ComponentTotalControlSerialNr, ComponentTotalControlDate;
+        // Version and serial number of the transmission the controller belongs to.
+        public string ComponentTransmissionVersion, ComponentTransmissionSerialNr;
         #endregion//Attributes
     }//class
 }
