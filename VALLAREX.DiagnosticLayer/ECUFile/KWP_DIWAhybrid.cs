@@ -8,6 +8,8 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_DIWAhybrid : KWP_ECUFile
     {
         public KWP_DIWAhybrid_IdentificationData IdentificationData = new KWP_DIWAhybrid_IdentificationData();
+        public KWP_IdentDataScalingList IdentificationDataScalingList = new KWP_IdentDataScalingList();
         public KWP_ServiceData ServiceData = new KWP_ServiceData();
+        public KWP_DIWAhybrid_EventMemory EventMemory = new KWP_DIWAhybrid_EventMemory();
     }//class
 }
