@@ -40,6 +40,7 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
         protected HtmlTabFieldFormat FormatWhiteValueInActive;
         protected HtmlTabFieldFormat FormatVLegendBright;
         protected HtmlTabFieldFormat FormatVSubLegend;
+        protected HtmlTabFieldFormat FormatCredits;
         /// <summary>
         /// Script call meant for the optional end block of the four-argument WriteHTMLPage, run
         /// after the body has been written.
@@ -375,6 +376,9 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
             FormatWhiteValueActive.useID = UseID.styleClassenName;
             FormatWhiteValueInActive.useID = UseID.styleClassenName;
             FormatVSubLegend.useID = UseID.styleClassenName;
+
+            // The plain cell of the overview is the plain event row cell.
+            FormatCredits = bh;
         }
     }
     #endregion ReportPage Class

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using VALLAREX.BasisApplicationLayer.Files;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
 namespace VALLAREX.Reporter.Pages.DIWAhybrid

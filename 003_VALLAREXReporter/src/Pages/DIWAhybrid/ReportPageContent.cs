@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using VALLAREX.BasisApplicationLayer.Files;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Settings;
 

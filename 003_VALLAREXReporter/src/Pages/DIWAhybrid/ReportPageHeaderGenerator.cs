@@ -1,12 +1,10 @@
 using System.Text;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.CommonDataObjects;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.BasisApplicationLayer.BasisObjects;
 
 namespace VALLAREX.Reporter.Pages.DIWAhybrid
 {

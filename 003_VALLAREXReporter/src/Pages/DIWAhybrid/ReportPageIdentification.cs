@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasisApplicationLayer.IO.Xml;
 using VALLAREX.BasisApplicationLayer.Defines;
 
 namespace VALLAREX.Reporter.Pages.DIWAhybrid

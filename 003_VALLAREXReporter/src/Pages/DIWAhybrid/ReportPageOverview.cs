@@ -60,7 +60,7 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
             try
             {
                 //Create PageHeader
-                objPageHeaderGen = new ReportPageHeaderGenerator(VALLAREX.Reporter.ReportContentPages.Overview, dataObject);
+                objPageHeaderGen = new ReportPageHeaderGenerator(ReportContentPages.Overview, dataObject);
                 strHTMLCodeHeader = objPageHeaderGen.GetHeaderHTMLTab();
                 // The content must be built before WriteHTMLPage, which reads strHTMLCodeContent.
                 // CreateOverviewContent catches its own errors and falls back to an HTML message,

@@ -2,16 +2,11 @@
 
 using System;
 using System.IO;
-using VALLAREX.Reporter.HTML;
-using VALLAREX.Reporter.HTML.UserControls;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.Utilities;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.DataAccessLayer.File;
-using VALLAREX.BasisApplicationLayer.Systems.Administration;
 
 #endregion
 
