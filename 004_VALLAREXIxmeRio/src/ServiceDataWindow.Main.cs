@@ -98,6 +98,9 @@ namespace VALLAREX.IxmeRio
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			Text = "Service Daten";
+			// the dialogs open in the program's folders, which exist from the first use on
+			Directory.CreateDirectory(objSettings.AllSettings.PathsAndFilesSets.PathServiceTemplates);
+			Directory.CreateDirectory(objSettings.AllSettings.PathsAndFilesSets.PathUploads);
 			TemplateOpenFileDialog.InitialDirectory = objSettings.AllSettings.PathsAndFilesSets.PathServiceTemplates;
 			TemplateSaveFileDialog.InitialDirectory = objSettings.AllSettings.PathsAndFilesSets.PathServiceTemplates;
 			openFileDialogECUFile.InitialDirectory = objSettings.AllSettings.PathsAndFilesSets.PathUploads;
