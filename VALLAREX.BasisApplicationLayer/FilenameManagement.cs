@@ -23,6 +23,15 @@ namespace VALLAREX.BasisApplicationLayer
         }//property
 
         /// <summary>
+        /// The runtime data texts (field titles, axis labels and units, group names) beside the
+        /// program.
+        /// </summary>
+        public string FilenameReporterRuntimeXML
+        {
+            get { return Path.Combine(PathProgram, "ReporterRuntime.xml"); }
+        }//property
+
+        /// <summary>
         /// The folder of the help pages, ending in a separator: &lt;PathDescFiles&gt;/&lt;language&gt;/ProgHelp/.
         /// </summary>
         public string PathHelpSystem

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using VALLAREX.BasisApplicationLayer.Defines;
 
 namespace VALLAREX.BasisApplicationLayer.Converter
 {
@@ -28,6 +29,28 @@ namespace VALLAREX.BasisApplicationLayer.Converter
             }//foreach
             return bits.ToString();
         }//strHex2Bin
+
+        /// <summary>
+        /// The number as hex digits, at least the given count: 0xA1F with 4 gives "0A1F".
+        /// </summary>
+        public static string int2Hex(int value, int digits)
+        {
+            return value.ToString("X" + digits);
+        }//int2Hex
+
+        /// <summary>
+        /// A duration in seconds as "hh : mm : ss" (hours unpadded from 10 on): 3725 gives
+        /// "01 : 02 : 05". The error and not-available values give "__ : __ : __".
+        /// </summary>
+        public static string GetTimeString(int seconds)
+        {
+            if (seconds == Constants.i32Error || seconds == Constants.i32NotAvailable || seconds < 0)
+            {
+                return "__ : __ : __";
+            }//if
+            int hours = seconds / 3600;
+            return hours.ToString("D2") + " : " + (seconds / 60 % 60).ToString("D2") + " : " + (seconds % 60).ToString("D2");
+        }//GetTimeString
 
         /// <summary>
         /// Conversions between SI and US units. A value that cannot be converted (or is the error

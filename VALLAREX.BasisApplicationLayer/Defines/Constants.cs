@@ -1,3 +1,5 @@
+using System;
+
 namespace VALLAREX.BasisApplicationLayer.Defines
 {
     /// <summary>
@@ -8,6 +10,9 @@ namespace VALLAREX.BasisApplicationLayer.Defines
     {
         public const uint Ui32NotAvailable = 0xFFFFFFFF;
         public const uint Ui32Error = 0xFFFFFFFE;
+        public const int i32NotAvailable = int.MaxValue;
+        public const int i32Error = int.MaxValue - 1;
+        public static readonly DateTime DateTimeError = DateTime.MinValue;
         public const string strNotAvailable = "n/a";
         public const string strError = "Error";
     }//class

@@ -9,5 +9,6 @@ namespace VALLAREX.BasisApplicationLayer.Security
         public string SecCode = "";
         public UserLevel UserLevel = UserLevel.Customer;
         public bool OneDayAccess;
+        public ReportingAccess ReportingAccess = new ReportingAccess();
     }
 }

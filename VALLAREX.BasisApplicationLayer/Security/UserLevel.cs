@@ -1,13 +1,16 @@
 namespace VALLAREX.BasisApplicationLayer.Security
 {
     /// <summary>
-    /// The user's access level, lowest first.
+    /// The user's access level, lowest first. USER_REPLISTER is the DIWA5 pages' name of Expert
+    /// (the level that sees the E200 key figures); it stands after Expert so that ToString still
+    /// gives Expert.
     /// </summary>
     public enum UserLevel
     {
         Customer,
         Service,
         Expert,
+        USER_REPLISTER = Expert,
         Developer
     }
 }

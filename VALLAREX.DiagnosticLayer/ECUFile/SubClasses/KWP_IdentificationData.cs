@@ -17,6 +17,15 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         public string DataSetVersion, DataSetMatNr, DataSetInfo, DataSetDate;
         public string TotalControlVersion, TotalControlMatNr, TotalControlInfo, TotalControlDate;
         public string ComponentTotalControlVersion, ComponentTotalControlMatNr, ComponentTotalControlSerialNr, ComponentTotalControlDate;
+
+        // DIWA5: the vehicle maker (OEMid 1 and 3 show the makers' own numbers: HardwareOEM,
+        // SoftwareOEM, DataSetOEM, COMTotalControlOEM), version, material and serial number and
+        // date of the transmission and of the gear range selector.
+        public int OEMid;
+        public string OEM;
+        public string HardwareOEM, SoftwareOEM, DataSetOEM, COMTotalControlOEM;
+        public string ComponentTransmissionVersion, ComponentTransmissionMatNr, ComponentTransmissionSerialNr, ComponentTransmissionDate;
+        public string ComponentGearRangeSelectorVersion, ComponentGearRangeSelectorMatNr, ComponentGearRangeSelectorSerialNr, ComponentGearRangeSelectorDate;
         #endregion//Attributes
     }//class
 }

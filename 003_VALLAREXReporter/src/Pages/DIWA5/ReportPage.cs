@@ -47,7 +47,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                                      FormatVLegendBright, 
                                      FormatVSubLegend, 
                                      FormatVLegende, 
-                                     FormatHLegendBlue;
+                                     FormatHLegendBlue,
+                                     FormatVValueBright,
+                                     FormatValue;
 
          // allgemeine Header ...
         protected ReportPageHeaderGenerator objPageHeaderGen;
@@ -205,6 +207,10 @@ namespace VALLAREX.Reporter.Pages.DIWA5
             this.FormatValueYellow.classe  = HtmlStyle.tabBodyMaxYellow;
             this.FormatValueYellow.prozent = false;
 
+            // The overview's and the service report's value cells are the bright value cell.
+            this.FormatVValueBright = this.FormatValueBright;
+            this.FormatValue = this.FormatValueBright;
+
             this.bc.align   = Alignment.Left;
             this.bc.valign  = Valignment.Top;
             this.bc.width   = -1; //  <0 = Autostretch
@@ -239,6 +245,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5
             this.FormatWhiteValueActive.useID   = UseID.No; 
             this.FormatWhiteValueInActive.useID   = UseID.No; 
             this.FormatVSubLegend.useID   = UseID.No;
+        }
+
+        /// <summary>
+        /// A duration in seconds as the runtime pages show it, "hh : mm : ss".
+        /// </summary>
+        protected string GetTimeString(int value)
+        {
+            return VALLAREX.BasisApplicationLayer.Converter.Converter.GetTimeString(value);
         }
 
         /// <summary>

@@ -1,13 +1,8 @@
 using System;
 using System.IO;
 
-using VALLAREX.BasisApplicationLayer.Analyze.ReportAnalyze;
 
-using VALLAREX.BasisApplicationLayer.XmlTable;
-using VALLAREX.BasisApplicationLayer.XmlTable.SubClasses;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.XmlTable.SubClasses.Coding;
-using VALLAREX.DiagnosticLayer.DiagServer;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;

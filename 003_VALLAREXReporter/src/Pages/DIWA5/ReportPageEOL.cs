@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using VALLAREX.BasisApplicationLayer.XML;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
 using VALLAREX.DiagnosticLayer.EOL;

@@ -8,8 +8,6 @@ using VALLAREX.DiagnosticLayer.EventTabFile;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.HelpManagement;
-using VALLAREX.BasisApplicationLayer.SettingManagement;
 using EventINIFile = VALLAREX.DiagnosticLayer.EventINIFile;
 
 

@@ -3,7 +3,6 @@ using System.IO;
 
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.Environment;
 using VALLAREX.BasisApplicationLayer.Security;
 
 using VALLAREX.DiagnosticLayer.RuntimeData;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.EnvironmentVariables;
 using dotnetCHARTING.WinForms;
 using System.IO;
 using System.Windows.Forms;

@@ -5,12 +5,10 @@ using System.IO;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.DiagnosticLayer.IO.XML;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.XDF;
 
 namespace VALLAREX.Reporter.Pages.DIWA5
 {

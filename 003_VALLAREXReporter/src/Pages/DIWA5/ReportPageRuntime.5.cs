@@ -10,10 +10,7 @@ using VALLAREX.Reporter.Pages;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.DataFormat;
-using GaldeRel;
 
-using ALADINWinForms;
 using System.Text.RegularExpressions;
 using System.Drawing;
 using dotnetCHARTING;

@@ -2,16 +2,10 @@
 using System;
 using System.IO;
 
-using VALLAREX.UserInterfaceLayer.Helpers;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Converter;
-using VALLAREX.BasisApplicationLayer.Application;
-using VALLAREX.BasisApplicationLayer.ApplicationSettings;
-using VALLAREX.BasisApplicationLayer.Graphics;
-using VALLAREX.UserInterfaceLayer.Dialogs;
-using VALLAREX.UserInterfaceLayer.Helpers;
 #endregion
 
 

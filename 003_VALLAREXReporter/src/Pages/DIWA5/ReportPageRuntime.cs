@@ -5,14 +5,10 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 	using System.IO;
 	using System.Text;
 
-	using VALLAREX.BasisApplicationLayer.Data.TextAccess;
-	using VALLAREX.BasisApplicationLayer.IO.FileIO;
 	using VALLAREX.BasisApplicationLayer.IO.HTML;
 	using VALLAREX.BasisApplicationLayer.IO.XML;
-	using VALLAREX.BasisApplicationLayer.SettingsHandling;
 	using VALLAREX.DiagnosticLayer.ECUFile;
 	using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-	using VALLAREX.DiagnosticLayer.Parameterset;
 	using VALLAREX.DiagnosticLayer.RuntimeData;
 
 	//***************************************************************

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using VALLAREX.BasisApplicationLayer.IO.Files;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Settings;
 

@@ -4,19 +4,7 @@ using System.Windows.Forms;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO;
-using VALLAREX.HMI.Fields;
-using VALLAREX.HMI.Status;
-using VALLAREX.BasisApplicationLayer.Exceptions;
-using VALLAREX.Diagnosis.Control;
-using VALLAREX.Diagnosis.Control.Data;
-using Report = VALLAREX.Reporter.Defines.ReportDefines;
-using VALLAREX.Reporter.Pages.BD2_I7;
-using VALLAREX.Reporter.Fields;
-using DIWA5 = VALLAREX.HMI.Fields.HMIFields.DIWA5;
-using DIWANT = VALLAREX.HMI.Fields.HMIFields.NMD_DIWANT;
-using DB = VALLAREX.HMI.Fields.HMIFields.NMD_BD2;
 
-using VALLAREX.Reporter.Plot;
 
 
 namespace VALLAREX.Reporter.Pages.DIWA5

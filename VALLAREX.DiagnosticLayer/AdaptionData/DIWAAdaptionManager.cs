@@ -1,0 +1,104 @@
+using System;
+using System.Reflection;
+using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+
+namespace VALLAREX.DiagnosticLayer.AdaptionData
+{
+    /// <summary>
+    /// Rates a controller's adaption values against the limits and warning offsets of the
+    /// settings (DIWAAdaptionSets, edited in the settings dialog).
+    /// </summary>
+    public class DIWAAdaptionManager
+    {
+        #region Attributes
+        private static readonly string[] Shifts = { "1_2", "2_1", "2_3", "3_2", "3_4", "4_3" };
+        #endregion//Attributes
+
+        #region Methods
+        /// <summary>
+        /// The adaption values with their ratings. A pressure is rated only when its evaluation
+        /// flag is set: from the error limit of its kind (shift or brake, PA or PR) on it is
+        /// AutoLearning, from the warning limit raised by its own warning offset on
+        /// SupplierAdaption, else Ok. The adaption as a whole is NoAdaptionDone when every
+        /// pressure and counter is 0, NotOk when a pressure is past its error limit,
+        /// AdaptionForMinimumNeccessary when one is past its warning limit, else Ok.
+        /// </summary>
+        public DIWAAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_AdaptionData adaptionData)
+        {
+            DIWAAdaptionSets objLimits = new Settings().AllSettings.DIWAAdaptionSets;
+            DIWAAdaptionAnalysis objAnalysis = new DIWAAdaptionAnalysis();
+            bool adapted = false;
+
+            for (int m = 0; m < 8; m++)
+            {
+                for (int shift = 0; shift < Shifts.Length; shift++)
+                {
+                    string suffix = Shifts[shift] + "_M" + m;
+                    SetValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, m], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + Shifts[shift] + "_M_" + m));
+                    SetValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, m], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + Shifts[shift] + "_M_" + m));
+                    SetValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, m]);
+                    adapted |= adaptionData.ShiftPA[shift, m] != 0 || adaptionData.ShiftPR[shift, m] != 0 || adaptionData.ShiftCounter[shift, m] != 0;
+                }//for
+                SetValue(objAnalysis, "ShiftPressureCurve_3_2_M" + m, adaptionData.ShiftPressureCurve[0, m]);
+                SetValue(objAnalysis, "ShiftPressureCurve_4_3_M" + m, adaptionData.ShiftPressureCurve[1, m]);
+                SetValue(objAnalysis, "Brake_PA_M" + m, Rate(adaptionData.BrakePA[m], objLimits.LimitBrakePAError, objLimits.LimitBrakePAWarning, objLimits, "Brake_PA_M_" + m));
+                SetValue(objAnalysis, "Brake_PR_M" + m, Rate(adaptionData.BrakePR[m], objLimits.LimitBrakePRError, objLimits.LimitBrakePRWarning, objLimits, "Brake_PR_M_" + m));
+                SetValue(objAnalysis, "BrakeCounter_M" + m, adaptionData.BrakeCounter[m]);
+                adapted |= adaptionData.BrakePA[m] != 0 || adaptionData.BrakePR[m] != 0 || adaptionData.BrakeCounter[m] != 0;
+            }//for
+
+            objAnalysis.TransmissionSlip_GearRetarder = adaptionData.TransmissionSlip[0];
+            objAnalysis.TransmissionSlip_Gear1 = adaptionData.TransmissionSlip[1];
+            objAnalysis.TransmissionSlip_Gear2 = adaptionData.TransmissionSlip[2];
+            objAnalysis.TransmissionSlip_Gear3 = adaptionData.TransmissionSlip[3];
+            objAnalysis.TransmissionSlip_Gear4 = adaptionData.TransmissionSlip[4];
+
+            objAnalysis.Status = adapted ? DIWAAdaptionStatus.Ok : DIWAAdaptionStatus.NoAdaptionDone;
+            foreach (FieldInfo field in typeof(DIWAAdaptionAnalysis).GetFields())
+            {
+                DIWAAdaptionValue objValue = field.GetValue(objAnalysis) as DIWAAdaptionValue;
+                if (objValue != null && objValue.Status == DIWAAdaptionStatus.AutoLearning)
+                {
+                    objAnalysis.Status = DIWAAdaptionStatus.NotOk;
+                }//if
+                else if (objValue != null && objValue.Status == DIWAAdaptionStatus.SupplierAdaption && objAnalysis.Status != DIWAAdaptionStatus.NotOk)
+                {
+                    objAnalysis.Status = DIWAAdaptionStatus.AdaptionForMinimumNeccessary;
+                }//else if
+            }//foreach
+
+            return objAnalysis;
+        }//GetDIWAAdaptionAnalysis
+        #endregion//Methods
+
+        #region private Functions
+        /// <summary>
+        /// Rates one pressure; name is its suffix in the settings (e.g. Shift_PA_1_2_M_0) for the
+        /// warning offset (OffsetWarning...) and the evaluation flag (EvalutateState...).
+        /// </summary>
+        private static DIWAAdaptionValue Rate(double value, double errorLimit, double warningLimit, DIWAAdaptionSets limits, string name)
+        {
+            DIWAAdaptionValue objValue = new DIWAAdaptionValue() { Value = value, Status = DIWAAdaptionStatus.Ok };
+            if ((bool)typeof(DIWAAdaptionSets).GetField("EvalutateState" + name).GetValue(limits))
+            {
+                double offset = (double)typeof(DIWAAdaptionSets).GetField("OffsetWarning" + name).GetValue(limits);
+                if (Math.Abs(value) >= errorLimit)
+                {
+                    objValue.Status = DIWAAdaptionStatus.AutoLearning;
+                }//if
+                else if (Math.Abs(value) >= warningLimit + offset)
+                {
+                    objValue.Status = DIWAAdaptionStatus.SupplierAdaption;
+                }//else if
+            }//if
+            return objValue;
+        }//Rate
+
+        private static void SetValue(DIWAAdaptionAnalysis analysis, string name, object value)
+        {
+            typeof(DIWAAdaptionAnalysis).GetField(name).SetValue(analysis, value);
+        }//SetValue
+        #endregion//private Functions
+    }//class
+}
