@@ -2,6 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using VALLAREX.GaldeRel;
+using VALLAREX.IxmeRio;
 
 [assembly: InternalsVisibleTo("VALLAREX.Tests")]
 
@@ -20,8 +21,11 @@ namespace VALLAREX.Reporter
                 case "settings":
                     Application.Run(new SettingsGUI());
                     return 0;
+                case "servicedata":
+                    Application.Run(new ServiceDataWindow());
+                    return 0;
             }
-            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings");
+            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata");
             return 1;
         }
     }

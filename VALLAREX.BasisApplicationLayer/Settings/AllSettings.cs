@@ -10,5 +10,6 @@ namespace VALLAREX.BasisApplicationLayer.Settings
         public DIWAAdaptionSets DIWAAdaptionSets = new DIWAAdaptionSets();
         public ReportingSets ReportingSets = new ReportingSets();
         public ApplicationSets ApplicationSets = new ApplicationSets();
+        public UserDataSets UserDataSets = new UserDataSets();
     }
 }

@@ -23,5 +23,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
         /// The classification of the vehicle's use that the service report rates.
         /// </summary>
         public DIWAServiceClassification ServiceClassification = new DIWAServiceClassification();
+        public KWP_ServiceData ServiceData = new KWP_ServiceData();
     }//class
 }

@@ -18,9 +18,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         public string TotalControlVersion, TotalControlMatNr, TotalControlInfo, TotalControlDate;
         public string ComponentTotalControlVersion, ComponentTotalControlMatNr, ComponentTotalControlSerialNr, ComponentTotalControlDate;
 
-        // DIWA5: the vehicle maker (OEMid 1 and 3 show the makers' own numbers: HardwareOEM,
-        // SoftwareOEM, DataSetOEM, COMTotalControlOEM), version, material and serial number and
-        // date of the transmission and of the gear range selector.
+        // Version and serial number of the transmission the controller belongs to; DIWA5 adds
+        // their material number and date. DIWA5: the vehicle maker (OEMid 1 and 3 show the
+        // makers' own numbers: HardwareOEM, SoftwareOEM, DataSetOEM, COMTotalControlOEM), version,
+        // material and serial number and date of the gear range selector.
         public int OEMid;
         public string OEM;
         public string HardwareOEM, SoftwareOEM, DataSetOEM, COMTotalControlOEM;

@@ -12,7 +12,7 @@ using VALLAREX.BasisApplicationLayer.Converter;
 
 namespace VALLAREX.Reporter.Pages.DIWA5
 {
-	public partial class ReportPageRuntime : Pages.ReportPage
+	public partial class ReportPageRuntime : ReportPage
 	{
 		#region Runtime
 

@@ -54,7 +54,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     Security objSecurity = new Security();
 
     // path/filename of this page
-    this.strFilenamePage = Path.Combine(this.strPathHTMLReport, this.ResourceReportFilenames.FilenamePageServiceReport);
+    this.strFilenamePage = Path.Combine(this.strPathHTMLReport, ResourceReportFilenames.FilenamePageServiceReport);
 
     // expert level only
     if (objSecurity.AllSecurity.ReportingAccess.ServiceReport)
@@ -76,7 +76,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     {
      // error message; expert level only
      this.strHTMLCodeContent = HTMLWriter.CreateMessage("This service report is only available for experts!",
-                                                        this.ResourceReportFilenames.FilenameImageAttention,
+                                                        ResourceReportFilenames.FilenameImageAttention,
                                                         HtmlStyle.details).ToString();
     }
 
@@ -119,8 +119,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     String strHTMLCodeHeader3 = "";
 
     // path/filename of other pages
-    strName1 = Path.Combine(this.strPathHTMLReport, this.ResourceReportFilenames.FilenamePageServiceReportKeyData);
-    strName2 = Path.Combine(this.strPathHTMLReport, this.ResourceReportFilenames.FilenamePageServiceReportRuntimeData);
+    strName1 = Path.Combine(this.strPathHTMLReport, ResourceReportFilenames.FilenamePageServiceReportKeyData);
+    strName2 = Path.Combine(this.strPathHTMLReport, ResourceReportFilenames.FilenamePageServiceReportRuntimeData);
 
     // headers for other pages
     strHTMLCodeHeader2 = objPageHeaderGen.GetHeaderHTMLTab();
@@ -131,13 +131,13 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     // enable navigation between the data pages
     HTMLTabPage myIntroPage = new HTMLTabPage();
     myIntroPage.Name = objXmlReader.GetLanguageNode("ServiceReportData", "ID_000010", "?_Kennzahlen");
-    myIntroPage.Link = this.ResourceReportFilenames.FilenamePageServiceReport;
+    myIntroPage.Link = ResourceReportFilenames.FilenamePageServiceReport;
     HTMLTabPage myKeyDataPage = new HTMLTabPage();
     myKeyDataPage.Name = objXmlReader.GetLanguageNode("ServiceReportData", "ID_000011", "?_Kennzahlen");
-    myKeyDataPage.Link = this.ResourceReportFilenames.FilenamePageServiceReportKeyData;
+    myKeyDataPage.Link = ResourceReportFilenames.FilenamePageServiceReportKeyData;
     HTMLTabPage myServiceReportPage = new HTMLTabPage();
     myServiceReportPage.Name = objXmlReader.GetLanguageNode("ServiceReportData", "ID_000012", "?_Betriebsdaten");
-    myServiceReportPage.Link = this.ResourceReportFilenames.FilenamePageServiceReportRuntimeData;
+    myServiceReportPage.Link = ResourceReportFilenames.FilenamePageServiceReportRuntimeData;
 
     List<HTMLTabPage> myTabPages = new List<HTMLTabPage>();
 
@@ -189,7 +189,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
    {
     // error message; no valid XML or no reporter languagefile found
     this.strHTMLCodeContent = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("ServiceReportData", "ID_000000", "?_Data is not available!", "|", "<br>"),
-     this.ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
+     ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
    }
   }
 
@@ -802,7 +802,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
    {
     // error message
     strHTMLCode = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("ServiceReportData", "ID_000001", "?_Data is not available!", "|", "<br>"),
-     this.ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
+     ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
    }
    return strHTMLCode;
   }
@@ -1172,8 +1172,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     #region create form images path
     mySetting = new Settings();
     ImagePath = Path.Combine(mySetting.AllSettings.PathsAndFilesSets.PathReports, "Images");
-    ImageCloseFilename = Path.Combine(ImagePath, this.ResourceReportFilenames.FilenameCloseHeaderIcon);
-    ImageFilename = Path.Combine(ImagePath, this.ResourceReportFilenames.FilenameOpenHeaderIcon);
+    ImageCloseFilename = Path.Combine(ImagePath, ResourceReportFilenames.FilenameCloseHeaderIcon);
+    ImageFilename = Path.Combine(ImagePath, ResourceReportFilenames.FilenameOpenHeaderIcon);
     #endregion
 
     strHTMLCode = strComment;
@@ -1425,14 +1425,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5
     {
      // error message
      strHTMLCode = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("ServiceReportData", "ID_000001", "?_Data is not available!", "|", "<br>"),
-      this.ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
+      ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
     }
    }
    catch
    {
     // error message
     strHTMLCode = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("ServiceReportData", "ID_000001", "?_Data is not available!", "|", "<br>"),
-     this.ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
+     ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
    }
    return strHTMLCode;
   }
@@ -2205,7 +2205,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
    {
     // error message
     return HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("ServiceReportData", "ID_000001", "?_Data is not available!", "|", "<br>"),
-     this.ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
+     ResourceReportFilenames.FilenameImageAttention, HtmlStyle.details).ToString();
    }
   }
 
