@@ -1,0 +1,274 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.AdaptionData;
+using VALLAREX.DiagnosticLayer.DIWAServiceReport;
+using VALLAREX.DiagnosticLayer.ECUFile;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+using VALLAREX.DiagnosticLayer.EOL;
+using VALLAREX.DiagnosticLayer.RuntimeData;
+using VALLAREX.DiagnosticLayer.Defines;
+using VALLAREX.Reporter;
+using VALLAREX.Reporter.Pages;
+using Xunit;
+using DIWA5 = VALLAREX.Reporter.Pages.DIWA5;
+
+namespace VALLAREX.Tests
+{
+    public class DIWA5ReportPagesTests
+    {
+        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+
+        private static KWP_DIWA5_ECUFile Sample()
+        {
+            File.Delete(Settings.FilenameSettings);
+            return (KWP_DIWA5_ECUFile)new ECUfileManager(Path.Combine(DataFolder, "DIWA5.ecu")).GetECUData();
+        }
+
+        /// <summary>
+        /// Builds the DIWA5 pages in the order of Report.cs's DIWA5 branch (every page is switched
+        /// on in the default settings) into a new folder of the reports path and returns the folder.
+        /// </summary>
+        private static string CreateReport(KWP_DIWA5_ECUFile ecuData)
+        {
+            string pathReports = new Settings().AllSettings.PathsAndFilesSets.PathReports;
+            string folder = Path.Combine(pathReports, "Process_test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            ReportImages.WriteImagesFolder(pathReports);
+
+            Assert.True(new ReportPageUnderConstuction(folder).CreatePage().ResultIsValid);
+            Assert.True(new DIWA5.ReportPageStart(folder).CreatePage().ResultIsValid);
+            Assert.True(new DIWA5.ReportPageBanner(folder).CreatePage().ResultIsValid);
+            Assert.True(new DIWA5.ReportPageContent(folder).CreatePage().ResultIsValid);
+            Assert.True(new DIWA5.ReportPageOverview(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageEventMemory(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageIdentification(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageService(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageHistory(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageAdaption(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageScourcer(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageEOL(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageDataSet(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageKeydata(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageServiceReport(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageSORT(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageConfiguration(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageLID(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageStop(folder).CreatePage(ecuData).ResultIsValid);
+            Assert.True(new DIWA5.ReportPageRuntime(folder).CreatePage(ecuData).ResultIsValid);
+            return folder;
+        }
+
+        private static string Page(string folder, string name)
+        {
+            return File.ReadAllText(Path.Combine(folder, name));
+        }
+
+        private static string Header(string anchor, string title)
+        {
+            return "<a name='" + anchor + "' class='HL3'>" + title + "</a>";
+        }
+
+        [Fact]
+        public void PagesOfTheSampleNameTheirPageAndShowTheFilesAndTheManagersValues()
+        {
+            string folder = CreateReport(Sample());
+            try
+            {
+                string frame = Regex.Match(Page(folder, "index.htm"), "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
+                Assert.Contains("<a href='Configuration.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
+
+                // overview: key figures of runtime field 0, the rated adaption (a shift pressure past
+                // its error limit), the EOL changes and the switch programs of the SID data
+                string overview = Page(folder, "Overview.htm");
+                Assert.Contains(Header("Overview", "Overview"), overview);
+                Assert.Contains(">1257.0 h</td>", overview);
+                Assert.Contains(">51234.5 km</td>", overview);
+                Assert.Matches("Adaption</td>.*?<td[^>]*></td><td[^>]*></td><td[^>]*>Error</td>", overview);
+                Assert.Matches("EOL</td>.*?<td[^>]*>Changes</td>", overview);
+                Assert.Matches("SP GND:</td><td[^>]*>SP 3</td>", overview);
+
+                string config = Page(folder, "Configuration.htm");
+                Assert.Contains(Header("Config", "Configuration"), config);
+                Assert.Matches("Switch program</td><td[^>]*>SP 1</td><td[^>]*>SP 3</td><td[^>]*>SP 5</td>", config);
+                Assert.Matches("SP selector position</td><td[^>]*></td><td[^>]*>GND</td>", config);
+
+                Assert.Contains(Header("Identification", "Identification"), Page(folder, "Identification.htm"));
+                Assert.Contains(">81.25811-7013</td>", Page(folder, "Identification.htm"));
+
+                string events = Page(folder, "EventMemoryGeneral.htm");
+                Assert.Contains(Header("Ereignisspeicher", "Event Memory"), events);
+                Assert.Contains(">Pressure regulator clutch A</td>", events);
+                Assert.Contains("Errors (1)", events);
+
+                string history = Page(folder, "HistoryTrace.htm");
+                Assert.Contains(Header("HistoryTrace", "History Trace"), history);
+                Assert.True(history.IndexOf("Event memory deleted") < history.IndexOf("Data set loaded"));
+
+                Assert.Contains(Header("ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
+                Assert.Contains("Stadtwerke Nord", Page(folder, "ServiceData.htm"));
+                Assert.Contains("only available for experts", Page(folder, "ServiceReport.htm"));
+                Assert.Contains(Header("Adaption", "Adaption"), Page(folder, "Adaption.htm"));
+                Assert.Contains("Protocol:&nbsp;J1939", Page(folder, "Scourcer.htm"));
+                Assert.Contains(Header("SORT", "SORT"), Page(folder, "SORT.htm"));
+
+                // EOL values are read from the SID bytes by the shipped EOL XML
+                string eol = Page(folder, "EOL.htm");
+                Assert.Contains(Header("EOL", "EOL"), eol);
+                Assert.Matches("P_NumberOfGears</a></td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>4</td><td[^>]*>5</td>", eol);
+                Assert.Matches("P_PTOSpeedLimit</a></td><td[^>]*>n.a.</td>", eol);
+
+                // data set values are read from the image by the VDD entries
+                string dataset = Page(folder, "DataSet.htm");
+                Assert.Contains(Header("EOL-Configuration (Dataset)", "Dataset"), dataset);
+                Assert.Matches("P_ShiftPoints</td><td[^>]*>10 20 30 40</td>", dataset);
+                Assert.Matches("P_OilTemperatureOffset</td><td[^>]*>-12</td>", dataset);
+
+                string keydata = Page(folder, "KeyData.htm");
+                Assert.Contains(Header("Keydata", "Key Data"), keydata);
+                Assert.Contains(">0x405E00</td>", keydata);
+                Assert.Contains(">00 : 02 : 05</td>", keydata);
+
+                // charts: oil level trend, stop times, the runtime field's pie and XY bars
+                Assert.Contains(Header("LID", "LID"), Page(folder, "LID0B.htm"));
+                Assert.True(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel100.png")));
+                Assert.True(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel20.png")));
+                Assert.Contains(Header("Stoptimes", "Stop Times"), Page(folder, "Stop.htm"));
+                Assert.True(File.Exists(Path.Combine(folder, "Stoptimes", "StopTimes.png")));
+                Assert.Contains(Header("Runtime", "Runtime Data"), Page(folder, "RuntimeData.htm"));
+                Assert.Contains("Transmission oil temperature classes", Page(folder, "RuntimeData.htm"));
+                Assert.Matches("80 - 100  °C</td><td[^>]*>527 : 46 : 40</td><td[^>]*>46.17 %</td>", Page(folder, "Runtime_ID_0010.htm"));
+                Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramPie_16_Main.png")));
+                Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramXY_32_X.png")));
+                Assert.Matches("Output revolutions</td><td[^>]*>18,050,000</td>", Page(folder, "Runtime_ID_E200.htm"));
+
+                foreach (string page in Directory.GetFiles(folder, "*.htm"))
+                {
+                    Assert.DoesNotContain("???", File.ReadAllText(page));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// A page never reports invalid data itself (only Report.CreateReport turns an invalid
+        /// read-out into PageDataError): an invalid block gives its page's "not available" message.
+        /// </summary>
+        [Fact]
+        public void InvalidBlocksShowTheNotAvailableMessageInsteadOfValues()
+        {
+            KWP_DIWA5_ECUFile ecuData = Sample();
+            ecuData.RuntimeData.DataIsValid = false;
+            ecuData.SIDData.DataIsValid = false;
+            ecuData.AdaptionData.DataIsValid = false;
+            ecuData.DataSetData.DataIsValid = false;
+            ecuData.HistoryData.DataIsValid = false;
+            string folder = CreateReport(ecuData);
+            try
+            {
+                Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
+                Assert.Contains("The SID data are not available.", Page(folder, "Configuration.htm"));
+                Assert.Contains("The EOL data are not available.", Page(folder, "EOL.htm"));
+                Assert.Contains("The data set is not available.", Page(folder, "DataSet.htm"));
+                Assert.Contains("The adaption data are not available.", Page(folder, "Adaption.htm"));
+                Assert.Contains("The runtime data are not available.", Page(folder, "KeyData.htm"));
+                Assert.Contains("The runtime data are not available.", Page(folder, "RuntimeData.htm"));
+                Assert.DoesNotContain("0x405E00", Page(folder, "KeyData.htm"));
+                Assert.False(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel100.png")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AdaptionValuesAreRatedAgainstTheLimitsAndWarningOffsetsOfTheSettings()
+        {
+            File.Delete(Settings.FilenameSettings);
+            KWP_AdaptionData data = new KWP_AdaptionData() { DataIsValid = true };
+            Assert.Equal(DIWAAdaptionStatus.NoAdaptionDone, new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(data).Status);
+
+            // defaults: shift PA warning 0.5, error 1
+            data.ShiftPA[0, 0] = -0.7;
+            data.ShiftPA[1, 2] = 0.7;
+            Settings settings = new Settings();
+            settings.AllSettings.DIWAAdaptionSets.OffsetWarningShift_PA_2_1_M_2 = 0.3;
+            settings.SaveSettings();
+            try
+            {
+                DIWAAdaptionAnalysis analysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(data);
+                Assert.Equal(DIWAAdaptionStatus.SupplierAdaption, analysis.Shift_PA_1_2_M0.Status);
+                Assert.Equal(DIWAAdaptionStatus.Ok, analysis.Shift_PA_2_1_M2.Status);
+                Assert.Equal(DIWAAdaptionStatus.AdaptionForMinimumNeccessary, analysis.Status);
+
+                data.BrakePR[3] = 1.2;
+                settings.AllSettings.DIWAAdaptionSets.EvalutateStateBrake_PR_M_3 = false;
+                settings.SaveSettings();
+                analysis = new DIWAAdaptionManager().GetDIWAAdaptionAnalysis(data);
+                Assert.Equal(DIWAAdaptionStatus.Ok, analysis.Brake_PR_M3.Status);
+                Assert.Equal(1.2, analysis.Brake_PR_M3.Value);
+            }
+            finally
+            {
+                File.Delete(Settings.FilenameSettings);
+            }
+        }
+
+        [Fact]
+        public void EOLParametersAreReadFromTheirSIDBytesAndBits()
+        {
+            EOLConfiguration config = new EOLManager().GetEOLData(new System.Collections.Generic.List<int> { 4, 0, 85, 0, 0x3A, 0, 0x2C, 0x01, 30 }, ProjectTyp.PTO1);
+            Assert.True(config.DataIsOk);
+            Assert.Equal(10, config.EOLData["Schaltprogramm"].EOLParameters.Find(p => p.Name == "P_ShiftMode").Value);
+            Assert.Equal(300, config.EOLData["Retarder"].EOLParameters.Find(p => p.Name == "P_RetarderMaxSpeed").Value);
+            Assert.True(config.EOLisConfigured);
+            Assert.False(config.EOLData["Zusatzfunktionen"].IsAvailable);
+
+            EOLConfiguration missing = new EOLManager().GetEOLData(new System.Collections.Generic.List<int>(), ProjectTyp.VIAB);
+            Assert.False(missing.ConfigFileIsAvailable);
+            Assert.False(missing.DataIsOk);
+        }
+
+        [Fact]
+        public void E200KeyFiguresAreComputedFromRevolutionsAxleAndTyreRadius()
+        {
+            File.Delete(Settings.FilenameSettings);
+            KWP_DIWA3_E200_EcuRuntimeDataField runtime = new KWP_DIWA3_E200_EcuRuntimeDataField() { DataIsValid = true };
+            int[] fields = { 1, 7200, 2, 3600, 4, 1000000, 6, 100, 7, 300, 8, 0, 9, 0, 13, 30 };
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                runtime.DataFields[fields[i]] = new E200_RuntimeField() { DataIsValid = true, Value = fields[i + 1] };
+            }
+
+            // 1e6 revolutions x 2 pi x 0.5 m / axle 5 = 628.3 km in 2 h, 1 h of it driving
+            DIWAKeyData keyData = new KeyFigureManager().GetDIWAKeyFigures(runtime, ProjectTyp.DIWA3_E2, 5000, 500).E200keyData;
+            Assert.Equal("628.3", keyData.TotalMileage.FormatedValue);
+            Assert.Equal("157.1", keyData.Mileage1Gear.FormatedValue);
+            Assert.Equal("628.3", keyData.AverageSpeedWithoutStops.FormatedValue);
+            Assert.Equal("0.05", keyData.NumOfStopsPerKm.FormatedValue);
+            Assert.Equal("n.a.", keyData.NumOfGearShifts.FormatedValue);
+        }
+
+        [Fact]
+        public void ServiceReportRatesTheClassificationAndPicksTheNamedRuntimeFields()
+        {
+            DIWAServiceReportData report = new ServiceReportManager().GetServiceReportData(Sample());
+
+            Assert.Equal(STATE.error, report.ServiceClassification.TretValue.ValueState);
+            Assert.Equal(STATE.noError, report.ServiceClassification.TsumpMax.ValueState);
+            Assert.Equal(STATE.noError, report.ServiceClassification.APPX.ValueState);
+            Assert.Equal(STATE.error, report.ServiceClassification.T100Value.ValueState);
+            Assert.Equal(STATE.dataNOTvalid, report.ServiceClassification.G4to3.ValueState);
+            Assert.Equal(4, report.ServiceClassification.SpeedProfilRating.NinetyPercentValue);
+            Assert.Equal("45.0", report.ServiceReportKeyData.FuelConsumptiomPer_100km.FormatedValue);
+            Assert.Equal("180", report.ServiceReportKeyData.PartOfDriveTime1Gear_pm.FormatedValue);
+            Assert.Equal(6, report.ServiceRuntimeData.TemperatureClassTransmissionOil.xNum);
+            Assert.Null(report.ServiceRuntimeData.ReasonsNoANS);
+        }
+    }
+}
