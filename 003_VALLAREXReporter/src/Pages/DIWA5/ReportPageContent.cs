@@ -9,7 +9,6 @@ using System.Drawing;
 
 
 
-
 namespace VALLAREX.Reporter.Pages.DIWA5
 {
 	/// <summary>
