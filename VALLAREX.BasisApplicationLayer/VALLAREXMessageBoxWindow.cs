@@ -39,6 +39,8 @@ namespace VALLAREX.BasisApplicationLayer
             Label labelSubCaption = new Label { Text = subCaption, Location = new Point(56, 12), Size = new Size(352, 20), Font = new Font(Font, FontStyle.Bold) };
             Label labelMessage = new Label { Text = message, Location = new Point(56, 36), Size = new Size(352, 90) };
             Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(333, 134), Size = new Size(75, 25) };
+            // A box shown with Show (not ShowDialog) is closed by its button too.
+            buttonOK.Click += (sender, e) => Close();
 
             AcceptButton = buttonOK;
             Controls.AddRange(new Control[] { picture, labelSubCaption, labelMessage, buttonOK });

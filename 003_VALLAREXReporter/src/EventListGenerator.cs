@@ -136,7 +136,7 @@ namespace VALLAREX.Reporter
                 CreateEventListHTMLFramework(HTMLFolder);
 
                 // Return the Link:
-                return Path.Combine(HTMLFolder, "Start.htm");
+                return Path.Combine(HTMLFolder, ResourceReportFilenames.FilenamePageStart);
             }
             catch (Exception ex)
             {
@@ -391,7 +391,7 @@ namespace VALLAREX.Reporter
         {
             // Each project type writes its own banner, content and start pages into the same
             // folder. A project type without a case writes no frame pages at all, but the caller
-            // still returns the Start.htm link.
+            // still returns the start page link.
             switch (this.DiagObjekt)
             {
                 case ProjectTyp.DIWA3:
@@ -779,9 +779,8 @@ namespace VALLAREX.Reporter
 
                     if (this.ShowSystemDescription)
                     {
-                        // ToString() is called on SystemDescription, unlike the other text fields,
-                        // which are assigned directly.
-                        RetValue[EventCount + 1, Position] = TempInfo.SystemDescription.ToString();
+                        // One "name [unit]: meaning" per expert value, separated by "; ".
+                        RetValue[EventCount + 1, Position] = String.Join("; ", TempInfo.SystemDescription.ConvertAll(Entry => Entry.Identifier + " [" + Entry.Unit + "]: " + Entry.Description));
                         Position++;
                     }
 

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 
 namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
 {
@@ -13,6 +14,27 @@ namespace VALLAREX.BasisApplicationLayer.ApplicationInformation
         public int ApplicationCurrentProcessID
         {
             get { return Process.GetCurrentProcess().Id; }
+        }//property
+
+        /// <summary>
+        /// The name of the running program (its assembly).
+        /// </summary>
+        public string GetApplicationName()
+        {
+            return ProgramAssembly.GetName().Name;
+        }//GetApplicationName
+
+        /// <summary>
+        /// The version of the running program, e.g. "1.0.0.0".
+        /// </summary>
+        public string GetApplicationVersion()
+        {
+            return ProgramAssembly.GetName().Version.ToString();
+        }//GetApplicationVersion
+
+        private static Assembly ProgramAssembly
+        {
+            get { return Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly(); }
         }//property
     }//class
 }

@@ -27,6 +27,15 @@ namespace VALLAREX.DiagnosticLayer.EventINIFile
 
         #region Methods
         /// <summary>
+        /// The description of the event code for the project and hardware, as the file holds it;
+        /// a text the entry lacks is "???".
+        /// </summary>
+        public EventINIDesciprtionData GetEventINIData(int eventCode, ECUHardwareTyp hardware, ProjectTyp project)
+        {
+            return GetEventINIData(eventCode, hardware, project, "???", null);
+        }//GetEventINIData
+
+        /// <summary>
         /// The description of the event code for the project and hardware. A text the entry lacks
         /// is defaultText; each string of replaceList in a text (e.g. "|") becomes a line break
         /// (&lt;br&gt;).

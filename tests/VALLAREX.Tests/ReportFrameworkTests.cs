@@ -62,7 +62,7 @@ namespace VALLAREX.Tests
             Assert.False(iniManager.GetEventINIData(0x0412, ECUHardwareTyp.EDS, ProjectTyp.DIWA5, "???", null).DataIsValid);
 
             EventTabManager tabManager = new EventTabManager();
-            Assert.Equal(new List<string> { "01.06.00", "01.07.02", "05.12.00" }, tabManager.GetAvailableSoftwareVersions());
+            Assert.Equal(new List<string> { "01.06.00", "01.07.02", "05.12.00", "E300-D_03.04.00", "E300.1-D_03.06.02", "E305_03.07.01", "E310_03.09.01", "M300_04.01.00" }, tabManager.GetAvailableSoftwareVersions());
             EventTabData table = tabManager.GetEventTabData("01.07.02", null);
             Assert.True(table.DataIsOK);
             Assert.Equal(ProjectTyp.VIAB, table.ProjectTyp);
