@@ -2,7 +2,7 @@ namespace VALLAREX.DiagnosticLayer.Defines
 {
     /// <summary>
     /// The controller hardware of an ECU read-out: E310 and E300 carry DIWA3, EDS DIWA5,
-    /// MD13_7_kV01 DIWA5H, VIAB the VIAB family.
+    /// MD13_7_kV01 DIWA5H, VIAB the VIAB family, E200 DIWA3 on E200.
     /// </summary>
     public enum ECUHardwareTyp
     {
@@ -11,6 +11,7 @@ namespace VALLAREX.DiagnosticLayer.Defines
         E300,
         EDS,
         MD13_7_kV01,
-        VIAB
+        VIAB,
+        E200
     }//enum
 }

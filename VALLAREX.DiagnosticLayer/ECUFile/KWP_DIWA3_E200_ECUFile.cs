@@ -8,5 +8,6 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_DIWA3_E200_ECUFile : KWP_ECUFile
     {
         public KWP_IdentificationData IdentificationData = new KWP_IdentificationData();
+        public KWP_DIWA3_E200_EventMemory EventMemoryData = new KWP_DIWA3_E200_EventMemory();
     }//class
 }
