@@ -5,21 +5,15 @@ using System.Drawing.Imaging;
 using System.Text;
 
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Descriptions.SubClasses;
-using VALLAREX.DiagnosticLayer.Descriptions;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.FileIO.Text;
-using VALLAREX.BasisApplicationLayer.File;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.BasisApplicationLayer.Security;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.Visualisation;
-using VALLAREX.BasisApplicationLayer.Information;
 
 namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
     /// <summary>
