@@ -2,13 +2,9 @@ using System;
 
 using VALLAREX;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.Administration;
-using VALLAREX.BasisApplicationLayer.Administration.Security;
 
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.SGBD;
-using VALLAREX.DiagnosticLayer.EcuMapping;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;

@@ -651,16 +651,17 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
         }
 
         /// <summary>
-        /// A link to the help page is created only if the path in EventHelpPage exists. Otherwise
-        /// the "not available" repair manual icon is shown without a link.
+        /// The help page is &lt;PathDescFiles&gt;\&lt;lang&gt;\EventHelp\&lt;EventHelpPage&gt;_&lt;lang&gt;.htm.
+        /// A link to it is created only if that file exists. Otherwise the "not available" repair
+        /// manual icon is shown without a link.
         /// </summary>
         private string GetRepairManualLinksString(E200_EventData EventData)
         {
             string sFile = Path.Combine(objSettingsManager.AllSettings.PathsAndFilesSets.PathDescFiles, this.objSettingsManager.AllSettings.ApplicationSets.ActualHelpDescLanguage.ToString() + "\\EventHelp\\" + EventData.EventHelpPage + "_" + this.objSettingsManager.AllSettings.ApplicationSets.ActualHelpDescLanguage.ToString() + ".htm");
 
-            if (File.Exists(EventData.EventHelpPage) == true)
+            if (File.Exists(sFile) == true)
             {
-                sFile = "<nobr><a href='File:///" + EventData.EventHelpPage + "' ><img src='File:///" + Path.Combine(strPathHTMLImages, ResourceReportFilenames.FilenameImageRepairManual) + "' alt='repair manual' border = 0></a>";
+                sFile = "<nobr><a href='File:///" + sFile + "' ><img src='File:///" + Path.Combine(strPathHTMLImages, ResourceReportFilenames.FilenameImageRepairManual) + "' alt='repair manual' border = 0></a>";
                 sFile += "</no>";
                 return sFile;
             }

@@ -3,11 +3,8 @@ using System.IO;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer;
-using VALLAREX.DiagnosticLayer.DataItems;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.Interfaces;
-using VALLAREX.DiagnosticLayer.Parameters;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 
 namespace VALLAREX.Reporter.Pages.DIWA3_E2

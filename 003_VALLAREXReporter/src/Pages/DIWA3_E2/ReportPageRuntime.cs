@@ -2,15 +2,11 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO;
-using VALLAREX.BasisApplicationLayer.Language;
-using VALLAREX.BasisApplicationLayer.Files;
-using VALLAREX.BasisApplicationLayer.Diagnostics;
+using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.Filename;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ZenririxDiagnostics;
-using VALLAREX.RIOLayer;
 using Converter = VALLAREX.BasisApplicationLayer.Converter;
 
 namespace VALLAREX.Reporter.Pages.DIWA3_E2

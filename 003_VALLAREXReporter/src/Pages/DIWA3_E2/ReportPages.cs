@@ -38,6 +38,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
         protected HtmlTabFieldFormat FormatVLegendBright;
         protected HtmlTabFieldFormat FormatVSubLegend;
         protected HtmlTabFieldFormat FormatVLegende;
+        protected HtmlTabFieldFormat FormatBasicStyle;
 
         protected ReportPageHeaderGenerator objPageHeaderGen;
         protected XMLReader objXmlReader;
@@ -193,6 +194,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
             FormatWhiteValueActive.useID = UseID.No;
             FormatWhiteValueInActive.useID = UseID.No;
             FormatVSubLegend.useID = UseID.No;
+
+            // The plain cell of the overview is the plain white value cell.
+            FormatBasicStyle = bs;
         }
 
         /// <summary>
