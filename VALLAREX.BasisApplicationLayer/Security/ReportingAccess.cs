@@ -1,14 +1,15 @@
 namespace VALLAREX.BasisApplicationLayer.Security
 {
     /// <summary>
-    /// The report contents the user's registration opens: the service comment of the service
-    /// data, the adaption lights, the service report and the Excel export of runtime data.
+    /// The report contents a registration unlocks: the adaption traffic lights, the service
+    /// report (experts), the service comments and the Excel export of runtime data. The
+    /// Security stand-in grants none of them.
     /// </summary>
     public class ReportingAccess
     {
-        public bool ServiceComment;
         public bool AdaptionLights;
         public bool ServiceReport;
+        public bool ServiceComment;
         public bool RuntimeDataExcelExport;
     }
 }
