@@ -3,7 +3,7 @@ namespace VALLAREX.BasisApplicationLayer
     /// <summary>
     /// The unit system the reports show values in: SI (km, °C), US (miles, °F) or the customer's
     /// own (CUST1, raw metres). The DIWA5 pages spell them SIunits, USunits or Imperial, and
-    /// Metrics; those are aliases. Each name that the settings and Enum.ToString should give
+    /// Metrics, the DIWA3 on E200 pages Metric, Imperial and Jidosha; those are aliases. Each name that the settings and Enum.ToString should give
     /// stands where Mono's binary search over the value-sorted names meets its value first: a new
     /// alias must keep that.
     /// </summary>
@@ -11,10 +11,12 @@ namespace VALLAREX.BasisApplicationLayer
     {
         SIunits = SI,
         SI = 0,
+        Metric = SI,
         USunits = US,
         US = 1,
         Imperial = US,
         CUST1 = 2,
-        Metrics = CUST1
+        Metrics = CUST1,
+        Jidosha = CUST1
     }//enum
 }

@@ -52,10 +52,15 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     public enum DIWAAdaptionStatus
     {
         NoAdaptionDone = 0,
+        NotAvailable = NoAdaptionDone,
         Ok,
         AdaptionForMinimumNeccessary,
+        Warning = AdaptionForMinimumNeccessary,
         NotOk,
+        Error = NotOk,
         SupplierAdaption,
-        AutoLearning
+        WARNING = SupplierAdaption,
+        AutoLearning,
+        ERROR = AutoLearning
     }//enum
 }

@@ -1,3 +1,5 @@
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+
 namespace VALLAREX.DiagnosticLayer.BDSFile
 {
     /// <summary>
@@ -17,6 +19,10 @@ namespace VALLAREX.DiagnosticLayer.BDSFile
         /// False when the file's data is unusable.
         /// </summary>
         public bool DataIsValid;
+        /// <summary>
+        /// The runtime data in the E200 layout.
+        /// </summary>
+        public KWP_DIWA3_E200_EcuRuntimeDataField RuntimeData = new KWP_DIWA3_E200_EcuRuntimeDataField();
         #endregion//Attributes
     }//class
 }

@@ -27,6 +27,13 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
         public DIWAKeyFigure NumOfStopsPerKm = new DIWAKeyFigure(), NumOfBrakingsPerKm = new DIWAKeyFigure(), NumOfShiftingsPerKm = new DIWAKeyFigure();
         public DIWAKeyFigure RatioDriveToStandstillTime = new DIWAKeyFigure(), RatioLoadTimeToDriveTime = new DIWAKeyFigure(), RatioBrakeTimeToDriveTime = new DIWAKeyFigure(), RatioCruiseTimeToDriveTime = new DIWAKeyFigure();
         public DIWAKeyFigure AverageSpeedWithStops = new DIWAKeyFigure(), AverageSpeedWithoutStops = new DIWAKeyFigure(), AverageSpeedForwardEngaged = new DIWAKeyFigure();
+        /// <summary>
+        /// The average speed over the operating time, stops included (the DIWA3 on E200 overview).
+        /// </summary>
+        public DIWAKeyFigure AverageSpeed
+        {
+            get { return AverageSpeedWithStops; }
+        }//property
         public DIWAKeyFigure AverageTemperatureTransOil = new DIWAKeyFigure(), AverageTemperatureRetOil = new DIWAKeyFigure();
         public DIWAKeyFigure NumOfGearShifts = new DIWAKeyFigure(), NumOfGearShifts1_2 = new DIWAKeyFigure(), NumOfGearShifts2_3 = new DIWAKeyFigure(), NumOfGearShifts3_4 = new DIWAKeyFigure(), NumOfGearShiftsPerHour = new DIWAKeyFigure();
         public DIWAKeyFigure PartOfRetarderBraking = new DIWAKeyFigure();

@@ -92,8 +92,8 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
         /// shared out by the times in gear (6 to 9); stops are the starts from neutral into 1st gear
         /// (13), gear shifts the shifts 1-2, 2-3, 3-4 (14 to 16), brakings the fields 53 to 58; the
         /// oil temperature is the time-weighted mean of the classes (32 to 43: below 50 °C, 50 to
-        /// 59 °C, ..., 150 °C and above, each counted at its middle). A figure whose fields are
-        /// missing or invalid is "n.a.".
+        /// 59 °C, ..., 150 °C and above, each counted at its middle); the axle ratio and tyre radius
+        /// are given as they are. A figure whose fields are missing or invalid is "n.a.".
         /// </summary>
         public DIWAKeyFigues GetDIWAKeyFigures(KWP_DIWA3_E200_EcuRuntimeDataField runtimeData, ProjectTyp project, int axle, int dynamicTyreRadius)
         {
@@ -139,8 +139,9 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
             SetFigure(objData, "NumOfGearShifts2_3", value(15), 1, Kind.Count);
             SetFigure(objData, "NumOfGearShifts3_4", value(16), 1, Kind.Count);
             SetFigure(objData, "NumOfGearShiftsPerHour", shifts / driveHours, 10, Kind.PerHour);
-            SetFigure(objData, "HeaderParameterAxisCorrectionValue", axle / 1000.0, 1000, Kind.Factor);
-            SetFigure(objData, "HeaderParameterDynamicTireRadius", dynamicTyreRadius, 1, Kind.Millimetre);
+            // The pages show these two beside their own units "*1000" and "mm".
+            SetFigure(objData, "HeaderParameterAxisCorrectionValue", axle, 1, Kind.Count);
+            SetFigure(objData, "HeaderParameterDynamicTireRadius", dynamicTyreRadius, 1, Kind.Count);
             objData.RuntimeVersion = (int)value(0);
             objData.DataIsValid = true;
             return objKeyFigures;

@@ -27,6 +27,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         public string HardwareOEM, SoftwareOEM, DataSetOEM, COMTotalControlOEM;
         public string ComponentTransmissionVersion, ComponentTransmissionMatNr, ComponentTransmissionSerialNr, ComponentTransmissionDate;
         public string ComponentGearRangeSelectorVersion, ComponentGearRangeSelectorMatNr, ComponentGearRangeSelectorSerialNr, ComponentGearRangeSelectorDate;
+
+        // DIWA3 on E200: the controller's semi-finished part number and serial number.
+        public string SemiFinishedNumber, ECUSerialNumber;
         #endregion//Attributes
     }//class
 }
