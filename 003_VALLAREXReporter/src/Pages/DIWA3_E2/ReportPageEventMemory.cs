@@ -927,7 +927,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
             // The filter image is written to EventMem\Priority.png under the report folder, so
             // that subfolder has to exist before CreatePictureFilterPriorities saves into it.
             Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "EventMem"));
-            ImageStatePath = Path.Combine(strPathHTMLReport, "EventMem\\Priority.png");
+            ImageStatePath = Path.Combine(strPathHTMLReport, "EventMem", "Priority.png");
             this.CreatePictureFilterPriorities(this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio1, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio2, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio3, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio4, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio5, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio6, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio7, this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio8, ImageStatePath);
 
             if (EventMemIsDeleted == false)

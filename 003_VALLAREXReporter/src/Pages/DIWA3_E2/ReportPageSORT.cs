@@ -101,9 +101,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                         Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "SORT"));
                         
                         // file names to save the created diagrams
-                        string FilenameImageSORTts = Path.Combine(strPathHTMLReport,  "SORT\\" + ResourceReportFilenames.FilenameImageSORTts);
-                        string FilenameImageSORTvs = Path.Combine(strPathHTMLReport,  "SORT\\" + ResourceReportFilenames.FilenameImageSORTvs);
-                        string FilenameImageSORTvt = Path.Combine(strPathHTMLReport,  "SORT\\" + ResourceReportFilenames.FilenameImageSORTvt);  
+                        string FilenameImageSORTts = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
+                        string FilenameImageSORTvs = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
+                        string FilenameImageSORTvt = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);  
                         
                         KeyFigureManager kfm = new KeyFigureManager();
 
