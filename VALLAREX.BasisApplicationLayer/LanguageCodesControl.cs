@@ -3,17 +3,26 @@ namespace VALLAREX.BasisApplicationLayer
     /// <summary>
     /// The language of the program's own texts. The EOL configuration names each group in the
     /// base language (LangUS) and in English, Spanish, French, Italian, Polish, Russian and
-    /// Turkish.
+    /// Turkish. The DIWA3 pages spell them ENGLISH (the base language), ENGLISH_USA (English),
+    /// SPANISH, FRENCH, ITALIAN, POLISH, RUSSIAN and TURKISH; those are aliases.
     /// </summary>
     public enum LanguageCodesControl
     {
         LangUS = 0,
+        ENGLISH = LangUS,
         LangEN,
+        ENGLISH_USA = LangEN,
         LangES,
+        SPANISH = LangES,
         LangFR,
+        FRENCH = LangFR,
         LangIT,
+        ITALIAN = LangIT,
         LangPL,
+        POLISH = LangPL,
         LangRU,
-        LangTR
+        RUSSIAN = LangRU,
+        LangTR,
+        TURKISH = LangTR
     }//enum
 }

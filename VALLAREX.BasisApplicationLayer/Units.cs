@@ -3,9 +3,9 @@ namespace VALLAREX.BasisApplicationLayer
     /// <summary>
     /// The unit system the reports show values in: SI (km, °C), US (miles, °F) or the customer's
     /// own (CUST1, raw metres). The DIWA5 pages spell them SIunits, USunits or Imperial, and
-    /// Metrics; those are aliases. Each name that the settings and Enum.ToString should give
-    /// stands where Mono's binary search over the value-sorted names meets its value first: a new
-    /// alias must keep that.
+    /// Metrics, the DIWA3 pages USC, imperial or SU, and Metric; those are aliases. The settings
+    /// file is written with the first name declared for a value; no page prints a unit system
+    /// with Enum.ToString, which under Mono gives whichever alias its binary search meets.
     /// </summary>
     public enum Units
     {
@@ -14,7 +14,11 @@ namespace VALLAREX.BasisApplicationLayer
         USunits = US,
         US = 1,
         Imperial = US,
+        USC = US,
+        imperial = US,
+        SU = US,
         CUST1 = 2,
-        Metrics = CUST1
+        Metrics = CUST1,
+        Metric = CUST1
     }//enum
 }

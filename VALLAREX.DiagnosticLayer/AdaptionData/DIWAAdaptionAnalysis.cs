@@ -52,10 +52,16 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     public enum DIWAAdaptionStatus
     {
         NoAdaptionDone = 0,
+        NotActive = NoAdaptionDone,
         Ok,
+        OK = Ok,
         AdaptionForMinimumNeccessary,
+        Warning = AdaptionForMinimumNeccessary,
         NotOk,
+        Error = NotOk,
         SupplierAdaption,
-        AutoLearning
+        NotValid = SupplierAdaption,
+        AutoLearning,
+        Invalid = AutoLearning
     }//enum
 }

@@ -8,6 +8,16 @@ namespace VALLAREX.DiagnosticLayer.ECUFile
     public class KWP_DIWA3_E310_ECUFile : KWP_ECUFile
     {
         public KWP_IdentificationData IdentificationData = new KWP_IdentificationData();
+        public KWP_IdentDataScalingList IdentificationDataScalingList = new KWP_IdentDataScalingList();
+        public KWP_EventMemory EventMemory = new KWP_EventMemory();
+        public KWP_RuntimeData RuntimeData = new KWP_RuntimeData();
+        public KWP_HistoryData HistoryData = new KWP_HistoryData();
+        public KWP_ScourcerData ScourcerData = new KWP_ScourcerData();
+        public KWP_SIDData SIDData = new KWP_SIDData();
+        public KWP_AdaptionData AdaptionData = new KWP_AdaptionData();
+        public KWP_DataSetData DataSetData = new KWP_DataSetData();
+        public SmartBoxInfo SmartBoxInfoData = new SmartBoxInfo();
+        public KWP_GPS GPS = new KWP_GPS();
         public KWP_ServiceData ServiceData = new KWP_ServiceData();
     }//class
 }

@@ -38,7 +38,9 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
         OFF = 0,
         ON = 1,
         ONSignal = ON,
-        NASignal = 2
+        Open = ON,
+        NASignal = 2,
+        NotAvailable = NASignal
     }//enum
 
     /// <summary>
@@ -48,6 +50,8 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
     {
         Open = 1,
         GND,
-        V24
+        ToGND = GND,
+        V24,
+        PlusPotential = V24
     }//enum
 }

@@ -39,10 +39,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         NotAvailable = 0,
         Ok,
         ScourcerOK = Ok,
+        OK = Ok,
         Warning,
         ScourcerAttention = Warning,
+        ScourcerWarning = Warning,
         Error,
-        ScourcerNotOK = Error
+        ScourcerNotOK = Error,
+        ScourcerError = Error
     }//enum
 
     /// <summary>
@@ -53,14 +56,18 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     {
         MessageStateNotOK = 0,
         MessageStateOK,
-        MessageStateMix
+        OK = MessageStateOK,
+        MessageStateMix,
+        Mixed = MessageStateMix
     }//enum
 
     /// <summary>
-    /// The CAN protocol the Scourcer watches; the pages print its name.
+    /// The CAN protocol the Scourcer watches; the pages print its name. NoProtokol (DIWA3) stands
+    /// before CANNone so that Mono's binary search over the value-sorted names prints CANNone.
     /// </summary>
     public enum CANProtocol
     {
+        NoProtokol = CANNone,
         CANNone = 0,
         J1939
     }//enum

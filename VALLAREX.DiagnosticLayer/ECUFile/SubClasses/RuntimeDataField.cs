@@ -87,7 +87,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     public enum RuntimeDataType
     {
         TIMESLICE_LIST_DATATYPE = 0,
+        Time = TIMESLICE_LIST_DATATYPE,
         NUM_OF_ACTIVATION_DATATYPE,
+        Int = NUM_OF_ACTIVATION_DATATYPE,
         ValueFactor
     }//enum
 
@@ -108,6 +110,20 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         YellowGreen,
         Yellow,
         Red,
-        PurpleRed
+        PurpleRed,
+        // DIWA3 (E310) runtime charts: the same five colours as dBBlue, NA (grey), Green, Red and
+        // Yellow of the DIWA5 runtime charts.
+        blue_stroke = dBBlue,
+        gray_stroke = NA,
+        green_stroke = Green,
+        red_stroke = Red,
+        yellow_stroke = Yellow,
+        // DIWA3 (E310) stop time chart: the same ranges as the DIWA5 stop time chart's Green,
+        // Lightgreen, Mint, Blue and Red.
+        ColorSetDefault = Green,
+        ColorSet4 = Lightgreen,
+        ColorSetYellow = Mint,
+        ColorSetRed = Blue,
+        ColorSetAlert = Red
     }//enum
 }

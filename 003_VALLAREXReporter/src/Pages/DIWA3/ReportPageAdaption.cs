@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.DiagnosticLayer.DiagnosticBase;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 
 

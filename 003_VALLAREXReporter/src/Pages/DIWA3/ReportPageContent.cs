@@ -1,10 +1,7 @@
 using System;
 using System.Text;
-using VALLAREX.BasisApplicationLayer.Diagnostic;
 using VALLAREX.BasisApplicationLayer.Settings;
-using VALLAREX.BasisApplicationLayer.Settings.Languages;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.IO.File;
 
 using System.Drawing;
 using System.IO;

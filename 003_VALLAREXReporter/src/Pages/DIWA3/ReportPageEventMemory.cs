@@ -1,4 +1,3 @@
-using VALLAREX.BasisApplicationLayer.ConfigurationFile;
 using System;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.Defines;
@@ -9,12 +8,10 @@ using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer.EventINIFile;
 using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using ALADIN.DLC;
 using ALADIN;
 using System.Text;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.DiagnosticLayer.EventTabFile;
-using VALLAREX.DiagnosticLayer.VehicleTypFile;
 using System.Drawing;
 
 namespace VALLAREX.Reporter.Pages.DIWA3

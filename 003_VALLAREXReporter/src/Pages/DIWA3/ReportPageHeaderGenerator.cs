@@ -7,20 +7,13 @@ using System.Windows.Forms;
 using dotnetCHARTING.WinForms;
 
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.Basics;
-using VALLAREX.BasisApplicationLayer.TextValue;
 using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.IO.Excel;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.Graphic;
 using VALLAREX.BasisApplicationLayer.Converter;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.DIWA3.ECUData;
-using VALLAREX.KnowledgeLayer.DIWA3;
-using VALLAREX.Security;
 
 namespace VALLAREX.Reporter.Pages.DIWA3
 {

@@ -7,16 +7,12 @@ using VALLAREX.BasisApplicationLayer;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Functions;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
-using VALLAREX.LanguageXMLReader;
 
 using VALLAREX.Reporter;
-using VALLAREX.Reporter.Functions;
-using VALLAREX.Reporter.Functions.Controls;
 
 namespace VALLAREX.Reporter.Pages.DIWA3
 {

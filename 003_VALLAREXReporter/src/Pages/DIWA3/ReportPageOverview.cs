@@ -9,7 +9,6 @@ using VALLAREX.DiagnosticLayer.EOL;
 using VALLAREX.DiagnosticLayer.SPconfiguration;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.TestData;
 using VALLAREX.DiagnosticLayer.Defines;
 
 
@@ -80,7 +79,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        codeFields[i, j].format = FormatVLegend;
+                        codeFields[i, j].format = FormatVLegende;
                         codeFields[i, j].value = "";
                     }
                 }

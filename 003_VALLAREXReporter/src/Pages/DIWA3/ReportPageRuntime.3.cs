@@ -2,21 +2,12 @@ using System;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
-using Aladdin.CamControls;
-using VALLAREX.VCI;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.IO.Path;
-using VALLAREX.BasisApplicationLayer.Reporter;
-using VALLAREX.BasisApplicationLayer.Reporter.Serialization;
-using VALLAREX.BasisApplicationLayer.Reporter.reporter.Document;
-using VALLAREX.BasisApplicationLayer.Reporter.reporter.Client;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.ExceptionHandling;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.Reporter.Pages.DIWA3;
-using VALLAREX.TextAccess.DIWA3;
 
 namespace VALLAREX.Reporter.Pages.DIWA3
 {

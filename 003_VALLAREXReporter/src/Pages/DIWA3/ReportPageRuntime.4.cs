@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using VALLAREX;
-using VALLAREX.Core;
-using VALLAREX.Core.DataServer;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.CoreApplicationLayer;
-using VALLAREX.Logging;
 using dotnetCHARTING;
 
 namespace VALLAREX.Reporter.Pages.DIWA3

@@ -8,23 +8,13 @@ using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Converter;
 
-using VALLAREX.Reporter.HardAndSoft.GUI;
 
-using VALLAREX.BasisGuiLayer.Types;
-using VALLAREX.BasisGuiLayer.SubClasses;
 
-using VALLAREX.DiagnosticLayer.Settings;
-using VALLAREX.DiagnosticLayer.ECUFile.Mot;
-using VALLAREX.DiagnosticLayer.ECUFile.Dax;
   
-using VALLAREX.ApplicationPackage.Helpers;
 
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.ECUFile.ECUKeywords;
 
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.ECUFile.IM;
-using VALLAREX.DiagnosticLayer.ECUFile.Special;
 #endregion
 
 namespace VALLAREX.Reporter.Pages.DIWA3

@@ -3,8 +3,6 @@ using System.Drawing.Imaging;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.FileIO.Text;
-using VALLAREX.BasisApplicationLayer.File;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;

@@ -10,7 +10,6 @@ using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
-using VALLAREXResources.English.ReportTexts;
 
 #endregion
 

@@ -4,7 +4,6 @@ using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.BasisApplicationLayer.XmlReader;
 
 namespace VALLAREX.Reporter.Pages.DIWA3
 {

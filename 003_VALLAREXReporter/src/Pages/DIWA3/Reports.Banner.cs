@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using VALLAREX.BasisApplicationLayer.IO.Files;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
 namespace VALLAREX.Reporter.Pages.DIWA3
