@@ -52,10 +52,19 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     public enum DIWAAdaptionStatus
     {
         NoAdaptionDone = 0,
+        NotActive = NoAdaptionDone,
+        NotAvailable = NoAdaptionDone,
         Ok,
+        OK = Ok,
         AdaptionForMinimumNeccessary,
+        Warning = AdaptionForMinimumNeccessary,
         NotOk,
+        Error = NotOk,
         SupplierAdaption,
-        AutoLearning
+        NotValid = SupplierAdaption,
+        WARNING = SupplierAdaption,
+        AutoLearning,
+        Invalid = AutoLearning,
+        ERROR = AutoLearning
     }//enum
 }

@@ -9,7 +9,6 @@ using VALLAREX.DiagnosticLayer.EOL;
 using VALLAREX.DiagnosticLayer.SPconfiguration;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.AdaptionData;
-using VALLAREX.DiagnosticLayer.TestData;
 using VALLAREX.DiagnosticLayer.Defines;
 
 
@@ -80,7 +79,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        codeFields[i, j].format = FormatVLegend;
+                        codeFields[i, j].format = FormatVLegende;
                         codeFields[i, j].value = "";
                     }
                 }
@@ -999,9 +998,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             string deleted = objXmlReader.GetLanguageNode("OverviewData", "ID_000027", "Deleted");
             string notDeleted = objXmlReader.GetLanguageNode("OverviewData", "ID_000028", "Not Deleted");
 
-            string oKState = objXmlReader.GetLanguageNode("OverviewData", "ID_000080", "OK");
-            string warningState = objXmlReader.GetLanguageNode("OverviewData", "ID_000081", "Warning");
-            string errorState = objXmlReader.GetLanguageNode("OverviewData", "ID_000082", "Error");
+            string oKState = objXmlReader.GetLanguageNode("OverviewData", "ID_000090", "OK");
+            string warningState = objXmlReader.GetLanguageNode("OverviewData", "ID_000091", "Warning");
+            string errorState = objXmlReader.GetLanguageNode("OverviewData", "ID_000092", "Error");
 
             string changesState = objXmlReader.GetLanguageNode("OverviewData", "ID_000083", "Changes");
             string noChangesState = objXmlReader.GetLanguageNode("OverviewData", "ID_000084", "No Changes");

@@ -5,21 +5,15 @@ using System.Drawing.Imaging;
 using System.Text;
 
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.Descriptions.SubClasses;
-using VALLAREX.DiagnosticLayer.Descriptions;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
-using VALLAREX.BasisApplicationLayer.FileIO.Text;
-using VALLAREX.BasisApplicationLayer.File;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.BasisApplicationLayer.Security;
 using VALLAREX.BasisApplicationLayer.Defines;
-using VALLAREX.BasisApplicationLayer.Visualisation;
-using VALLAREX.BasisApplicationLayer.Information;
 
 namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
     /// <summary>
@@ -44,6 +38,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
         protected HtmlTabFieldFormat FormatVLegendBright;
         protected HtmlTabFieldFormat FormatVSubLegend;
         protected HtmlTabFieldFormat FormatVLegende;
+        protected HtmlTabFieldFormat FormatBasicStyle;
 
         protected ReportPageHeaderGenerator objPageHeaderGen;
         protected XMLReader objXmlReader;
@@ -199,6 +194,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
             FormatWhiteValueActive.useID = UseID.No;
             FormatWhiteValueInActive.useID = UseID.No;
             FormatVSubLegend.useID = UseID.No;
+
+            // The plain cell of the overview is the plain white value cell.
+            FormatBasicStyle = bs;
         }
 
         /// <summary>
