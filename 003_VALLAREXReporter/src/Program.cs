@@ -24,8 +24,15 @@ namespace VALLAREX.Reporter
                 case "servicedata":
                     Application.Run(new ServiceDataWindow());
                     return 0;
+                case "eventlist":
+                    GUIEventList eventList = new GUIEventList();
+                    if (eventList.ShowDialog() == DialogResult.OK)
+                    {
+                        Console.WriteLine(eventList.HTMLLink);
+                    }
+                    return 0;
             }
-            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata");
+            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata | eventlist");
             return 1;
         }
     }
