@@ -14,6 +14,15 @@ namespace VALLAREX.BasisApplicationLayer
         LangIT,
         LangPL,
         LangRU,
-        LangTR
+        LangTR,
+        // DIWA5H spellings
+        German = LangUS,
+        English = LangEN,
+        Spanish = LangES,
+        French = LangFR,
+        Italian = LangIT,
+        Polish = LangPL,
+        Russian = LangRU,
+        Turkish = LangTR
     }//enum
 }

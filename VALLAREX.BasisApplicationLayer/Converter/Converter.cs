@@ -39,6 +39,26 @@ namespace VALLAREX.BasisApplicationLayer.Converter
         }//int2Hex
 
         /// <summary>
+        /// The number as hex digits as int2Hex gives them, its bytes (digit pairs) in the given
+        /// order: 0xA1F with 4 and little gives "1F0A".
+        /// </summary>
+        public static string int2Hex(int value, int digits, Endian order)
+        {
+            string hex = int2Hex(value, digits);
+            if (order == Endian.big)
+            {
+                return hex;
+            }//if
+            hex = hex.PadLeft(hex.Length + hex.Length % 2, '0');
+            StringBuilder swapped = new StringBuilder();
+            for (int i = hex.Length - 2; i >= 0; i -= 2)
+            {
+                swapped.Append(hex, i, 2);
+            }//for
+            return swapped.ToString();
+        }//int2Hex
+
+        /// <summary>
         /// A duration in seconds as "hh : mm : ss" (hours unpadded from 10 on): 3725 gives
         /// "01 : 02 : 05". The error and not-available values give "__ : __ : __".
         /// </summary>

@@ -56,6 +56,12 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         AdaptionForMinimumNeccessary,
         NotOk,
         SupplierAdaption,
-        AutoLearning
+        AutoLearning,
+        // DIWA5H spellings
+        NotAvailabel = NoAdaptionDone,
+        Warnings = AdaptionForMinimumNeccessary,
+        Faults = NotOk,
+        Warning_NotValid = SupplierAdaption,
+        Error_QCodeError = AutoLearning
     }//enum
 }

@@ -9,7 +9,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     /// Rates a controller's adaption values against the limits and warning offsets of the
     /// settings (DIWAAdaptionSets, edited in the settings dialog).
     /// </summary>
-    public class DIWAAdaptionManager
+    public partial class DIWAAdaptionManager
     {
         #region Attributes
         private static readonly string[] Shifts = { "1_2", "2_1", "2_3", "3_2", "3_4", "4_3" };

@@ -38,7 +38,10 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
         OFF = 0,
         ON = 1,
         ONSignal = ON,
-        NASignal = 2
+        NASignal = 2,
+        // DIWA5H spellings
+        Open = ON,
+        NotAvailable = NASignal
     }//enum
 
     /// <summary>
@@ -48,6 +51,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
     {
         Open = 1,
         GND,
-        V24
+        V24,
+        PlusV24 = V24
     }//enum
 }

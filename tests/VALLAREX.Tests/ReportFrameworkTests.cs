@@ -62,7 +62,7 @@ namespace VALLAREX.Tests
             Assert.False(iniManager.GetEventINIData(0x0412, ECUHardwareTyp.EDS, ProjectTyp.DIWA5, "???", null).DataIsValid);
 
             EventTabManager tabManager = new EventTabManager();
-            Assert.Equal(new List<string> { "01.06.00", "01.07.02", "05.12.00" }, tabManager.GetAvailableSoftwareVersions());
+            Assert.Equal(new List<string> { "01.06.00", "01.07.02", "05.12.00", "06.01.03" }, tabManager.GetAvailableSoftwareVersions());
             EventTabData table = tabManager.GetEventTabData("01.07.02", null);
             Assert.True(table.DataIsOK);
             Assert.Equal(ProjectTyp.VIAB, table.ProjectTyp);

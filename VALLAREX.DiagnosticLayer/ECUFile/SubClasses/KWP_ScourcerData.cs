@@ -42,7 +42,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         Warning,
         ScourcerAttention = Warning,
         Error,
-        ScourcerNotOK = Error
+        ScourcerNotOK = Error,
+        // DIWA5H spellings
+        OK = Ok,
+        Okay = Ok
     }//enum
 
     /// <summary>
@@ -53,7 +56,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     {
         MessageStateNotOK = 0,
         MessageStateOK,
-        MessageStateMix
+        MessageStateMix,
+        // DIWA5H spellings; the DIWA5H controller also reports a message whose check is
+        // overridden (MsgStateOvrd)
+        MsgStateOk = MessageStateOK,
+        MsgStateMaxed = MessageStateMix,
+        MsgStateOvrd
     }//enum
 
     /// <summary>

@@ -88,7 +88,10 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
     {
         TIMESLICE_LIST_DATATYPE = 0,
         NUM_OF_ACTIVATION_DATATYPE,
-        ValueFactor
+        ValueFactor,
+        // DIWA5H spellings
+        Time = TIMESLICE_LIST_DATATYPE,
+        Numeric = NUM_OF_ACTIVATION_DATATYPE
     }//enum
 
     /// <summary>
@@ -108,6 +111,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         YellowGreen,
         Yellow,
         Red,
-        PurpleRed
+        PurpleRed,
+        Grey,
+        // DIWA5H stop time chart spellings
+        STOPTIME_OCC_INC_DEC_BCK = Blue,
+        STOPTIME_TCU_PROPORTION = Grey,
+        STOPTIME_PWMINT_PROPORTION = Green,
+        STOPTIME_MARELLI_PROPORTION = Yellow,
+        STOPTIME_TOTAL_TIME_BCK = Red
     }//enum
 }

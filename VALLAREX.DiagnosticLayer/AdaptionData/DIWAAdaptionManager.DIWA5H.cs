@@ -1,0 +1,89 @@
+using System.Reflection;
+using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+
+namespace VALLAREX.DiagnosticLayer.AdaptionData
+{
+    /// <summary>
+    /// The rating of a DIWA5H controller's adaption values.
+    /// </summary>
+    public partial class DIWAAdaptionManager
+    {
+        #region Attributes
+        /// <summary>
+        /// Name of each of the 15 columns of a DIWA5H shift value and the mass class of the
+        /// settings it is rated with: the positive and the negative moment of a mass class share
+        /// that class's warning offset and evaluation flag; the kickdown column stands where the
+        /// other families have M7 and takes M7's.
+        /// </summary>
+        private static readonly string[] HybridColumns = { "M0_PM", "M1_PM", "M2_PM", "M3_PM", "M4_PM", "M5_PM", "M6_PM", "M_KD", "M0_NM", "M1_NM", "M2_NM", "M3_NM", "M4_NM", "M5_NM", "M6_NM" };
+        private static readonly int[] HybridColumnMassClasses = { 0, 1, 2, 3, 4, 5, 6, 7, 0, 1, 2, 3, 4, 5, 6 };
+        #endregion//Attributes
+
+        #region Methods
+        /// <summary>
+        /// The DIWA5H adaption values with their ratings, by the same rules as the other families'
+        /// (see the overload for KWP_AdaptionData), each column rated with the limits of its mass
+        /// class.
+        /// </summary>
+        public DIWA5HybridAdaptionAnalysis GetDIWAAdaptionAnalysis(KWP_DIWA5H_AdaptionData adaptionData)
+        {
+            DIWAAdaptionSets objLimits = new Settings().AllSettings.DIWAAdaptionSets;
+            DIWA5HybridAdaptionAnalysis objAnalysis = new DIWA5HybridAdaptionAnalysis();
+            bool adapted = false;
+
+            for (int column = 0; column < HybridColumns.Length; column++)
+            {
+                for (int shift = 0; shift < Shifts.Length; shift++)
+                {
+                    string suffix = Shifts[shift] + "_" + HybridColumns[column];
+                    string settingsName = Shifts[shift] + "_M_" + HybridColumnMassClasses[column];
+                    SetHybridValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, column], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + settingsName));
+                    SetHybridValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, column], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + settingsName));
+                    SetHybridValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, column]);
+                    adapted |= adaptionData.ShiftPA[shift, column] != 0 || adaptionData.ShiftPR[shift, column] != 0 || adaptionData.ShiftCounter[shift, column] != 0;
+                }//for
+                SetHybridValue(objAnalysis, "ShiftPressureCurve_3_2_" + HybridColumns[column], adaptionData.ShiftPressureCurve[0, column]);
+                SetHybridValue(objAnalysis, "ShiftPressureCurve_4_3_" + HybridColumns[column], adaptionData.ShiftPressureCurve[1, column]);
+            }//for
+
+            for (int m = 0; m < 8; m++)
+            {
+                SetHybridValue(objAnalysis, "Brake_PA_M" + m, Rate(adaptionData.BrakePA[m], objLimits.LimitBrakePAError, objLimits.LimitBrakePAWarning, objLimits, "Brake_PA_M_" + m));
+                SetHybridValue(objAnalysis, "Brake_PR_M" + m, Rate(adaptionData.BrakePR[m], objLimits.LimitBrakePRError, objLimits.LimitBrakePRWarning, objLimits, "Brake_PR_M_" + m));
+                SetHybridValue(objAnalysis, "BrakeCounter_M" + m, adaptionData.BrakeCounter[m]);
+                adapted |= adaptionData.BrakePA[m] != 0 || adaptionData.BrakePR[m] != 0 || adaptionData.BrakeCounter[m] != 0;
+            }//for
+
+            objAnalysis.TransmissionSlip_GearRetarder = adaptionData.TransmissionSlip[0];
+            objAnalysis.TransmissionSlip_Gear1 = adaptionData.TransmissionSlip[1];
+            objAnalysis.TransmissionSlip_Gear2 = adaptionData.TransmissionSlip[2];
+            objAnalysis.TransmissionSlip_Gear3 = adaptionData.TransmissionSlip[3];
+            objAnalysis.TransmissionSlip_Gear4 = adaptionData.TransmissionSlip[4];
+
+            objAnalysis.Status = adapted ? DIWAAdaptionStatus.Ok : DIWAAdaptionStatus.NoAdaptionDone;
+            foreach (FieldInfo field in typeof(DIWA5HybridAdaptionAnalysis).GetFields())
+            {
+                DIWAAdaptionValue objValue = field.GetValue(objAnalysis) as DIWAAdaptionValue;
+                if (objValue != null && objValue.Status == DIWAAdaptionStatus.AutoLearning)
+                {
+                    objAnalysis.Status = DIWAAdaptionStatus.NotOk;
+                }//if
+                else if (objValue != null && objValue.Status == DIWAAdaptionStatus.SupplierAdaption && objAnalysis.Status != DIWAAdaptionStatus.NotOk)
+                {
+                    objAnalysis.Status = DIWAAdaptionStatus.AdaptionForMinimumNeccessary;
+                }//else if
+            }//foreach
+
+            return objAnalysis;
+        }//GetDIWAAdaptionAnalysis
+        #endregion//Methods
+
+        #region private Functions
+        private static void SetHybridValue(DIWA5HybridAdaptionAnalysis analysis, string name, object value)
+        {
+            typeof(DIWA5HybridAdaptionAnalysis).GetField(name).SetValue(analysis, value);
+        }//SetHybridValue
+        #endregion//private Functions
+    }//class
+}
