@@ -34,7 +34,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
         protected HtmlTabFieldFormat FormatHLegendYellow;
         protected HtmlTabFieldFormat FormatValueRed;
         protected HtmlTabFieldFormat FormatValueYellow;
-        protected HtmlTabFieldFormat bn;
+        protected HtmlTabFieldFormat classFormResValLegendCorner;
         protected HtmlTabFieldFormat FormatWhiteValueActive;
         protected HtmlTabFieldFormat FormatWhiteValueInActive;
 
@@ -42,6 +42,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
         protected HtmlTabFieldFormat FormatVSubLegend;
         protected HtmlTabFieldFormat FormatVLegende;
         protected HtmlTabFieldFormat FormatHLegendBlue;
+        protected HtmlTabFieldFormat FormatNormal;
 
         protected ReportPageHeaderGenerator objPageHeaderGen;
         protected XMLReader objXmlReader;
@@ -104,7 +105,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             FormatValueBright = new HtmlTabFieldFormat();
             FormatValueRed = new HtmlTabFieldFormat();
             FormatValueYellow = new HtmlTabFieldFormat();
-            bn = new HtmlTabFieldFormat();
+            classFormResValLegendCorner = new HtmlTabFieldFormat();
             FormatWhiteValueActive = new HtmlTabFieldFormat();
             FormatWhiteValueInActive = new HtmlTabFieldFormat();
             FormatVSubLegend = new HtmlTabFieldFormat();
@@ -183,11 +184,11 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             FormatValueYellow.classe = HtmlStyle.relativeMemValueBright;
             FormatValueYellow.prozent = false;
 
-            bn.align = Alignment.none;
-            bn.valign = Valignment.none;
-            bn.width = -1;
-            bn.classe = HtmlStyle.emptyRed;
-            bn.prozent = false;
+            classFormResValLegendCorner.align = Alignment.none;
+            classFormResValLegendCorner.valign = Valignment.none;
+            classFormResValLegendCorner.width = -1;
+            classFormResValLegendCorner.classe = HtmlStyle.emptyRed;
+            classFormResValLegendCorner.prozent = false;
 
             FormatWhiteValueActive.align = Alignment.none;
             FormatWhiteValueActive.valign = Valignment.none;
@@ -212,10 +213,13 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             FormatValueBright.useID = UseID.No;
             FormatValueRed.useID = UseID.No;
             FormatValueYellow.useID = UseID.No;
-            bn.useID = UseID.No;
+            classFormResValLegendCorner.useID = UseID.No;
             FormatWhiteValueActive.useID = UseID.No;
             FormatWhiteValueInActive.useID = UseID.No;
             FormatVSubLegend.useID = UseID.No;
+
+            // The overview's cells that no section fills are bright value cells.
+            FormatNormal = FormatValueBright;
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using VALLAREX.BasisApplicationLayer.Defines ;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.DiagnosticLayer.ECUFile ;
 using VALLAREX.DiagnosticLayer;
-using VALLAREX.BasisApplicationLayer.Diagnostics ;
 
 
 namespace VALLAREX.Reporter.Pages.DIWA5H

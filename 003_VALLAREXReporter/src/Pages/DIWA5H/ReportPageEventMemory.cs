@@ -13,9 +13,6 @@ using VALLAREX.DiagnosticLayer.EventINIFile;
 using VALLAREX.DiagnosticLayer.EventTabFile;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.BasisApplicationLayer.IO.GraphicPipe;
-using VALLAREX.BasisApplicationLayer.IO.Graphics;
-using VALLAREX.BasisApplicationLayer.IO.GraphicPipe.Singleton;
 
 namespace VALLAREX.Reporter.Pages.DIWA5H
 {

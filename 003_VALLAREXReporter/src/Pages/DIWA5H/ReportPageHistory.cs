@@ -39,7 +39,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
 				// Must run before WriteHTMLPage, as it sets the content string that is written.
 				CreateHistoryContent(dataObject);
-				this.WriteHTMLPage(strFilenamePage, strHTMLCodeContent, "", ReportPage.JSEndCodeForHeader);
+				this.WriteHTMLPage(strFilenamePage, strHTMLCodeContent, "", this.JSEndCodeForHeader);
 				return new ReportingResult() { ResultIsValid = true };
 			}
 			catch (Exception ex)

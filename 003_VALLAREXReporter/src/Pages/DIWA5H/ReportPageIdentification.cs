@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.ECUFile.ClassReader;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Settings;
-using VALLAREX.BasisApplicationLayer.Xml;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.Reporter.Pages.DIWA5H;
 

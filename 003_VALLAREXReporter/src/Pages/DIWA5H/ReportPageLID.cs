@@ -1,6 +1,5 @@
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.DiagnosticLayer.ECUFile.DataVariable;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using dotnetCHARTING.WinForms;
 

@@ -5,9 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ALADIN.HTML;
-using ALADIN.ReportPages.DIWA5H;
-using DotNetCharting;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -486,7 +483,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 				writer.WriteLine(HTMLWriter.TagHtml());
 				writer.WriteLine(HTMLWriter.TagHead());
 				writer.WriteLine(HTMLWriter.TagTitle("ECU Report"));
-				writer.WriteLine(HTMLWriter.Text(ALADIN.Resources.ResourceReportHTMLCode.HtmlCodeStyleFunctionSheet));
+				writer.WriteLine(HTMLWriter.Text(ResourceReportHTMLCode.HtmlCodeStyleFunctionSheet));
 				writer.WriteLine(HTMLWriter.TagHeadEnd());
 				writer.WriteLine(HTMLWriter.TagBody());
 				writer.WriteLine(HTMLWriter.Text(additionalHTMLCode));

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Aladdin.AladdinWinForms;
 using dotnetCHARTING.WinForms;
-using ZenririxBrowser;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.Reporter;
 

@@ -3,16 +3,10 @@
 using System;
 using System.IO;
 using VALLAREX.BasisApplicationLayer;
-using VALLAREX.BasisApplicationLayer.Extensions;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.Language;
-using VALLAREX.BasisWinFormLayer.DeviceClient;
-using VALLAREX.DBInterfaceLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.DiagnosticLayer.ECUFile.KWP;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.ECUHandlingLayer.Interfaces;
-using VALLAREX.Reporter.Reporting;
+using Converter = VALLAREX.BasisApplicationLayer.Converter;
 
 #endregion
 

@@ -3,10 +3,7 @@ using System;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
-using VALLAREX.BasisApplicationLayer.Defines.Configuration;
-using VALLAREX.BasisApplicationLayer.Language;
 using VALLAREX.Reporter;
-using VALLAREX.Reporter.Common;
 
 
 namespace VALLAREX.Reporter.Pages.DIWA5H

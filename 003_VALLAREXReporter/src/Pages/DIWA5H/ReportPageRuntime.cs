@@ -4,7 +4,6 @@ using VALLAREX.BasisApplicationLayer.IO.HTML;
 using  VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
-using VALLAREX.DiagnosticLayer.Enums.BB.Definitions;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using System.Windows.Forms;
 

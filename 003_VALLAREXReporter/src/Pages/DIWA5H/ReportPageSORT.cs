@@ -46,7 +46,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             try
             {
                 //Create PageHeader
-                objPageHeaderGen = new ReportPageHeaderGenerator(VALLAREX.Reporter.ReportContentPages.SORT, dataObject);
+                objPageHeaderGen = new ReportPageHeaderGenerator(ReportContentPages.SORT, dataObject);
                 strHTMLCodeHeader = objPageHeaderGen.GetHeaderHTMLTab();
                 this.CreateSORTDiagrams(dataObject);
                 this.WriteHTMLPage(this.strFilenamePage, strHTMLCodeContent, "", JSEndCodeForHeader);

@@ -4,26 +4,26 @@ namespace VALLAREX.Reporter.Pages.DIWA5H {
 	using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 	using VALLAREX.BasisApplicationLayer.IO.HTML;
 
-	public class ReportPageService : VALLAREX.Reporter.ReportPage {
+	public class ReportPageService : ReportPage {
 		public ReportPageService(string path)	{
 			this.strPathHTMLReport=path;
 			this.strFilenamePage=System.IO.Path.Combine(this.strPathHTMLReport,ResourceReportFilenames.FilenamePageServiceData);
 		}
-		public VALLAREX.Reporter.ReportingResult CreatePage(KWP_DIWA5H_ECUFile dataObject) {
+		public ReportingResult CreatePage(KWP_DIWA5H_ECUFile dataObject) {
             try
             {
                 //Create Header...
-                 this.objPageHeaderGen=new  VALLAREX.Reporter.ReportPageHeaderGenerator(VALLAREX.Reporter.ReportContentPages.ServiceData,dataObject);
+                 this.objPageHeaderGen=new  ReportPageHeaderGenerator(ReportContentPages.ServiceData,dataObject);
 				    this.strHTMLCodeHeader=this.objPageHeaderGen.GetHeaderHTMLTab();
 					
 				CreateServiceContent(dataObject);
 					
 				WriteHTMLPage(this.strFilenamePage,this.strHTMLCodeContent,"",this.JSEndCodeForHeader);
-				return new VALLAREX.Reporter.ReportingResult() {ResultIsValid=true};
+				return new ReportingResult() {ResultIsValid=true};
 			} catch(Exception ex) {
 				// Any failure while building or writing the page is reported as an IO error
 				// instead of being thrown.
-				return new VALLAREX.Reporter.ReportingResult() {PageState=VALLAREX.Reporter.ReportPageState.PageIOError,Message=ex.Message.ToString(),ResultIsValid=false};
+				return new ReportingResult() {PageState=ReportPageState.PageIOError,Message=ex.Message.ToString(),ResultIsValid=false};
 			}
 		}
 		private void CreateServiceContent(KWP_DIWA5H_ECUFile dataObject) {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
-using VALLAREX.BasisApplicationLayer.IO.Xml;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using dotnetCHARTING.WinForms;
