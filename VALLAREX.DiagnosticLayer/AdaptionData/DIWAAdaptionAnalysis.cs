@@ -65,6 +65,12 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         WARNING = SupplierAdaption,
         AutoLearning,
         Invalid = AutoLearning,
-        ERROR = AutoLearning
+        ERROR = AutoLearning,
+        // DIWA5H spellings
+        NotAvailabel = NoAdaptionDone,
+        Warnings = AdaptionForMinimumNeccessary,
+        Faults = NotOk,
+        Warning_NotValid = SupplierAdaption,
+        Error_QCodeError = AutoLearning
     }//enum
 }

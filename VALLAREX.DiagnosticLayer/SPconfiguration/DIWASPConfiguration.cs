@@ -52,6 +52,7 @@ namespace VALLAREX.DiagnosticLayer.SPconfiguration
         GND,
         ToGND = GND,
         V24,
-        PlusPotential = V24
+        PlusPotential = V24,
+        PlusV24 = V24
     }//enum
 }

@@ -45,7 +45,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         ScourcerWarning = Warning,
         Error,
         ScourcerNotOK = Error,
-        ScourcerError = Error
+        ScourcerError = Error,
+        // DIWA5H spelling
+        Okay = Ok
     }//enum
 
     /// <summary>
@@ -58,7 +60,12 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         MessageStateOK,
         OK = MessageStateOK,
         MessageStateMix,
-        Mixed = MessageStateMix
+        Mixed = MessageStateMix,
+        // DIWA5H spellings; the DIWA5H controller also reports a message whose check is
+        // overridden (MsgStateOvrd)
+        MsgStateOk = MessageStateOK,
+        MsgStateMaxed = MessageStateMix,
+        MsgStateOvrd
     }//enum
 
     /// <summary>
