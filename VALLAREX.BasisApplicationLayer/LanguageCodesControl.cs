@@ -23,6 +23,15 @@ namespace VALLAREX.BasisApplicationLayer
         LangRU,
         RUSSIAN = LangRU,
         LangTR,
-        TURKISH = LangTR
+        TURKISH = LangTR,
+        // DIWA5H spellings
+        German = LangUS,
+        English = LangEN,
+        Spanish = LangES,
+        French = LangFR,
+        Italian = LangIT,
+        Polish = LangPL,
+        Russian = LangRU,
+        Turkish = LangTR
     }//enum
 }

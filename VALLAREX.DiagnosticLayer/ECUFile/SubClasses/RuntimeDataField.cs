@@ -90,7 +90,9 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         Time = TIMESLICE_LIST_DATATYPE,
         NUM_OF_ACTIVATION_DATATYPE,
         Int = NUM_OF_ACTIVATION_DATATYPE,
-        ValueFactor
+        ValueFactor,
+        // DIWA5H spelling
+        Numeric = NUM_OF_ACTIVATION_DATATYPE
     }//enum
 
     /// <summary>
@@ -124,6 +126,13 @@ namespace VALLAREX.DiagnosticLayer.ECUFile.SubClasses
         ColorSet4 = Lightgreen,
         ColorSetYellow = Mint,
         ColorSetRed = Blue,
-        ColorSetAlert = Red
+        ColorSetAlert = Red,
+        Grey,
+        // DIWA5H stop time chart spellings
+        STOPTIME_OCC_INC_DEC_BCK = Blue,
+        STOPTIME_TCU_PROPORTION = Grey,
+        STOPTIME_PWMINT_PROPORTION = Green,
+        STOPTIME_MARELLI_PROPORTION = Yellow,
+        STOPTIME_TOTAL_TIME_BCK = Red
     }//enum
 }
