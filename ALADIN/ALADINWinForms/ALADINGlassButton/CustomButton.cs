@@ -19,6 +19,19 @@ namespace ALADIN.ALADINWinForms.ALADINGlassButton
 
         public Color OuterBorderColor { get; set; } = Color.Black;
 
+        /// <summary>
+        /// Lets go of its context menu once the menu is disposed, as WinForms does on .NET (Mono
+        /// keeps the disposed menu and fails on the next right click).
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (ContextMenuStrip != null && ContextMenuStrip.IsDisposed)
+            {
+                ContextMenuStrip = null;
+            }
+            base.WndProc(ref m);
+        }
+
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
