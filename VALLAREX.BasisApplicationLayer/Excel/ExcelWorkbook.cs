@@ -9,7 +9,7 @@ namespace VALLAREX.BasisApplicationLayer.Excel
     /// <summary>
     /// A spreadsheet file: Create writes the worksheets to Filename as an XML Spreadsheet 2003
     /// (SpreadsheetML) workbook, which Excel and LibreOffice Calc open as it stands, also under
-    /// the .xls name the callers give it. Every cell is text; each style of
+    /// the .xls name the callers give it. Every cell is text or a number; each style of
     /// ZenririxColorCellStyles is one named style of the workbook (the colours of the report
     /// tables: LegendBlue bold on #C2C2E0, ValueBright on #E7E7F3, ValueDark grey text).
     /// </summary>
@@ -106,7 +106,7 @@ namespace VALLAREX.BasisApplicationLayer.Excel
                     if (cell != null && cell.Text != null)
                     {
                         writer.WriteStartElement("Data", Namespace);
-                        writer.WriteAttributeString("Type", Namespace, "String");
+                        writer.WriteAttributeString("Type", Namespace, cell.IsNumber ? "Number" : "String");
                         writer.WriteString(cell.Text);
                         writer.WriteEndElement();
                     }//if
