@@ -11,19 +11,23 @@ namespace VALLAREX.Reporter
         private static readonly string PathImages = Path.Combine(Path.GetDirectoryName(typeof(ReportImages).Assembly.Location), "Images");
 
         /// <summary>
-        /// Writes each shipped image that the reports' Images folder lacks into it.
+        /// Writes each shipped image that the reports' Images folder lacks into it. Many pages link
+        /// "../images/": on a file system that tells case apart, that folder gets them too.
         /// </summary>
         public static void WriteImagesFolder(string pathReports)
         {
-            string target = Path.Combine(pathReports, "Images");
-            Directory.CreateDirectory(target);
-            foreach (string file in Directory.GetFiles(PathImages))
+            foreach (string folder in new string[] { "Images", "images" })
             {
-                string targetFile = Path.Combine(target, Path.GetFileName(file));
-                if (!File.Exists(targetFile))
+                string target = Path.Combine(pathReports, folder);
+                Directory.CreateDirectory(target);
+                foreach (string file in Directory.GetFiles(PathImages))
                 {
-                    File.Copy(file, targetFile);
-                }//if
+                    string targetFile = Path.Combine(target, Path.GetFileName(file));
+                    if (!File.Exists(targetFile))
+                    {
+                        File.Copy(file, targetFile);
+                    }//if
+                }//foreach
             }//foreach
         }//WriteImagesFolder
     }//class

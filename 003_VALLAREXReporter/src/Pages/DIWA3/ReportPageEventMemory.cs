@@ -606,7 +606,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             // The EventMem folder is created before the priority picture is saved into it.
             // CreateDirectory does nothing if the folder already exists.
             Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "EventMem"));
-            strFilterPictureFilenameIni = Path.Combine(strPathHTMLReport, "EventMem\\Priority.png");
+            strFilterPictureFilenameIni = Path.Combine(strPathHTMLReport, "EventMem", "Priority.png");
             // The filter picture is drawn again on every call and overwrites Priority.png. A
             // drawing failure is swallowed inside, and the img tag then points at whatever file is
             // there.

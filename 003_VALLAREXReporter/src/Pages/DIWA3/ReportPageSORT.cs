@@ -72,9 +72,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     System.IO.Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "SORT"));
 
                     /* Ziel der erzeugten Diagramme */
-                    string strpnste = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTts);
-                    string strpnsve = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvs);
-                    string strpnsvte = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvt);
+                    string strpnste = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
+                    string strpnsve = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
+                    string strpnsvte = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);
 
                     /* Holen der 3 SORT-Werte und auf die physikalische Einheit bringen */
                     double co_e310_stNmi = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10; // stops Nmi grs 100

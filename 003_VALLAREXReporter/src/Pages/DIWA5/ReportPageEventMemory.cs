@@ -1033,7 +1033,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
             System.IO.Directory.CreateDirectory(Path.Combine(this.strPathHTMLReport, "EventMem"));
 
 			//Erstelle LogoFile
-			pathVariableFilterIcon = Path.Combine(this.strPathHTMLReport, "EventMem\\Priority.png");
+			pathVariableFilterIcon = Path.Combine(this.strPathHTMLReport, "EventMem", "Priority.png");
 
 			this.CreatePictureFilterPriorities(	
 					this.objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio1,

@@ -64,9 +64,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                     // The three images are written to a SORT subfolder of the report folder. The
                     // img tags below reference them by full path.
                     Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "SORT"));
-                    string fileTimeStops = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTts);
-                    string fileSpeedStops = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvs);
-                    string fileSpeedTime = Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvt);
+                    string fileTimeStops = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
+                    string fileSpeedStops = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
+                    string fileSpeedTime = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);
                     double stops = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10;
                     double drivingTime = dataObject.RuntimeData.DataFields[0].Values[22, 0] / 10;
                     double speed = dataObject.RuntimeData.DataFields[0].Values[26, 0] / 10;

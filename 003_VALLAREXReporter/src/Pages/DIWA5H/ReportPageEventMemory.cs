@@ -1192,7 +1192,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             // already exists.
             Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "EventMem"));
 
-            PictureNamePriority = Path.Combine(strPathHTMLReport, "EventMem\\Priority.png");
+            PictureNamePriority = Path.Combine(strPathHTMLReport, "EventMem", "Priority.png");
             this.CreatePictureFilterPriorities(objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio1, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio2, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio3, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio4, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio5, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio6, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio7, objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio8, PictureNamePriority);
 
             if (EventMemIsDeleted == false)

@@ -87,9 +87,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     {
                         //Create a subfolder in the report folder
                         System.IO.Directory.CreateDirectory(System.IO.Path.Combine(strPathHTMLReport, "SORT"));
-                        strPictureFilenameTS = System.IO.Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTts);
-                        strPictureFilenameVS = System.IO.Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvs);
-                        strPictureFilenameVT = System.IO.Path.Combine(strPathHTMLReport, "SORT\\" + ResourceReportFilenames.FilenameImageSORTvt);
+                        strPictureFilenameTS = System.IO.Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
+                        strPictureFilenameVS = System.IO.Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
+                        strPictureFilenameVT = System.IO.Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);
 
                         // The raw values at rows 19, 22 and 26 of the first field are divided by
                         // 10. If Values holds an integer type this is integer division, and the

@@ -1086,7 +1086,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
 
             #region Filter
 
-            strPath = Path.Combine(strPathHTMLReport, "EventMem" + "\\" + "Priority.png");
+            strPath = Path.Combine(strPathHTMLReport, "EventMem", "Priority.png");
             CreatePictureFilterPriorities
                 (
                     objSettingsManager.AllSettings.ReportingSets.EventMemoryFilter.Prio1,
@@ -1982,11 +1982,9 @@ namespace VALLAREX.Reporter.Pages.VIAB
             {
                 tempSeconds = seconds.ToString("D2");
             }
-            // The placeholder branch uses the bare image file name with no images folder. Only the
-            // valid branch combines it with strPathHTMLImages.
             if ((year == 255) || (month == 255) || (day == 255) || (hours == 255) || (minutes == 255) || (seconds == 255))
             {
-                strTemp = "<img src=" + '"' + filenameDate + '"' + " ><br>" + strDateStr + "<br>" + strTimeStr + "<br>";
+                strTemp = "<img src=" + '"' + "File:///" + Path.Combine(strPathHTMLImages, filenameDate) + '"' + " ><br>" + strDateStr + "<br>" + strTimeStr + "<br>";
             }
             else
             {
