@@ -12,14 +12,11 @@ using VALLAREX.BasisApplicationLayer.IO;
 using VALLAREX.BasisApplicationLayer.IO.XML;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.DiagnosticLayer.ECUClass.KWP;
-using VALLAREX.DiagnosticLayer.ECUClass.KWP.E3Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.BDSFile;
 using VALLAREX.Reporter.Pages;
 using VALLAREX.Reporter.Pages.DIWA5;
-using VALLAREXAutoUpdater;
 using DIWA5 = VALLAREX.Reporter.Pages.DIWA5;
 using DIWA5H = VALLAREX.Reporter.Pages.DIWA5H;
 using DIWA3 = VALLAREX.Reporter.Pages.DIWA3;
@@ -2346,6 +2343,7 @@ namespace VALLAREX.Reporter
             }
 
             objResult.ResultIsValid = true;
+            objResult.ReportFilename = Path.Combine(strActualReportsFolder, "start.htm");
             // Progress is reported only once here, at 90, after all pages are built.
             worker.ReportProgress(90);
             return objResult;

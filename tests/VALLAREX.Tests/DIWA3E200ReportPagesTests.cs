@@ -67,7 +67,7 @@ namespace VALLAREX.Tests
             string folder = CreateReport(LoadSample());
             try
             {
-                string frame = Regex.Match(Page(folder, "index.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
+                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
                 Assert.NotEqual("", frame);
                 Assert.Contains("<a href='SORT.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
 
@@ -230,7 +230,7 @@ namespace VALLAREX.Tests
                 Assert.True(new E2.ReportPageKeydata(folder).CreatePage(ecuData).ResultIsValid);
                 Assert.True(new E2.ReportPageSORT(folder).CreatePage(ecuData).ResultIsValid);
 
-                Assert.Contains("<frame src='KeyData.htm' name='RightFrame'>", Page(folder, "index.htm"));
+                Assert.Contains("<frame src='KeyData.htm' name='RightFrame'>", Page(folder, "start.htm"));
                 Assert.DoesNotContain("Overview.htm", Page(folder, "Content.htm"));
                 Assert.Contains(">DIWA3_E200.bds</td>", Page(folder, "KeyData.htm"));
                 Assert.Matches(">Total mileage</td><td[^>]*>28345.6</td>", Page(folder, "KeyData.htm"));

@@ -71,7 +71,7 @@ namespace VALLAREX.Tests
             string folder = CreateReport(Sample());
             try
             {
-                string frame = Regex.Match(Page(folder, "index.htm"), "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
+                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
                 Assert.Contains("<a href='Configuration.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
 
                 // overview: key figures of runtime field 0, the rated hybrid adaption (a shift

@@ -55,7 +55,7 @@ namespace VALLAREX.Tests
             {
                 // the start page shows the overview in the frame the navigation's links load into,
                 // and the navigation links the event memory page
-                string frame = Regex.Match(Page(folder, "index.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
+                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
                 Assert.NotEqual("", frame);
                 Assert.Contains("<a href='EventMemoryGeneral.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
                 Assert.Contains("<a href='ServiceData.htm' target='" + frame + "'>", Page(folder, "Content.htm"));

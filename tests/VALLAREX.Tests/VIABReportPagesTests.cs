@@ -47,7 +47,7 @@ namespace VALLAREX.Tests
             try
             {
                 // the start page shows the overview in the frame the navigation's links load into
-                string frame = Regex.Match(Page(folder, "index.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
+                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'>").Groups[1].Value;
                 Assert.NotEqual("", frame);
                 Assert.Contains("<a href='Identification.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
                 Assert.Contains("Zenririx Diagnostic Tools", Page(folder, "BannerZenririx.htm"));
