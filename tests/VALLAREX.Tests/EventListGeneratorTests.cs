@@ -38,7 +38,7 @@ namespace VALLAREX.Tests
             {
                 string link = CreateGenerator(ProjectTyp.E310).CreateHTMLList("E310_03.09.01", folder);
 
-                Assert.Equal(Path.Combine(folder, "index.htm"), link);
+                Assert.Equal(Path.Combine(folder, "start.htm"), link);
                 Assert.Contains("<frame src='EventList.htm'", File.ReadAllText(link));
                 Assert.True(File.Exists(Path.Combine(folder, "Banner.htm")));
                 Assert.True(File.Exists(Path.Combine(folder, "Content.htm")));
