@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using VALLAREX.BasisApplicationLayer.Settings;
-using VALLAREX.DiagnosticLayer.BDSFile;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -205,42 +204,5 @@ namespace VALLAREX.Tests
         /// navigation, then the runtime, key data and SORT pages of an E200 file that holds the BDS
         /// file's runtime data and the given axle ratio and tyre radius.
         /// </summary>
-        [Fact]
-        public void BDSFileGivesRuntimeKeyDataAndSORTWithTheGivenAxleAndTyreRadius()
-        {
-            File.Delete(Settings.FilenameSettings);
-            string folder = NewReportFolder();
-            try
-            {
-                Assert.True(new E2.ReportPageStart(folder).CreatePageForBDSView().ResultIsValid);
-                Assert.True(new E2.ReportPageBanner(folder).CreatePageForBDSView().ResultIsValid);
-                Assert.True(new E2.ReportPageContent(folder).CreatePageForBDSList().ResultIsValid);
-
-                KWP_DIWA3_E200_BDSFile bds = new BDSfileManager(Path.Combine(DataFolder, "DIWA3_E200.bds")).GetBDSData();
-                KWP_DIWA3_E200_ECUFile ecuData = new KWP_DIWA3_E200_ECUFile { BasicFilename = bds.BasicFilename, BasicPath = bds.BasicPath, FullPath = bds.FullPath, Dataset = "n.a.", Software = "n.a.", Version = "n.a.", User = "n.a." };
-                Assert.True(bds.DataIsValid && bds.RuntimeData.DataIsValid);
-                ecuData.ProjectTyp = ProjectTyp.DIWA3_E200;
-                ecuData.RuntimeData = new KWP_DIWA3_E200_EcuRuntimeDataField();
-                ecuData.RuntimeData.DataFields = new Dictionary<int, E200_RuntimeField>(bds.RuntimeData.DataFields);
-                ecuData.RuntimeData.DataIsValid = true;
-                ecuData.SmartBoxInfoData = new SmartBoxInfo { Axle = 4110, DynamicTyreRadius = 478 };
-                ecuData.DataIsValid = true;
-
-                Assert.True(new E2.ReportPageRuntime(folder).CreatePage(ecuData).ResultIsValid);
-                Assert.True(new E2.ReportPageKeydata(folder).CreatePage(ecuData).ResultIsValid);
-                Assert.True(new E2.ReportPageSORT(folder).CreatePage(ecuData).ResultIsValid);
-
-                Assert.Contains("<frame src='KeyData.htm' name='RightFrame'>", Page(folder, "start.htm"));
-                Assert.DoesNotContain("Overview.htm", Page(folder, "Content.htm"));
-                Assert.Contains(">DIWA3_E200.bds</td>", Page(folder, "KeyData.htm"));
-                Assert.Matches(">Total mileage</td><td[^>]*>28345.6</td>", Page(folder, "KeyData.htm"));
-                Assert.Matches(">Operating time</td><td[^>]*>1350 : 00 : 00</td>", Page(folder, "RuntimeData.htm"));
-                Assert.True(File.Exists(Path.Combine(folder, "SORT", "SORTvs.png")));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
     }
 }

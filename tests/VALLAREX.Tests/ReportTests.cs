@@ -121,7 +121,8 @@ namespace VALLAREX.Tests
                 string keyData = File.ReadAllText(Path.Combine(folder, "KeyData.htm"));
                 Assert.Contains(">DIWA3_E200.bds</td>", keyData);
                 Assert.Matches(">478</td><td[^>]*>mm<", keyData);
-                Assert.True(File.Exists(Path.Combine(folder, "RuntimeData.htm")));
+                Assert.Matches(">Total mileage</td><td[^>]*>28345.6</td>", keyData);
+                Assert.Matches(">Operating time</td><td[^>]*>1350 : 00 : 00</td>", File.ReadAllText(Path.Combine(folder, "RuntimeData.htm")));
             }
             finally
             {
