@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -220,14 +219,10 @@ namespace VALLAREX.IxmeRio
 
 		private void ButtonHelp_Click(object sender, EventArgs e)
 		{
-			try
-			{
-				Process.Start(FilenameHelp);
-			}
-			catch (Exception exp)
-			{
-				ShowError(exp.Message + Environment.NewLine + FilenameHelp);
-			}
+			// the program's help window, as the Reporter's windows open theirs
+			VALLAREX.ZenririxBrowser.ZenririxBrowser helpBrowser = new VALLAREX.ZenririxBrowser.ZenririxBrowser();
+			helpBrowser.SetURL(FilenameHelp);
+			helpBrowser.Show();
 		}
 
 		private void ButtonExit_Click(object sender, EventArgs e)
