@@ -667,7 +667,7 @@ namespace VALLAREX.Reporter
           ret.Dataset = file.Dataset;
           ret.BDexist = file.RuntimeData.DataIsValid;
           ret.Date = file.DateTime.Date.ToShortDateString();
-          ret.Time = file.DateTime.Date.ToShortTimeString();
+          ret.Time = file.DateTime.ToShortTimeString();
 
           // Only versions 1 to 99 are shown; 0, negative values and 100 or more give " ". Example:
           // Version 12 gives "12". The other two file types leave RuntimeVersion null.
@@ -686,7 +686,7 @@ namespace VALLAREX.Reporter
           ret.Dataset = file.Dataset;
           ret.BDexist = file.RuntimeData.DataIsValid;
           ret.Date = file.DateTime.Date.ToShortDateString();
-          ret.Time = file.DateTime.Date.ToShortTimeString();
+          ret.Time = file.DateTime.ToShortTimeString();
         }
 				else if (E.GetType() == typeof(KWP_DIWA5H_ECUFile))
 				{
@@ -698,7 +698,7 @@ namespace VALLAREX.Reporter
           ret.Dataset = file.Dataset;
           ret.BDexist = file.RuntimeData.DataIsValid;
           ret.Date = file.DateTime.Date.ToShortDateString();
-          ret.Time = file.DateTime.Date.ToShortTimeString();
+          ret.Time = file.DateTime.ToShortTimeString();
         }
       }
 
@@ -880,14 +880,14 @@ namespace VALLAREX.Reporter
           string TeSNfileC = "nixNIX";
           string TeSNfileD = "nixNIX";
 
-          // At this point file1 to file4 hold the bare file names or "???", not the text box
-          // paths.
-          ECUfileManager fileManager = new ECUfileManager(file1);
+          // file1 to file4 hold the bare file names or "???" here, so each file is read from its
+          // text box's path.
+          ECUfileManager fileManager = new ECUfileManager(customTextBoxFile1.Text.Trim());
           object E = fileManager.GetECUData();
 
-          // A null from GetECUData makes GetType throw. That, like any other exception in this
-          // block, lands in the catch and leaves check false.
-          if (E.GetType() == typeof(KWP_DIWA5_ECUFile))
+          // An empty slot or an unreadable file gives null from GetECUData and stays "nixNIX".
+          // Any exception in this block lands in the catch and leaves check false.
+          if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
             KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
 
@@ -900,7 +900,7 @@ namespace VALLAREX.Reporter
               }
             }
           }
-          else if (E.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
+          else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
             KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
 
@@ -914,10 +914,10 @@ namespace VALLAREX.Reporter
             }
           }
 
-          fileManager = new ECUfileManager(file2);
+          fileManager = new ECUfileManager(customTextBoxFile2.Text.Trim());
           E = fileManager.GetECUData();
 
-          if (E.GetType() == typeof(KWP_DIWA5_ECUFile))
+          if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
             KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
 
@@ -930,7 +930,7 @@ namespace VALLAREX.Reporter
               }
             }
           }
-          else if (E.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
+          else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
             KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
 
@@ -944,10 +944,10 @@ namespace VALLAREX.Reporter
             }
           }
 
-          fileManager = new ECUfileManager(file3);
+          fileManager = new ECUfileManager(customTextBoxFile3.Text.Trim());
           E = fileManager.GetECUData();
 
-          if (E.GetType() == typeof(KWP_DIWA5_ECUFile))
+          if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
             KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
 
@@ -960,7 +960,7 @@ namespace VALLAREX.Reporter
               }
             }
           }
-          else if (E.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
+          else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
             KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
 
@@ -974,10 +974,10 @@ namespace VALLAREX.Reporter
             }
           }
 
-          fileManager = new ECUfileManager(file4);
+          fileManager = new ECUfileManager(customTextBoxFile4.Text.Trim());
           E = fileManager.GetECUData();
 
-          if (E.GetType() == typeof(KWP_DIWA5_ECUFile))
+          if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
             KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
 
@@ -990,7 +990,7 @@ namespace VALLAREX.Reporter
               }
             }
           }
-          else if (E.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
+          else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
             KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
 
@@ -1479,7 +1479,6 @@ namespace VALLAREX.Reporter
       DisableAllButtons();
       Application.DoEvents();
 
-      TextStrDescriptionDummy = TextStrDescriptionDiffAB;
       backgroundWorkerComparer.RunWorkerAsync();
     }
     private void customButtonCompareCD_Click(object sender, EventArgs e)
@@ -1501,7 +1500,6 @@ namespace VALLAREX.Reporter
       DisableAllButtons();
       Application.DoEvents();
       
-      TextStrDescriptionDummy = TextStrDescriptionDiffCD;
       backgroundWorkerComparer.RunWorkerAsync();
     }
 

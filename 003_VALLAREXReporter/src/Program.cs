@@ -34,6 +34,13 @@ namespace VALLAREX.Reporter
                         Console.WriteLine(eventList.HTMLLink);
                     }
                     return 0;
+                case "runtime":
+                    BDanalysis runtime = new BDanalysis();
+                    if (runtime.ShowDialog() == DialogResult.OK)
+                    {
+                        Console.WriteLine(runtime.HTMLLink);
+                    }
+                    return 0;
                 case "report" when args.Length == 2:
                     return PrintReport(BuildReport((report, worker, e) => report.CreateReport(args[1], worker, e)));
                 case "eventmem" when args.Length == 2:
@@ -41,7 +48,7 @@ namespace VALLAREX.Reporter
                 case "bds" when args.Length == 4:
                     return PrintReport(BuildReport((report, worker, e) => report.CreateBDSReport(args[1], int.Parse(args[2]), int.Parse(args[3]), worker, e)));
             }
-            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata | eventlist | report FILE.ecu | eventmem FILE.ecu | bds FILE AXLE TYRERADIUS");
+            Console.Error.WriteLine("usage: VALLAREXReporter.exe settings | servicedata | eventlist | runtime | report FILE.ecu | eventmem FILE.ecu | bds FILE AXLE TYRERADIUS");
             return 1;
         }
 

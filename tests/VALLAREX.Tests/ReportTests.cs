@@ -20,7 +20,7 @@ namespace VALLAREX.Tests
         /// every written page reaches a file, and that the navigation's links load into a frame of
         /// the start page; returns the report folder.
         /// </summary>
-        private static string AssertReportWritten(ReportingResult result)
+        internal static string AssertReportWritten(ReportingResult result)
         {
             Assert.True(result.ResultIsValid, result.PageState.ToString());
             Assert.Equal("start.htm", Path.GetFileName(result.ReportFilename));
