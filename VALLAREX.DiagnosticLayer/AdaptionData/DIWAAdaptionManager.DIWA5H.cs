@@ -1,4 +1,3 @@
-using System.Reflection;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
@@ -38,52 +37,18 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                 {
                     string suffix = Shifts[shift] + "_" + HybridColumns[column];
                     string settingsName = Shifts[shift] + "_M_" + HybridColumnMassClasses[column];
-                    SetHybridValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, column], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + settingsName));
-                    SetHybridValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, column], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + settingsName));
-                    SetHybridValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, column]);
+                    SetValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, column], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + settingsName));
+                    SetValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, column], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + settingsName));
+                    SetValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, column]);
                     adapted |= adaptionData.ShiftPA[shift, column] != 0 || adaptionData.ShiftPR[shift, column] != 0 || adaptionData.ShiftCounter[shift, column] != 0;
                 }//for
-                SetHybridValue(objAnalysis, "ShiftPressureCurve_3_2_" + HybridColumns[column], adaptionData.ShiftPressureCurve[0, column]);
-                SetHybridValue(objAnalysis, "ShiftPressureCurve_4_3_" + HybridColumns[column], adaptionData.ShiftPressureCurve[1, column]);
+                SetValue(objAnalysis, "ShiftPressureCurve_3_2_" + HybridColumns[column], adaptionData.ShiftPressureCurve[0, column]);
+                SetValue(objAnalysis, "ShiftPressureCurve_4_3_" + HybridColumns[column], adaptionData.ShiftPressureCurve[1, column]);
             }//for
 
-            for (int m = 0; m < 8; m++)
-            {
-                SetHybridValue(objAnalysis, "Brake_PA_M" + m, Rate(adaptionData.BrakePA[m], objLimits.LimitBrakePAError, objLimits.LimitBrakePAWarning, objLimits, "Brake_PA_M_" + m));
-                SetHybridValue(objAnalysis, "Brake_PR_M" + m, Rate(adaptionData.BrakePR[m], objLimits.LimitBrakePRError, objLimits.LimitBrakePRWarning, objLimits, "Brake_PR_M_" + m));
-                SetHybridValue(objAnalysis, "BrakeCounter_M" + m, adaptionData.BrakeCounter[m]);
-                adapted |= adaptionData.BrakePA[m] != 0 || adaptionData.BrakePR[m] != 0 || adaptionData.BrakeCounter[m] != 0;
-            }//for
-
-            objAnalysis.TransmissionSlip_GearRetarder = adaptionData.TransmissionSlip[0];
-            objAnalysis.TransmissionSlip_Gear1 = adaptionData.TransmissionSlip[1];
-            objAnalysis.TransmissionSlip_Gear2 = adaptionData.TransmissionSlip[2];
-            objAnalysis.TransmissionSlip_Gear3 = adaptionData.TransmissionSlip[3];
-            objAnalysis.TransmissionSlip_Gear4 = adaptionData.TransmissionSlip[4];
-
-            objAnalysis.Status = adapted ? DIWAAdaptionStatus.Ok : DIWAAdaptionStatus.NoAdaptionDone;
-            foreach (FieldInfo field in typeof(DIWA5HybridAdaptionAnalysis).GetFields())
-            {
-                DIWAAdaptionValue objValue = field.GetValue(objAnalysis) as DIWAAdaptionValue;
-                if (objValue != null && objValue.Status == DIWAAdaptionStatus.AutoLearning)
-                {
-                    objAnalysis.Status = DIWAAdaptionStatus.NotOk;
-                }//if
-                else if (objValue != null && objValue.Status == DIWAAdaptionStatus.SupplierAdaption && objAnalysis.Status != DIWAAdaptionStatus.NotOk)
-                {
-                    objAnalysis.Status = DIWAAdaptionStatus.AdaptionForMinimumNeccessary;
-                }//else if
-            }//foreach
-
+            objAnalysis.Status = RateBrakesAndSlip(objAnalysis, adaptionData.BrakePA, adaptionData.BrakePR, adaptionData.BrakeCounter, adaptionData.TransmissionSlip, objLimits, adapted);
             return objAnalysis;
         }//GetDIWAAdaptionAnalysis
         #endregion//Methods
-
-        #region private Functions
-        private static void SetHybridValue(DIWA5HybridAdaptionAnalysis analysis, string name, object value)
-        {
-            typeof(DIWA5HybridAdaptionAnalysis).GetField(name).SetValue(analysis, value);
-        }//SetHybridValue
-        #endregion//private Functions
     }//class
 }

@@ -13,6 +13,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
     {
         #region Attributes
         private static readonly string[] Shifts = { "1_2", "2_1", "2_3", "3_2", "3_4", "4_3" };
+        private static readonly string[] SlipGears = { "GearRetarder", "Gear1", "Gear2", "Gear3", "Gear4" };
         #endregion//Attributes
 
         #region Methods
@@ -42,32 +43,9 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
                 }//for
                 SetValue(objAnalysis, "ShiftPressureCurve_3_2_M" + m, adaptionData.ShiftPressureCurve[0, m]);
                 SetValue(objAnalysis, "ShiftPressureCurve_4_3_M" + m, adaptionData.ShiftPressureCurve[1, m]);
-                SetValue(objAnalysis, "Brake_PA_M" + m, Rate(adaptionData.BrakePA[m], objLimits.LimitBrakePAError, objLimits.LimitBrakePAWarning, objLimits, "Brake_PA_M_" + m));
-                SetValue(objAnalysis, "Brake_PR_M" + m, Rate(adaptionData.BrakePR[m], objLimits.LimitBrakePRError, objLimits.LimitBrakePRWarning, objLimits, "Brake_PR_M_" + m));
-                SetValue(objAnalysis, "BrakeCounter_M" + m, adaptionData.BrakeCounter[m]);
-                adapted |= adaptionData.BrakePA[m] != 0 || adaptionData.BrakePR[m] != 0 || adaptionData.BrakeCounter[m] != 0;
             }//for
 
-            objAnalysis.TransmissionSlip_GearRetarder = adaptionData.TransmissionSlip[0];
-            objAnalysis.TransmissionSlip_Gear1 = adaptionData.TransmissionSlip[1];
-            objAnalysis.TransmissionSlip_Gear2 = adaptionData.TransmissionSlip[2];
-            objAnalysis.TransmissionSlip_Gear3 = adaptionData.TransmissionSlip[3];
-            objAnalysis.TransmissionSlip_Gear4 = adaptionData.TransmissionSlip[4];
-
-            objAnalysis.Status = adapted ? DIWAAdaptionStatus.Ok : DIWAAdaptionStatus.NoAdaptionDone;
-            foreach (FieldInfo field in typeof(DIWAAdaptionAnalysis).GetFields())
-            {
-                DIWAAdaptionValue objValue = field.GetValue(objAnalysis) as DIWAAdaptionValue;
-                if (objValue != null && objValue.Status == DIWAAdaptionStatus.AutoLearning)
-                {
-                    objAnalysis.Status = DIWAAdaptionStatus.NotOk;
-                }//if
-                else if (objValue != null && objValue.Status == DIWAAdaptionStatus.SupplierAdaption && objAnalysis.Status != DIWAAdaptionStatus.NotOk)
-                {
-                    objAnalysis.Status = DIWAAdaptionStatus.AdaptionForMinimumNeccessary;
-                }//else if
-            }//foreach
-
+            objAnalysis.Status = RateBrakesAndSlip(objAnalysis, adaptionData.BrakePA, adaptionData.BrakePR, adaptionData.BrakeCounter, adaptionData.TransmissionSlip, objLimits, adapted);
             return objAnalysis;
         }//GetDIWAAdaptionAnalysis
         #endregion//Methods
@@ -95,9 +73,45 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
             return objValue;
         }//Rate
 
-        private static void SetValue(DIWAAdaptionAnalysis analysis, string name, object value)
+        /// <summary>
+        /// Rates the brake pressures of the mass classes M0 to M7, hands on their counters and the
+        /// transmission slip of the retarder gear and gears 1 to 4, and gives the adaption's status
+        /// as a whole (shiftsAdapted: a shift value is not 0).
+        /// </summary>
+        private static DIWAAdaptionStatus RateBrakesAndSlip(object analysis, double[] brakePA, double[] brakePR, int[] brakeCounter, double[] slip, DIWAAdaptionSets limits, bool shiftsAdapted)
         {
-            typeof(DIWAAdaptionAnalysis).GetField(name).SetValue(analysis, value);
+            bool adapted = shiftsAdapted;
+            for (int m = 0; m < 8; m++)
+            {
+                SetValue(analysis, "Brake_PA_M" + m, Rate(brakePA[m], limits.LimitBrakePAError, limits.LimitBrakePAWarning, limits, "Brake_PA_M_" + m));
+                SetValue(analysis, "Brake_PR_M" + m, Rate(brakePR[m], limits.LimitBrakePRError, limits.LimitBrakePRWarning, limits, "Brake_PR_M_" + m));
+                SetValue(analysis, "BrakeCounter_M" + m, brakeCounter[m]);
+                adapted |= brakePA[m] != 0 || brakePR[m] != 0 || brakeCounter[m] != 0;
+            }//for
+            for (int gear = 0; gear < SlipGears.Length; gear++)
+            {
+                SetValue(analysis, "TransmissionSlip_" + SlipGears[gear], slip[gear]);
+            }//for
+
+            DIWAAdaptionStatus status = adapted ? DIWAAdaptionStatus.Ok : DIWAAdaptionStatus.NoAdaptionDone;
+            foreach (FieldInfo field in analysis.GetType().GetFields())
+            {
+                DIWAAdaptionValue objValue = field.GetValue(analysis) as DIWAAdaptionValue;
+                if (objValue != null && objValue.Status == DIWAAdaptionStatus.AutoLearning)
+                {
+                    status = DIWAAdaptionStatus.NotOk;
+                }//if
+                else if (objValue != null && objValue.Status == DIWAAdaptionStatus.SupplierAdaption && status != DIWAAdaptionStatus.NotOk)
+                {
+                    status = DIWAAdaptionStatus.AdaptionForMinimumNeccessary;
+                }//else if
+            }//foreach
+            return status;
+        }//RateBrakesAndSlip
+
+        private static void SetValue(object analysis, string name, object value)
+        {
+            analysis.GetType().GetField(name).SetValue(analysis, value);
         }//SetValue
         #endregion//private Functions
     }//class
