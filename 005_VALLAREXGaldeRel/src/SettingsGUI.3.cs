@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using VALLAREX.ZenririxBrowser;
 using VALLAREX.BasisApplicationLayer.Security;
 
 namespace VALLAREX.GaldeRel

@@ -105,12 +105,14 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 }
                 else
                 {
-                    strHTMLCodeContent = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("RIO", "ID_000002", "?_Data is not available!", @"|", "<br>"), ResourceReportFilenames.FilenameImageAttention, HtmlStyle.strongredtext).ToString();
+                    // The literal "Hallo" is put in front of the localized message in this branch
+                    // and in the catch branch, but not in the ID_000003 branch.
+                    strHTMLCodeContent = HTMLWriter.CreateMessage("Hallo" + objXmlReader.GetLanguageNode("RIO", "ID_000002", "?_Data is not available!", @"|", "<br>"), ResourceReportFilenames.FilenameImageAttention, HtmlStyle.strongredtext).ToString();
                 }
             }
             catch
             {
-                strHTMLCodeContent = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("RIO", "ID_000001", "?_Data is not available!", @"|", "<br>"), ResourceReportFilenames.FilenameImageAttention, HtmlStyle.strongredtext).ToString();
+                strHTMLCodeContent = HTMLWriter.CreateMessage("Hallo" + objXmlReader.GetLanguageNode("RIO", "ID_000001", "?_Data is not available!", @"|", "<br>"), ResourceReportFilenames.FilenameImageAttention, HtmlStyle.strongredtext).ToString();
             }
         }
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
 
+using dotnetCHARTING.WinForms;
 
 
 namespace VALLAREX.Reporter.Pages.DIWA5

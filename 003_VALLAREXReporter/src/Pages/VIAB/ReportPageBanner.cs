@@ -3,6 +3,7 @@ using System.Text;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer;
 using VALLAREX.DiagnosticLayer.ECUFile;
+using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 
