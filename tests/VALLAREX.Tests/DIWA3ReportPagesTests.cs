@@ -1,82 +1,23 @@
-using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Settings;
-using VALLAREX.DiagnosticLayer.ECUFile;
-using VALLAREX.Reporter;
-using VALLAREX.Reporter.Pages;
 using Xunit;
-using DIWA3 = VALLAREX.Reporter.Pages.DIWA3;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     public class DIWA3ReportPagesTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
-        private static KWP_DIWA3_E310_ECUFile Sample()
-        {
-            File.Delete(Settings.FilenameSettings);
-            return (KWP_DIWA3_E310_ECUFile)new ECUfileManager(Path.Combine(DataFolder, "DIWA3_E310.ecu")).GetECUData();
-        }
-
-        /// <summary>
-        /// Builds the DIWA3 pages in the order of Report.cs's E310 branch (every page is switched
-        /// on in the default settings) into a new folder of the reports path and returns the folder.
-        /// </summary>
-        private static string CreateReport(KWP_DIWA3_E310_ECUFile ecuData)
-        {
-            string pathReports = new Settings().AllSettings.PathsAndFilesSets.PathReports;
-            string folder = Path.Combine(pathReports, "Process_test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            ReportImages.WriteImagesFolder(pathReports);
-
-            Assert.True(new ReportPageUnderConstuction(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA3.ReportPageStart(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA3.ReportPageBanner(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA3.ReportPageContent(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA3.ReportPageOverview(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageEventMemory(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageIdentification(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageAdaption(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageScourcer(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageService(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageEOL(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageConfiguration(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageDataSet(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageHistory(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageKeydata(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageSORT(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageStop(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageLID(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA3.ReportPageRuntime(folder).CreatePage(ecuData).ResultIsValid);
-            return folder;
-        }
-
-        private static string Page(string folder, string name)
-        {
-            return File.ReadAllText(Path.Combine(folder, name));
-        }
-
-        private static string Header(string anchor, string title)
-        {
-            return "<a name='" + anchor + "' class='Style0'>" + title + "</a>";
-        }
-
         [Fact]
         public void PagesOfTheSampleNameTheirPageAndShowTheFilesAndTheManagersValues()
         {
-            string folder = CreateReport(Sample());
-            try
+            File.Delete(Settings.FilenameSettings);
+            CheckSampleReport("DIWA3_E310.ecu", "Configuration.htm", folder =>
             {
-                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
-                Assert.Contains("<a href='Configuration.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
-
                 // overview: key figures of runtime field 0, the rated adaption (a shift pressure
                 // past its warning limit), the Scourcer state and the switch programs
                 string overview = Page(folder, "Overview.htm");
-                Assert.Contains(Header("Overview", "Overview"), overview);
+                Assert.Contains(Header("Style0", "Overview", "Overview"), overview);
                 Assert.Contains(">920.0 h</td>", overview);
                 Assert.Contains(">38876.5 km</td>", overview);
                 Assert.Matches("Adaption</td>.*?<td[^>]*></td><td[^>]*></td><td[^>]*>Warning</td>", overview);
@@ -85,60 +26,60 @@ namespace VALLAREX.Tests
 
                 // the configuration page shows the switch-position configuration of the SID data
                 string config = Page(folder, "Configuration.htm");
-                Assert.Contains(Header("Config", "Configuration"), config);
+                Assert.Contains(Header("Style0", "Config", "Configuration"), config);
                 Assert.Matches("Switch program</td><td[^>]*>SP 2</td><td[^>]*>SP 4</td><td[^>]*>SP 6</td>", config);
                 Assert.Matches("SensoTop slider</td><td[^>]*>20%</td><td[^>]*>50%</td><td[^>]*>80%</td>", config);
                 Assert.Matches("braking in 1st gear</td><td[^>]*>OFF</td><td[^>]*>OFF</td><td[^>]*>n.a.</td>", config);
                 Assert.Matches("SP selector position</td><td[^>]*></td><td[^>]*></td><td[^>]*>\\+24V</td>", config);
 
-                Assert.Contains(Header("Identification", "Identification"), Page(folder, "Identification.htm"));
+                Assert.Contains(Header("Style0", "Identification", "Identification"), Page(folder, "Identification.htm"));
                 Assert.Contains(">SR 446 391 01</td>", Page(folder, "Identification.htm"));
 
                 // events: texts of the E310 event descriptions, mileage in km from metres, the
                 // SPN of the software's event table
                 string events = Page(folder, "EventMemoryGeneral.htm");
-                Assert.Contains(Header("Ereignisspeicher", "Event Memory"), events);
+                Assert.Contains(Header("Style0", "Ereignisspeicher", "Event Memory"), events);
                 Assert.Contains(">Solenoid valve MV3 (converter lock-up)</td>", events);
                 Assert.Contains(">38,250 km</td>", events);
                 Assert.Contains("Early warnings (1)", events);
                 Assert.Contains(">0x1B21</td>", Page(folder, "1_EventMemoryError.htm"));
 
                 string history = Page(folder, "HistoryTrace.htm");
-                Assert.Contains(Header("HistoryTrace", "History Trace"), history);
+                Assert.Contains(Header("Style0", "HistoryTrace", "History Trace"), history);
                 Assert.True(history.IndexOf("Data set loaded") < history.IndexOf("Event memory deleted"));
 
-                Assert.Contains(Header("ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
+                Assert.Contains(Header("Style0", "ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
                 Assert.Contains("+49 170 5550100", Page(folder, "ServiceData.htm"));
-                Assert.Contains(Header("Adaption", "Adaption"), Page(folder, "Adaption.htm"));
+                Assert.Contains(Header("Style0", "Adaption", "Adaption"), Page(folder, "Adaption.htm"));
                 Assert.Contains("Status:&nbsp;&nbsp;&nbsp;Scourcer-Error!", Page(folder, "Scourcer.htm"));
-                Assert.Contains(Header("SORT", "SORT"), Page(folder, "SORT.htm"));
-                Assert.Contains(Header("LID", "LID"), Page(folder, "LID0B.htm"));
+                Assert.Contains(Header("Style0", "SORT", "SORT"), Page(folder, "SORT.htm"));
+                Assert.Contains(Header("Style0", "LID", "LID"), Page(folder, "LID0B.htm"));
 
                 // EOL values are read from the SID bytes by the shipped DIWA3 EOL XML, which is
                 // older than the software
                 string eol = Page(folder, "EOL.htm");
-                Assert.Contains(Header("EOL", "EOL"), eol);
+                Assert.Contains(Header("Style0", "EOL", "EOL"), eol);
                 Assert.Contains("older than the controller software", eol);
                 Assert.Matches("P_ShiftProgram</a></td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>1</td><td[^>]*>3</td>", eol);
                 Assert.Matches("P_CruiseControlMode</a></td><td[^>]*>n.a.</td>", eol);
 
                 // data set values are read from the image by the VDD entries of the software
                 string dataset = Page(folder, "DataSet.htm");
-                Assert.Contains(Header("EOL-Configuration (Dataset)", "Dataset"), dataset);
+                Assert.Contains(Header("Style0", "EOL-Configuration (Dataset)", "Dataset"), dataset);
                 Assert.Matches("P_TemperatureCorrection</td><td[^>]*>-10</td>", dataset);
                 Assert.Matches("P_ShiftSpeeds</td><td[^>]*>80 60 40 30</td>", dataset);
 
                 string keydata = Page(folder, "KeyData.htm");
-                Assert.Contains(Header("Keydata", "Key Data"), keydata);
+                Assert.Contains(Header("Style0", "Keydata", "Key Data"), keydata);
                 Assert.Contains(">0x405E00</td>", keydata);
                 Assert.Contains(">3.80</td>", keydata);
 
                 // stop times with their shares, runtime tables and the charts
                 string stop = Page(folder, "Stop.htm");
-                Assert.Contains(Header("Stoptimes", "Stop Times"), stop);
+                Assert.Contains(Header("Style0", "Stoptimes", "Stop Times"), stop);
                 Assert.Matches("Total</td><td[^>]*>46.15%</td><td[^>]*>39.01%</td><td[^>]*>14.84%</td>", stop);
                 Assert.True(File.Exists(Path.Combine(folder, "Stoptimes", "StopTimes.png")));
-                Assert.Contains(Header("Runtime", "Runtime Data"), Page(folder, "RuntimeData.htm"));
+                Assert.Contains(Header("Style0", "Runtime", "Runtime Data"), Page(folder, "RuntimeData.htm"));
                 Assert.Contains("Cruise control programs", Page(folder, "RuntimeData.htm"));
                 Assert.Matches("80 - 100  °C</td><td[^>]*>420 : 00 : 00</td><td[^>]*>45.65 %</td>", Page(folder, "Runtime_ID_0010.htm"));
                 Assert.Matches("Program 1</td><td[^>]*>412</td><td[^>]*>26 : 00 : 00</td>", Page(folder, "Runtime_ID_0050.htm"));
@@ -146,32 +87,19 @@ namespace VALLAREX.Tests
                 Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramPie_16_Main.png")));
                 Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramXY_32_Y.png")));
 
-                foreach (string page in Directory.GetFiles(folder, "*.htm"))
-                {
-                    Assert.DoesNotContain("???", File.ReadAllText(page));
-                }
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+                Assert.All(Directory.GetFiles(folder, "*.htm"), page => Assert.DoesNotContain("???", File.ReadAllText(page)));
+            });
         }
 
         /// <summary>
-        /// A page never reports invalid data itself (only Report.CreateReport turns an invalid
-        /// read-out into PageDataError): an invalid block gives its page's "not available" message.
+        /// Invalid blocks of a valid read-out still give a report (only a read-out invalid as a
+        /// whole gives PageDataError): each block's page shows its "not available" message.
         /// </summary>
         [Fact]
         public void InvalidBlocksShowTheNotAvailableMessageInsteadOfValues()
         {
-            KWP_DIWA3_E310_ECUFile ecuData = Sample();
-            ecuData.RuntimeData.DataIsValid = false;
-            ecuData.SIDData.DataIsValid = false;
-            ecuData.EventMemory.DataIsValid = false;
-            ecuData.HistoryData.DataIsValid = false;
-            ecuData.DataSetData.DataIsValid = false;
-            string folder = CreateReport(ecuData);
-            try
+            File.Delete(Settings.FilenameSettings);
+            CheckSampleReport("DIWA3_E310.ecu", "Configuration.htm", folder =>
             {
                 Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
                 Assert.Contains("The SID data are not available.", Page(folder, "Configuration.htm"));
@@ -185,11 +113,7 @@ namespace VALLAREX.Tests
                 Assert.Contains("The runtime data are not available.", Page(folder, "RuntimeData.htm"));
                 Assert.DoesNotContain("0x405E00", Page(folder, "KeyData.htm"));
                 Assert.False(File.Exists(Path.Combine(folder, "Stoptimes", "StopTimes.png")));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            }, Invalid("RuntimeData", "SIDData", "EventMemory", "HistoryData", "DataSetData"));
         }
 
         /// <summary>
@@ -199,23 +123,22 @@ namespace VALLAREX.Tests
         [Fact]
         public void EventMemoryShowsTheRawMileageInTheThirdUnitSystem()
         {
-            KWP_DIWA3_E310_ECUFile ecuData = Sample();
+            File.Delete(Settings.FilenameSettings);
             Settings settings = new Settings();
             settings.AllSettings.ApplicationSets.Unit = Units.CUST1;
             settings.SaveSettings();
-            string folder = Path.Combine(settings.AllSettings.PathsAndFilesSets.PathReports, "Process_test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
             try
             {
-                Assert.True(new DIWA3.ReportPageEventMemory(folder).CreatePage(ecuData).ResultIsValid);
-                string events = Page(folder, "EventMemoryGeneral.htm");
-                Assert.Contains(">38,250,000 m</td>", events);
-                Assert.Contains(">88 °C</td>", events);
-                Assert.DoesNotContain(" km</td>", events);
+                CheckSampleReport("DIWA3_E310.ecu", "Configuration.htm", folder =>
+                {
+                    string events = Page(folder, "EventMemoryGeneral.htm");
+                    Assert.Contains(">38,250,000 m</td>", events);
+                    Assert.Contains(">88 °C</td>", events);
+                    Assert.DoesNotContain(" km</td>", events);
+                });
             }
             finally
             {
-                Directory.Delete(folder, true);
                 File.Delete(Settings.FilenameSettings);
             }
         }

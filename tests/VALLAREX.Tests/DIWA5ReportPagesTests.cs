@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.AdaptionData;
 using VALLAREX.DiagnosticLayer.DIWAServiceReport;
@@ -9,80 +7,23 @@ using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.EOL;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.Defines;
-using VALLAREX.Reporter;
-using VALLAREX.Reporter.Pages;
 using Xunit;
-using DIWA5 = VALLAREX.Reporter.Pages.DIWA5;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     public class DIWA5ReportPagesTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
-        private static KWP_DIWA5_ECUFile Sample()
-        {
-            File.Delete(Settings.FilenameSettings);
-            return (KWP_DIWA5_ECUFile)new ECUfileManager(Path.Combine(DataFolder, "DIWA5.ecu")).GetECUData();
-        }
-
-        /// <summary>
-        /// Builds the DIWA5 pages in the order of Report.cs's DIWA5 branch (every page is switched
-        /// on in the default settings) into a new folder of the reports path and returns the folder.
-        /// </summary>
-        private static string CreateReport(KWP_DIWA5_ECUFile ecuData)
-        {
-            string pathReports = new Settings().AllSettings.PathsAndFilesSets.PathReports;
-            string folder = Path.Combine(pathReports, "Process_test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            ReportImages.WriteImagesFolder(pathReports);
-
-            Assert.True(new ReportPageUnderConstuction(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA5.ReportPageStart(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA5.ReportPageBanner(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA5.ReportPageContent(folder).CreatePage().ResultIsValid);
-            Assert.True(new DIWA5.ReportPageOverview(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageEventMemory(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageIdentification(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageService(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageHistory(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageAdaption(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageScourcer(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageEOL(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageDataSet(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageKeydata(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageServiceReport(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageSORT(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageConfiguration(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageLID(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageStop(folder).CreatePage(ecuData).ResultIsValid);
-            Assert.True(new DIWA5.ReportPageRuntime(folder).CreatePage(ecuData).ResultIsValid);
-            return folder;
-        }
-
-        private static string Page(string folder, string name)
-        {
-            return File.ReadAllText(Path.Combine(folder, name));
-        }
-
-        private static string Header(string anchor, string title)
-        {
-            return "<a name='" + anchor + "' class='HL3'>" + title + "</a>";
-        }
-
         [Fact]
         public void PagesOfTheSampleNameTheirPageAndShowTheFilesAndTheManagersValues()
         {
-            string folder = CreateReport(Sample());
-            try
+            File.Delete(Settings.FilenameSettings);
+            CheckSampleReport("DIWA5.ecu", "Configuration.htm", folder =>
             {
-                string frame = Regex.Match(Page(folder, "start.htm"), "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
-                Assert.Contains("<a href='Configuration.htm' target='" + frame + "'>", Page(folder, "Content.htm"));
-
                 // overview: key figures of runtime field 0, the rated adaption (a shift pressure past
                 // its error limit), the EOL changes and the switch programs of the SID data
                 string overview = Page(folder, "Overview.htm");
-                Assert.Contains(Header("Overview", "Overview"), overview);
+                Assert.Contains(Header("HL3", "Overview", "Overview"), overview);
                 Assert.Contains(">1257.0 h</td>", overview);
                 Assert.Contains(">51234.5 km</td>", overview);
                 Assert.Matches("Adaption</td>.*?<td[^>]*></td><td[^>]*></td><td[^>]*>Error</td>", overview);
@@ -90,85 +31,72 @@ namespace VALLAREX.Tests
                 Assert.Matches("SP GND:</td><td[^>]*>SP 3</td>", overview);
 
                 string config = Page(folder, "Configuration.htm");
-                Assert.Contains(Header("Config", "Configuration"), config);
+                Assert.Contains(Header("HL3", "Config", "Configuration"), config);
                 Assert.Matches("Switch program</td><td[^>]*>SP 1</td><td[^>]*>SP 3</td><td[^>]*>SP 5</td>", config);
                 Assert.Matches("SP selector position</td><td[^>]*></td><td[^>]*>GND</td>", config);
 
-                Assert.Contains(Header("Identification", "Identification"), Page(folder, "Identification.htm"));
+                Assert.Contains(Header("HL3", "Identification", "Identification"), Page(folder, "Identification.htm"));
                 Assert.Contains(">81.25811-7013</td>", Page(folder, "Identification.htm"));
 
                 string events = Page(folder, "EventMemoryGeneral.htm");
-                Assert.Contains(Header("Ereignisspeicher", "Event Memory"), events);
+                Assert.Contains(Header("HL3", "Ereignisspeicher", "Event Memory"), events);
                 Assert.Contains(">Pressure regulator clutch A</td>", events);
                 Assert.Contains("Errors (1)", events);
 
                 string history = Page(folder, "HistoryTrace.htm");
-                Assert.Contains(Header("HistoryTrace", "History Trace"), history);
+                Assert.Contains(Header("HL3", "HistoryTrace", "History Trace"), history);
                 Assert.True(history.IndexOf("Event memory deleted") < history.IndexOf("Data set loaded"));
 
-                Assert.Contains(Header("ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
+                Assert.Contains(Header("HL3", "ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
                 Assert.Contains("Stadtwerke Nord", Page(folder, "ServiceData.htm"));
                 Assert.Contains("only available for experts", Page(folder, "ServiceReport.htm"));
-                Assert.Contains(Header("Adaption", "Adaption"), Page(folder, "Adaption.htm"));
+                Assert.Contains(Header("HL3", "Adaption", "Adaption"), Page(folder, "Adaption.htm"));
                 Assert.Contains("Protocol:&nbsp;J1939", Page(folder, "Scourcer.htm"));
-                Assert.Contains(Header("SORT", "SORT"), Page(folder, "SORT.htm"));
+                Assert.Contains(Header("HL3", "SORT", "SORT"), Page(folder, "SORT.htm"));
 
                 // EOL values are read from the SID bytes by the shipped EOL XML
                 string eol = Page(folder, "EOL.htm");
-                Assert.Contains(Header("EOL", "EOL"), eol);
+                Assert.Contains(Header("HL3", "EOL", "EOL"), eol);
                 Assert.Matches("P_NumberOfGears</a></td>(<td[^>]*>[^<]*</td>){2}<td[^>]*>4</td><td[^>]*>5</td>", eol);
                 Assert.Matches("P_PTOSpeedLimit</a></td><td[^>]*>n.a.</td>", eol);
 
                 // data set values are read from the image by the VDD entries
                 string dataset = Page(folder, "DataSet.htm");
-                Assert.Contains(Header("EOL-Configuration (Dataset)", "Dataset"), dataset);
+                Assert.Contains(Header("HL3", "EOL-Configuration (Dataset)", "Dataset"), dataset);
                 Assert.Matches("P_ShiftPoints</td><td[^>]*>10 20 30 40</td>", dataset);
                 Assert.Matches("P_OilTemperatureOffset</td><td[^>]*>-12</td>", dataset);
 
                 string keydata = Page(folder, "KeyData.htm");
-                Assert.Contains(Header("Keydata", "Key Data"), keydata);
+                Assert.Contains(Header("HL3", "Keydata", "Key Data"), keydata);
                 Assert.Contains(">0x405E00</td>", keydata);
                 Assert.Contains(">00 : 02 : 05</td>", keydata);
 
                 // charts: oil level trend, stop times, the runtime field's pie and XY bars
-                Assert.Contains(Header("LID", "LID"), Page(folder, "LID0B.htm"));
+                Assert.Contains(Header("HL3", "LID", "LID"), Page(folder, "LID0B.htm"));
                 Assert.True(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel100.png")));
                 Assert.True(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel20.png")));
-                Assert.Contains(Header("Stoptimes", "Stop Times"), Page(folder, "Stop.htm"));
+                Assert.Contains(Header("HL3", "Stoptimes", "Stop Times"), Page(folder, "Stop.htm"));
                 Assert.True(File.Exists(Path.Combine(folder, "Stoptimes", "StopTimes.png")));
-                Assert.Contains(Header("Runtime", "Runtime Data"), Page(folder, "RuntimeData.htm"));
+                Assert.Contains(Header("HL3", "Runtime", "Runtime Data"), Page(folder, "RuntimeData.htm"));
                 Assert.Contains("Transmission oil temperature classes", Page(folder, "RuntimeData.htm"));
                 Assert.Matches("80 - 100  °C</td><td[^>]*>527 : 46 : 40</td><td[^>]*>46.17 %</td>", Page(folder, "Runtime_ID_0010.htm"));
                 Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramPie_16_Main.png")));
                 Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramXY_32_X.png")));
                 Assert.Matches("Output revolutions</td><td[^>]*>18,050,000</td>", Page(folder, "Runtime_ID_E200.htm"));
 
-                foreach (string page in Directory.GetFiles(folder, "*.htm"))
-                {
-                    Assert.DoesNotContain("???", File.ReadAllText(page));
-                }
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+                Assert.All(Directory.GetFiles(folder, "*.htm"), page => Assert.DoesNotContain("???", File.ReadAllText(page)));
+            });
         }
 
         /// <summary>
-        /// A page never reports invalid data itself (only Report.CreateReport turns an invalid
-        /// read-out into PageDataError): an invalid block gives its page's "not available" message.
+        /// Invalid blocks of a valid read-out still give a report (only a read-out invalid as a
+        /// whole gives PageDataError): each block's page shows its "not available" message.
         /// </summary>
         [Fact]
         public void InvalidBlocksShowTheNotAvailableMessageInsteadOfValues()
         {
-            KWP_DIWA5_ECUFile ecuData = Sample();
-            ecuData.RuntimeData.DataIsValid = false;
-            ecuData.SIDData.DataIsValid = false;
-            ecuData.AdaptionData.DataIsValid = false;
-            ecuData.DataSetData.DataIsValid = false;
-            ecuData.HistoryData.DataIsValid = false;
-            string folder = CreateReport(ecuData);
-            try
+            File.Delete(Settings.FilenameSettings);
+            CheckSampleReport("DIWA5.ecu", "Configuration.htm", folder =>
             {
                 Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
                 Assert.Contains("The SID data are not available.", Page(folder, "Configuration.htm"));
@@ -179,11 +107,7 @@ namespace VALLAREX.Tests
                 Assert.Contains("The runtime data are not available.", Page(folder, "RuntimeData.htm"));
                 Assert.DoesNotContain("0x405E00", Page(folder, "KeyData.htm"));
                 Assert.False(File.Exists(Path.Combine(folder, "LID_Measurement", "oillevel100.png")));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            }, Invalid("RuntimeData", "SIDData", "AdaptionData", "DataSetData", "HistoryData"));
         }
 
         [Fact]
@@ -257,7 +181,8 @@ namespace VALLAREX.Tests
         [Fact]
         public void ServiceReportRatesTheClassificationAndPicksTheNamedRuntimeFields()
         {
-            DIWAServiceReportData report = new ServiceReportManager().GetServiceReportData(Sample());
+            File.Delete(Settings.FilenameSettings);
+            DIWAServiceReportData report = new ServiceReportManager().GetServiceReportData((KWP_DIWA5_ECUFile)new ECUfileManager(Sample("DIWA5.ecu")).GetECUData());
 
             Assert.Equal(STATE.error, report.ServiceClassification.TretValue.ValueState);
             Assert.Equal(STATE.noError, report.ServiceClassification.TsumpMax.ValueState);

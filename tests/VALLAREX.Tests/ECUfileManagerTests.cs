@@ -6,13 +6,12 @@ using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     public class ECUfileManagerTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
         [Fact]
         public void EachFamilySampleLoadsAsItsClassWithTheFileValues()
         {
@@ -28,7 +27,7 @@ namespace VALLAREX.Tests
 
             foreach (var sample in samples)
             {
-                object data = new ECUfileManager(Path.Combine(DataFolder, sample.File)).GetECUData();
+                object data = new ECUfileManager(Sample(sample.File)).GetECUData();
 
                 Assert.Equal(sample.Type, data.GetType());
                 KWP_ECUFile file = (KWP_ECUFile)data;
@@ -48,7 +47,7 @@ namespace VALLAREX.Tests
                 Assert.True(((ECUField)sample.Type.GetField("IdentificationData").GetValue(data)).DataIsValid);
             }
 
-            KWP_DIWA3_E200_BDSFile bds = new BDSfileManager(Path.Combine(DataFolder, "DIWA3_E200.bds")).GetBDSData();
+            KWP_DIWA3_E200_BDSFile bds = new BDSfileManager(Sample("DIWA3_E200.bds")).GetBDSData();
             Assert.True(bds.DataIsValid);
             Assert.Equal("DIWA3_E200.bds", bds.BasicFilename);
         }
@@ -64,7 +63,7 @@ namespace VALLAREX.Tests
                 { "unknownroot.ecu", "<KWP_DIWA9_ECUFile><DataIsValid>true</DataIsValid></KWP_DIWA9_ECUFile>" },
                 { "unknownmember.ecu", "<KWP_DIWA5_ECUFile><Colour>red</Colour></KWP_DIWA5_ECUFile>" },
                 { "wrongvalue.ecu", "<KWP_DIWA5_ECUFile><ProjectTyp>DIWA9</ProjectTyp></KWP_DIWA5_ECUFile>" },
-                { "bdsroot.ecu", File.ReadAllText(Path.Combine(DataFolder, "DIWA3_E200.bds")) },
+                { "bdsroot.ecu", File.ReadAllText(Sample("DIWA3_E200.bds")) },
             };
             foreach (var file in files)
             {
@@ -73,7 +72,7 @@ namespace VALLAREX.Tests
             }
 
             Assert.Null(new ECUfileManager(Path.Combine(folder, "missing.ecu")).GetECUData());
-            Assert.Null(new BDSfileManager(Path.Combine(DataFolder, "DIWA5.ecu")).GetBDSData());
+            Assert.Null(new BDSfileManager(Sample("DIWA5.ecu")).GetBDSData());
             Directory.Delete(folder, true);
         }
 

@@ -1,73 +1,19 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.Reporter;
 using VALLAREX.Reporter.Pages;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     /// <summary>
-    /// The report jobs as the program's start runs them: a new Report in a BackgroundWorker.
+    /// The report jobs as the program's start runs them: a new Report in a BackgroundWorker. The
+    /// report of each family's sample is checked by the family's ReportPagesTests.
     /// </summary>
     public class ReportTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
-        /// <summary>
-        /// Checks that the report is valid and its start page written, that every link and image of
-        /// every written page reaches a file, and that the navigation's links load into a frame of
-        /// the start page; returns the report folder.
-        /// </summary>
-        internal static string AssertReportWritten(ReportingResult result)
-        {
-            Assert.True(result.ResultIsValid, result.PageState.ToString());
-            Assert.Equal("start.htm", Path.GetFileName(result.ReportFilename));
-            string folder = Path.GetDirectoryName(result.ReportFilename);
-            foreach (string page in Directory.GetFiles(folder, "*.htm"))
-            {
-                foreach (Match link in Regex.Matches(File.ReadAllText(page), "(?:href|src)=['\"](?:file:///)?([^'\"#]+)['\"]", RegexOptions.IgnoreCase))
-                {
-                    string target = link.Groups[1].Value.Trim().Replace('\\', '/');
-                    if (!target.StartsWith("javascript:") && !target.StartsWith("http"))
-                    {
-                        Assert.True(File.Exists(Path.Combine(folder, target)), Path.GetFileName(page) + ": " + link.Value);
-                    }//if
-                }//foreach
-            }//foreach
-            string start = File.ReadAllText(result.ReportFilename);
-            foreach (Match target in Regex.Matches(File.ReadAllText(Path.Combine(folder, "Content.htm")), "target='(\\w+)'"))
-            {
-                Assert.Contains("name='" + target.Groups[1].Value + "'", start);
-            }//foreach
-            return folder;
-        }
-
-        [Theory]
-        [InlineData("DIWA5.ecu", "Stop.htm")]
-        [InlineData("DIWA5H.ecu", "Stop.htm")]
-        [InlineData("DIWA3_E310.ecu", "Stop.htm")]
-        [InlineData("DIWA3_E200.ecu", "SORT.htm")]
-        [InlineData("VIAB.ecu", "Identification.htm")]
-        [InlineData("DIWAhybrid.ecu", "ServiceData.htm")]
-        public void ReportOfEachFamilysSampleFramesItsPagesWithTheFilesValues(string file, string optionalPage)
-        {
-            File.Delete(Settings.FilenameSettings);
-            string folder = AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateReport(Path.Combine(DataFolder, file), worker, e)));
-            try
-            {
-                Assert.Contains("<frame src='Content.htm'", File.ReadAllText(Path.Combine(folder, "start.htm")));
-                Assert.Contains("href='" + optionalPage + "'", File.ReadAllText(Path.Combine(folder, "Content.htm")));
-                string user = Regex.Match(File.ReadAllText(Path.Combine(DataFolder, file)), "<User>(.*)</User>").Groups[1].Value;
-                Assert.Contains(user, File.ReadAllText(Path.Combine(folder, "Overview.htm")).Replace("&nbsp;", " "));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
         [Fact]
         public void FileWithInvalidDataGivesDataErrorAndBrokenFileSystemError()
         {
@@ -95,39 +41,29 @@ namespace VALLAREX.Tests
         public void EventMemoryReportFramesTheEventMemoryOfTheFile()
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateEventMemReport(Path.Combine(DataFolder, "DIWA5.ecu"), worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateEventMemReport(Sample("DIWA5.ecu"), worker, e), folder =>
             {
-                Assert.Contains("<frame src='EventMemoryGeneral.htm'", File.ReadAllText(Path.Combine(folder, "start.htm")));
+                Assert.Contains("<frame src='EventMemoryGeneral.htm'", Page(folder, "start.htm"));
                 Assert.False(File.Exists(Path.Combine(folder, "Overview.htm")));
-                string events = File.ReadAllText(Path.Combine(folder, "EventMemoryGeneral.htm"));
+                string events = Page(folder, "EventMemoryGeneral.htm");
                 Assert.Contains("Workshop Nord", events.Replace("&nbsp;", " "));
                 Assert.Contains("All events (4)", events);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]
         public void BDSReportShowsTheFilesRuntimeDataWithTheGivenAxleAndTyreRadius()
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateBDSReport(Path.Combine(DataFolder, "DIWA3_E200.bds"), 4110, 478, worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateBDSReport(Sample("DIWA3_E200.bds"), 4110, 478, worker, e), folder =>
             {
-                Assert.Contains("<frame src='KeyData.htm'", File.ReadAllText(Path.Combine(folder, "start.htm")));
-                string keyData = File.ReadAllText(Path.Combine(folder, "KeyData.htm"));
+                Assert.Contains("<frame src='KeyData.htm'", Page(folder, "start.htm"));
+                string keyData = Page(folder, "KeyData.htm");
                 Assert.Contains(">DIWA3_E200.bds</td>", keyData);
                 Assert.Matches(">478</td><td[^>]*>mm<", keyData);
                 Assert.Matches(">Total mileage</td><td[^>]*>28345.6</td>", keyData);
-                Assert.Matches(">Operating time</td><td[^>]*>1350 : 00 : 00</td>", File.ReadAllText(Path.Combine(folder, "RuntimeData.htm")));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+                Assert.Matches(">Operating time</td><td[^>]*>1350 : 00 : 00</td>", Page(folder, "RuntimeData.htm"));
+            });
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using VALLAREX.DiagnosticLayer.RuntimeData;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
@@ -15,11 +16,6 @@ namespace VALLAREX.Tests
     public class RuntimeDataExportManagerTests
     {
         private static readonly XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
-
-        private static string Sample(string name)
-        {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
-        }
 
         /// <summary>
         /// The sheets' names and, per sheet, its rows of cell texts.

@@ -1,10 +1,10 @@
-using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.Reporter;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
@@ -16,8 +16,6 @@ namespace VALLAREX.Tests
     /// </summary>
     public class RuntimeReportTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
         private static BDHeaderFileDescription Description(string file, string slot, int color)
         {
             return new BDHeaderFileDescription(file, "", "", "", "", ProjectTyp.DIWA5, ECUHardwareTyp.unknown, slot, color, "8");
@@ -37,77 +35,57 @@ namespace VALLAREX.Tests
         public void RuntimeReportFramesTheFilesRuntimeData(string file)
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = ReportTests.AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateRuntimeReport(Path.Combine(DataFolder, file), worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateRuntimeReport(Sample(file), worker, e), folder =>
             {
-                Assert.Contains("<frame src='RuntimeData.htm'", File.ReadAllText(Path.Combine(folder, "start.htm")));
-                Assert.Contains("Runtime_ID_0010", File.ReadAllText(Path.Combine(folder, "RuntimeData.htm")));
+                Assert.Contains("<frame src='RuntimeData.htm'", Page(folder, "start.htm"));
+                Assert.Contains("Runtime_ID_0010", Page(folder, "RuntimeData.htm"));
                 Assert.Contains("1 00 : 20 : 00 ", PageText(folder, "Runtime_ID_0010.htm"));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]
         public void CompareReportShowsBothFilesSideBySide()
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = ReportTests.AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateCompareReport(
-                Path.Combine(DataFolder, "DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Path.Combine(DataFolder, "DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 3),
-                "Comparison of A and B", worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateCompareReport(
+                Sample("DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 3),
+                "Comparison of A and B", worker, e), folder =>
             {
                 string page = PageText(folder, "Runtime_ID_0010.htm");
                 Assert.Contains("File A File B File: DIWA5.ecu DIWA5_2.ecu ", page);
                 Assert.Contains("Comparison of A and B", page);
                 Assert.Matches("1 00 : 20 : 00 [^:]* 00 : 20 : 00 00 : 26 : 07 ", page);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]
         public void DifferenceReportShowsTheDifferenceOfTheTwoFiles()
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = ReportTests.AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateDifferenzReport(
-                Path.Combine(DataFolder, "DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Path.Combine(DataFolder, "DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 3),
-                "Difference of A and B", worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateDifferenzReport(
+                Sample("DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 3),
+                "Difference of A and B", worker, e), folder =>
             {
                 string page = PageText(folder, "Runtime_ID_0010.htm");
                 Assert.Contains("File A File B File: DIWA5.ecu DIWA5_2.ecu ", page);
                 Assert.Contains("1 00 : 06 : 07 ", page);
                 Assert.DoesNotContain("00 : 20 : 00", page);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            });
         }
 
         [Fact]
         public void DifferenceComparisonReportComparesTheDifferencesOfBothPairs()
         {
             File.Delete(Settings.FilenameSettings);
-            string folder = ReportTests.AssertReportWritten(Program.BuildReport((report, worker, e) => report.CreateDifferenzComparisonReport(
-                Path.Combine(DataFolder, "DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Path.Combine(DataFolder, "DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 1),
-                Path.Combine(DataFolder, "DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File C", 3), Path.Combine(DataFolder, "DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File D", 3),
-                "A-B against C-D", worker, e)));
-            try
+            CheckReport((report, worker, e) => report.CreateDifferenzComparisonReport(
+                Sample("DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 1),
+                Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File C", 3), Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File D", 3),
+                "A-B against C-D", worker, e), folder =>
             {
                 string page = PageText(folder, "Runtime_ID_0010.htm");
                 Assert.Contains("File A File B File C File D ", page);
                 Assert.Matches("1 00 : 06 : 07 [^:]* 00 : 06 : 07 00 : 00 : 00 ", page);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
+            });
         }
     }
 }

@@ -1,51 +1,27 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.IxmeRio;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     public class ServiceDataWindowTests
     {
-        private static readonly string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
-
-        private static T Member<T>(ServiceDataWindow window, string name)
-        {
-            return (T)typeof(ServiceDataWindow).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        }
-
         /// <summary>
         /// Clicks a menu item; when answer is given, the file dialog the item opens is answered
-        /// with it as a user would: the file's name in the editable name box, then the dialog's
-        /// accept button.
+        /// with it as a user would.
         /// </summary>
         private static void Click(ServiceDataWindow window, string item, string answer = null)
         {
             if (answer != null)
             {
-                Timer timer = new Timer() { Interval = 300 };
-                timer.Tick += delegate
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form != window && form.Visible);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    foreach (ComboBox box in Descendants(dialog).OfType<ComboBox>().Where(box => box.DropDownStyle == ComboBoxStyle.DropDown))
-                        box.Text = answer;
-                    dialog.AcceptButton.PerformClick();
-                };
-                timer.Start();
+                AnswerNextFileDialog(window, answer);
             }
             Member<ToolStripMenuItem>(window, item).PerformClick();
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
         }
 
         [Fact]
@@ -82,7 +58,7 @@ namespace VALLAREX.Tests
         [Fact]
         public void EcuFileFillsTheFieldsAndCloseHandsTheDataBack()
         {
-            string ecuFile = Path.Combine(DataFolder, "DIWA5.ecu");
+            string ecuFile = Sample("DIWA5.ecu");
             using (ServiceDataWindow window = new ServiceDataWindow())
             {
                 window.Show();

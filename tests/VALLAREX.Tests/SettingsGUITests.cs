@@ -1,9 +1,9 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.GaldeRel;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
@@ -22,7 +22,7 @@ namespace VALLAREX.Tests
                 using (SettingsGUI dialog = new SettingsGUI())
                 {
                     dialog.Show();
-                    NumericUpDown offset = (NumericUpDown)typeof(SettingsGUI).GetField("numericUpDownPR4_3M7", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    NumericUpDown offset = Member<NumericUpDown>(dialog, "numericUpDownPR4_3M7");
                     Assert.Equal(0.3m, offset.Value);
 
                     offset.Value = 1.5m;
