@@ -39,7 +39,13 @@ namespace InstallUtil
                 if (run == null || !run.RunInstaller || !typeof(Installer).IsAssignableFrom(type))
                     continue;
                 Installer installer = (Installer)Activator.CreateInstance(type);
-                installer.Context = new InstallContext(null, parameters.ToArray());
+                // The framework's host keeps each value as given; Mono's InstallContext(string, string[]) lowercases them.
+                installer.Context = new InstallContext();
+                foreach (string parameter in parameters)
+                {
+                    int equals = parameter.IndexOf('=');
+                    installer.Context.Parameters[equals < 0 ? parameter : parameter.Substring(0, equals)] = equals < 0 ? "true" : parameter.Substring(equals + 1);
+                }
                 IDictionary state = new Hashtable();
                 Raise(installer, uninstall ? "OnBeforeUninstall" : "OnBeforeInstall", state);
                 if (uninstall)

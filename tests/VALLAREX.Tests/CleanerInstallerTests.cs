@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
-using System.Configuration.Install;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using Cleaner;
 using Xunit;
@@ -14,7 +11,8 @@ namespace VALLAREX.Tests
         [Fact]
         public void UninstallStartsScannerWithDeleteAndRemovesAppData()
         {
-            string target = Path.Combine(Path.GetTempPath(), "cleaner_" + Guid.NewGuid().ToString("N"));
+            // capital letters in the folder: the host must hand the path on as given
+            string target = Path.Combine(Path.GetTempPath(), "Cleaner_App_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(target);
             string scanner = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VALLAREXScanner.exe");
             File.Copy(scanner, Path.Combine(target, "VALLAREXScanner.exe"));
@@ -22,10 +20,8 @@ namespace VALLAREX.Tests
             Directory.CreateDirectory(Path.Combine(appData, "sub"));
             File.WriteAllText(Path.Combine(appData, "sub", "x.txt"), "x");
 
-            CleanerInstaller installer = new CleanerInstaller();
-            installer.Context = new InstallContext(null, new[] { "target=" + target });
-            // Mono's Installer.Uninstall raises no events: raise BeforeUninstall as the host does.
-            typeof(Installer).GetMethod("OnBeforeUninstall", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(installer, new object[] { new Hashtable() });
+            // as the README's uninstall command runs it
+            Assert.Equal(0, InstallUtil.Program.Main(new[] { "/u", "/target=" + target, typeof(CleanerInstaller).Assembly.Location }));
 
             Assert.False(Directory.Exists(appData));
             string log = Path.Combine(target, "scanner.log");
