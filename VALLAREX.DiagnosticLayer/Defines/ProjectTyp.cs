@@ -1,9 +1,8 @@
 namespace VALLAREX.DiagnosticLayer.Defines
 {
     /// <summary>
-    /// The controller family (project) of an ECU read-out. The files spell one family several ways
-    /// (shared/notes/enum-aliases.txt); each family is declared once and its other spellings are
-    /// aliases of it. DIWA3, DIWA3E2, DIWA5 and VIAB stay distinct for EventListGenerator's switch.
+    /// The controller family (project) of an ECU read-out. The files spell one family several ways;
+    /// each family is declared once and its other spellings are aliases of it. DIWA3, DIWA3E2, DIWA5 and VIAB stay distinct for EventListGenerator's switch.
     /// The names stand in value order with each family's own name where Enum.ToString's binary
     /// search meets its value first, so a printed value reads as the family's name: a new alias
     /// must keep that (check the printed name under Mono).

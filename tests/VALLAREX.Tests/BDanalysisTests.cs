@@ -69,5 +69,40 @@ namespace VALLAREX.Tests
                 File.Delete(Settings.FilenameSettings);
             }
         }
+
+        /// <summary>
+        /// Difference A-B as the runtime command runs it: the two files picked in slots A and B,
+        /// the button clicked, the report handed back in HTMLLink. Field 0x10 of the samples counts
+        /// the seconds per oil temperature class: 1200 s in class 1 in DIWA5.ecu, 1567 s in
+        /// DIWA5_2.ecu, a later read-out of the same unit.
+        /// </summary>
+        [Fact]
+        public void DifferenceABReportNamesBothFilesWithTheirReadOutTimes()
+        {
+            File.Delete(Settings.FilenameSettings);
+            using (BDanalysis window = new BDanalysis())
+            {
+                Assert.Equal(DialogResult.OK, ShowDialogDriven(window, () =>
+                {
+                    Pick(window, 1, Sample("DIWA5.ecu"));
+                    Pick(window, 2, Sample("DIWA5_2.ecu"));
+                    Member<Button>(window, "customButtonDiffAB").PerformClick();
+                }));
+                string folder = Path.GetDirectoryName(window.HTMLLink);
+                try
+                {
+                    Assert.Equal("start.htm", Path.GetFileName(window.HTMLLink));
+                    string page = PageText(folder, "Runtime_ID_0010.htm");
+                    Assert.Contains("File A File B File: DIWA5.ecu DIWA5_2.ecu Time: 09:30 11:45 ", page);
+                    Assert.Contains("Difference of the runtime data of file A and file B", page);
+                    Assert.Contains("1 00 : 06 : 07 ", page);
+                    Assert.DoesNotContain("00 : 20 : 00", page);
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
     }
 }

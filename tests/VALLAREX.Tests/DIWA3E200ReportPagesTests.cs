@@ -1,6 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using VALLAREX.BasisApplicationLayer.Settings;
+using VALLAREX.DiagnosticLayer.Defines;
+using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+using VALLAREX.DiagnosticLayer.RuntimeData;
 using Xunit;
 using static VALLAREX.Tests.ReportTestHelper;
 
@@ -110,6 +113,23 @@ namespace VALLAREX.Tests
                 Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", overview);
                 Assert.DoesNotContain("28345.6", overview);
             }, Invalid("IdentificationData", "EventMemoryData", "RuntimeData", "AdaptionData"));
+        }
+
+        /// <summary>
+        /// A key figure whose runtime fields are missing is "n.a."; those whose fields are there
+        /// are still computed.
+        /// </summary>
+        [Fact]
+        public void KeyFigureWithoutItsRuntimeFieldsIsNotAvailable()
+        {
+            File.Delete(Settings.FilenameSettings);
+            KWP_DIWA3_E200_EcuRuntimeDataField runtime = new KWP_DIWA3_E200_EcuRuntimeDataField() { DataIsValid = true };
+            runtime.DataFields[4] = new E200_RuntimeField() { DataIsValid = true, Value = 1000000 };
+
+            // 1e6 revolutions x 2 pi x 0.5 m / axle 5 = 628.3 km; no gear shift fields
+            DIWAKeyData keyData = new KeyFigureManager().GetDIWAKeyFigures(runtime, ProjectTyp.DIWA3_E2, 5000, 500).E200keyData;
+            Assert.Equal("628.3", keyData.TotalMileage.FormatedValue);
+            Assert.Equal("n.a.", keyData.NumOfGearShifts.FormatedValue);
         }
     }
 }

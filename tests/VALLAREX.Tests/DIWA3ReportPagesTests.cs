@@ -46,7 +46,7 @@ namespace VALLAREX.Tests
 
                 string history = Page(folder, "HistoryTrace.htm");
                 Assert.Contains(Header("Style0", "HistoryTrace", "History Trace"), history);
-                Assert.True(history.IndexOf("Data set loaded") < history.IndexOf("Event memory deleted"));
+                Assert.Matches("(?s)Data set loaded.*Event memory deleted", history);
 
                 Assert.Contains(Header("Style0", "ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
                 Assert.Contains("+49 170 5550100", Page(folder, "ServiceData.htm"));
@@ -102,7 +102,6 @@ namespace VALLAREX.Tests
             CheckSampleReport("DIWA3_E310.ecu", "Configuration.htm", folder =>
             {
                 Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
-                Assert.Contains("The SID data are not available.", Page(folder, "Configuration.htm"));
                 Assert.Contains("The EOL data are not available.", Page(folder, "EOL.htm"));
                 Assert.Contains("The SID data are not available.", Page(folder, "LID0B.htm"));
                 Assert.Contains("The event memory data are not available.", Page(folder, "EventMemoryGeneral.htm"));

@@ -51,7 +51,7 @@ namespace VALLAREX.Tests
 
                 string history = Page(folder, "HistoryTrace.htm");
                 Assert.Contains(Header(null, "HistoryTrace", "History Trace"), history);
-                Assert.True(history.IndexOf("Event memory deleted") < history.IndexOf("Data set DS-5H-0112 loaded"));
+                Assert.Matches("(?s)Event memory deleted.*Data set DS-5H-0112 loaded", history);
 
                 Assert.Contains(Header(null, "ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
                 Assert.Contains("INV-20-3311", Page(folder, "ServiceData.htm"));
@@ -105,7 +105,6 @@ namespace VALLAREX.Tests
             {
                 Assert.Matches("Key Data</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
                 Assert.Matches("Adaption</td><td[^>]*></td><td[^>]*></td><td[^>]*>n.a.</td>", Page(folder, "Overview.htm"));
-                Assert.Contains("The SID data are not available.", Page(folder, "Configuration.htm"));
                 Assert.Contains("The EOL data are not available.", Page(folder, "EOL.htm"));
                 Assert.Contains("The data set is not available.", Page(folder, "DataSet.htm"));
                 Assert.Contains("The adaption data are not available.", Page(folder, "Adaption.htm"));

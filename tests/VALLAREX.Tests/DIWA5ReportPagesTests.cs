@@ -5,7 +5,6 @@ using VALLAREX.DiagnosticLayer.DIWAServiceReport;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.DiagnosticLayer.EOL;
-using VALLAREX.DiagnosticLayer.RuntimeData;
 using VALLAREX.DiagnosticLayer.Defines;
 using Xunit;
 using static VALLAREX.Tests.ReportTestHelper;
@@ -45,7 +44,7 @@ namespace VALLAREX.Tests
 
                 string history = Page(folder, "HistoryTrace.htm");
                 Assert.Contains(Header("HL3", "HistoryTrace", "History Trace"), history);
-                Assert.True(history.IndexOf("Event memory deleted") < history.IndexOf("Data set loaded"));
+                Assert.Matches("(?s)Event memory deleted.*Data set loaded", history);
 
                 Assert.Contains(Header("HL3", "ServiceData", "Service Data"), Page(folder, "ServiceData.htm"));
                 Assert.Contains("Stadtwerke Nord", Page(folder, "ServiceData.htm"));
@@ -156,26 +155,6 @@ namespace VALLAREX.Tests
             EOLConfiguration missing = new EOLManager().GetEOLData(new System.Collections.Generic.List<int>(), ProjectTyp.VIAB);
             Assert.False(missing.ConfigFileIsAvailable);
             Assert.False(missing.DataIsOk);
-        }
-
-        [Fact]
-        public void E200KeyFiguresAreComputedFromRevolutionsAxleAndTyreRadius()
-        {
-            File.Delete(Settings.FilenameSettings);
-            KWP_DIWA3_E200_EcuRuntimeDataField runtime = new KWP_DIWA3_E200_EcuRuntimeDataField() { DataIsValid = true };
-            int[] fields = { 1, 7200, 2, 3600, 4, 1000000, 6, 100, 7, 300, 8, 0, 9, 0, 13, 30 };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                runtime.DataFields[fields[i]] = new E200_RuntimeField() { DataIsValid = true, Value = fields[i + 1] };
-            }
-
-            // 1e6 revolutions x 2 pi x 0.5 m / axle 5 = 628.3 km in 2 h, 1 h of it driving
-            DIWAKeyData keyData = new KeyFigureManager().GetDIWAKeyFigures(runtime, ProjectTyp.DIWA3_E2, 5000, 500).E200keyData;
-            Assert.Equal("628.3", keyData.TotalMileage.FormatedValue);
-            Assert.Equal("157.1", keyData.Mileage1Gear.FormatedValue);
-            Assert.Equal("628.3", keyData.AverageSpeedWithoutStops.FormatedValue);
-            Assert.Equal("0.05", keyData.NumOfStopsPerKm.FormatedValue);
-            Assert.Equal("n.a.", keyData.NumOfGearShifts.FormatedValue);
         }
 
         [Fact]

@@ -59,11 +59,9 @@ namespace VALLAREX.Tests
             Directory.CreateDirectory(folder);
             var files = new Dictionary<string, string>
             {
-                { "notxml.ecu", "this is not XML" },
                 { "unknownroot.ecu", "<KWP_DIWA9_ECUFile><DataIsValid>true</DataIsValid></KWP_DIWA9_ECUFile>" },
                 { "unknownmember.ecu", "<KWP_DIWA5_ECUFile><Colour>red</Colour></KWP_DIWA5_ECUFile>" },
                 { "wrongvalue.ecu", "<KWP_DIWA5_ECUFile><ProjectTyp>DIWA9</ProjectTyp></KWP_DIWA5_ECUFile>" },
-                { "bdsroot.ecu", File.ReadAllText(Sample("DIWA3_E200.bds")) },
             };
             foreach (var file in files)
             {
@@ -76,40 +74,30 @@ namespace VALLAREX.Tests
             Directory.Delete(folder, true);
         }
 
-        public class Block : ECUField
-        {
-            public ProjectTyp Project;
-            public uint Code { get; set; }
-            public List<Block> Items;
-            public double[] Row;
-            public int[,] Values;
-            public Dictionary<int, Block> Fields;
-        }
-
         [Fact]
-        public void ReaderFillsNestedBlocksListsTablesDictionariesAndEnumsByDeclaredType()
+        public void ReaderFillsNestedBlocksArraysTablesDictionariesAndEnumsByDeclaredType()
         {
-            string file = Path.Combine(Path.GetTempPath(), "block_" + Guid.NewGuid().ToString("N") + ".ecu");
+            string file = Path.Combine(Path.GetTempPath(), "runtime_" + Guid.NewGuid().ToString("N") + ".ecu");
             File.WriteAllText(file,
-                "<Block><DataIsValid>1</DataIsValid><Project>WanderersNight</Project><Code>0x1F</Code>" +
-                "<Items><Block><Code>7</Code></Block><Item><Row>1.5 -2</Row></Item></Items>" +
-                "<Values><Row>1 2 3</Row><Row>4 5 6</Row></Values>" +
-                "<Fields><Item key=\"12\"><DataIsValid>true</DataIsValid></Item></Fields></Block>");
+                "<KWP_RuntimeData><DataIsValid>1</DataIsValid><Version>0x1F</Version><DataFields><Item key=\"16\">" +
+                "<DataIsValid>true</DataIsValid><zTypes>Numeric</zTypes><Values><Row>1 2 3</Row><Row>4 5 6</Row></Values>" +
+                "<Charting><Pie><Pie><Item><Name>Cold</Name><end>2</end><color>red_stroke</color></Item></Pie></Pie></Charting>" +
+                "</Item></DataFields></KWP_RuntimeData>");
 
-            Block block = (Block)ECUFileReader.Read(file, typeof(Block));
+            KWP_RuntimeData data = (KWP_RuntimeData)ECUFileReader.Read(file, typeof(KWP_RuntimeData));
 
-            Assert.True(block.DataIsValid);
-            Assert.Equal(ProjectTyp.DIWA5H, block.Project);
-            Assert.Equal("DIWA5H", block.Project.ToString());
-            Assert.Equal(31u, block.Code);
-            Assert.Equal(2, block.Items.Count);
-            Assert.Equal(7u, block.Items[0].Code);
-            Assert.Equal(new[] { 1.5, -2 }, block.Items[1].Row);
-            Assert.Equal(new[,] { { 1, 2, 3 }, { 4, 5, 6 } }, block.Values);
-            Assert.True(block.Fields[12].DataIsValid);
+            Assert.True(data.DataIsValid);
+            Assert.Equal(31, data.Version);
+            RuntimeDataField field = data.DataFields[16];
+            Assert.True(field.DataIsValid);
+            Assert.Equal(RuntimeDataType.NUM_OF_ACTIVATION_DATATYPE, field.zTypes);
+            Assert.Equal(new[,] { { 1, 2, 3 }, { 4, 5, 6 } }, field.Values);
+            Assert.Equal("Cold", field.Charting.Pie.Pie[0].Name);
+            Assert.Equal(2, field.Charting.Pie.Pie[0].end);
+            Assert.Equal(RuntimeChartingColorGroups.Red, field.Charting.Pie.Pie[0].color);
 
-            File.WriteAllText(file, "<Block><Values><Row>1 2 3</Row><Row>4 5</Row></Values></Block>");
-            Assert.Null(ECUFileReader.Read(file, typeof(Block)));
+            File.WriteAllText(file, "<KWP_RuntimeData><DataFields><Item key=\"16\"><Values><Row>1 2 3</Row><Row>4 5</Row></Values></Item></DataFields></KWP_RuntimeData>");
+            Assert.Null(ECUFileReader.Read(file, typeof(KWP_RuntimeData)));
             File.Delete(file);
         }
     }

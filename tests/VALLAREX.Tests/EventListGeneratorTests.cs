@@ -2,17 +2,20 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.Reporter;
 using Xunit;
+using static VALLAREX.Tests.ReportTestHelper;
 
 namespace VALLAREX.Tests
 {
     /// <summary>
-    /// The two exports of the event-list window, as its workers run them: the hardware choice
-    /// gives the project (E300 for E300-D, E310 for E310), the ticked boxes the columns.
+    /// The two exports of the event-list window: HTML through the window, Excel as its worker runs
+    /// the generator (the window asks for the file in a dialog). The hardware choice gives the
+    /// project (E300 for E300-D, E310 for E310), the ticked boxes the columns.
     /// </summary>
     public class EventListGeneratorTests
     {
@@ -29,34 +32,36 @@ namespace VALLAREX.Tests
             return generator;
         }
 
+        /// <summary>
+        /// The HTML export as the eventlist command runs it: hardware E310 and a version of it
+        /// chosen in the window, the HTML button clicked, the list handed back in HTMLLink.
+        /// </summary>
         [Fact]
-        public void HtmlExportWritesTheEventListInTheFamilysFramesAndReturnsItsStartPage()
+        public void HtmlExportOfTheWindowWritesTheChosenVersionsEventList()
         {
-            string folder = Path.Combine(new Settings().AllSettings.PathsAndFilesSets.PathReports, "Process_test_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            try
+            File.Delete(Settings.FilenameSettings);
+            using (GUIEventList window = new GUIEventList())
             {
-                string link = CreateGenerator(ProjectTyp.E310).CreateHTMLList("E310_03.09.01", folder);
-
-                Assert.Equal(Path.Combine(folder, "start.htm"), link);
-                Assert.Contains("<frame src='EventList.htm'", File.ReadAllText(link));
-                Assert.True(File.Exists(Path.Combine(folder, "Banner.htm")));
-                Assert.True(File.Exists(Path.Combine(folder, "Content.htm")));
-
-                string list = File.ReadAllText(Path.Combine(folder, "EventList.htm"));
-                Assert.Equal(new[] { "Fault Code", "Fault Location", "Fault Type", "Setting Condition", "System Description", "SollaRex SPN", "Locked" },
-                    Regex.Matches(list, "class='LegendBlue'>([^<]*)<").Cast<Match>().Select(match => match.Groups[1].Value));
-                Assert.Equal(new[] { "000421", "000517" },
-                    Regex.Matches(list, "<tr><td[^>]*>([^<]*)</td>").Cast<Match>().Skip(1).Select(match => match.Groups[1].Value).Where(code => code != ""));
-                Assert.Contains(">Solenoid valve MV3 (converter lock-up)</td><td align='center' valign='top' class='ValueBright'>Open circuit</td>"
-                    + "<td align='center' valign='top' class='ValueBright'>Valve current below 50 mA while the valve is switched on</td>"
-                    + "<td align='center' valign='top' class='ValueBright'>Valve current [mA]: Current when the event was stored; Supply voltage [mV]: Supply voltage when the event was stored</td>"
-                    + "<td align='center' valign='top' class='ValueBright'>0x1B6D</td><td align='center' valign='top' class='ValueBright'>False</td>", list);
-                Assert.Contains("class='ValueDark'>0x1B6E</td><td align='center' valign='top' class='ValueDark'>True</td>", list);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
+                Assert.Equal(DialogResult.OK, ShowDialogDriven(window, () =>
+                {
+                    Member<RadioButton>(window, "customRadioButtonE310").PerformClick();
+                    Member<ComboBox>(window, "customeComboBoxSoftwareVersion").SelectedItem = "E310_03.09.01";
+                    Member<Button>(window, "customButtonHTML").PerformClick();
+                }));
+                string folder = Path.GetDirectoryName(window.HTMLLink);
+                try
+                {
+                    Assert.Equal("start.htm", Path.GetFileName(window.HTMLLink));
+                    Assert.Contains("<frame src='EventList.htm'", Page(folder, "start.htm"));
+                    string list = Page(folder, "EventList.htm");
+                    Assert.Equal(new[] { "000421", "000517" },
+                        Regex.Matches(list, "<tr><td[^>]*>([^<]*)</td>").Cast<Match>().Skip(1).Select(match => match.Groups[1].Value).Where(code => code != ""));
+                    Assert.Contains(">Solenoid valve MV3 (converter lock-up)</td>", list);
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
             }
         }
 

@@ -32,6 +32,14 @@ namespace VALLAREX.Tests
         }
 
         /// <summary>
+        /// The text of a page of the report, tags left out.
+        /// </summary>
+        internal static string PageText(string folder, string page)
+        {
+            return Regex.Replace(Regex.Replace(File.ReadAllText(Path.Combine(folder, page)), "<[^>]*>", " ").Replace("&nbsp;", " "), "\\s+", " ");
+        }
+
+        /// <summary>
         /// A page's header: its anchor with the title, in the family's style (none for DIWA5H).
         /// </summary>
         internal static string Header(string style, string anchor, string title)
@@ -134,6 +142,10 @@ namespace VALLAREX.Tests
         /// </summary>
         internal static void AnswerNextFileDialog(Form window, string file)
         {
+            // Mono's file dialog opens at the folder it showed last, else at the desktop folder, and
+            // takes no file while the folder it shows is missing (the last one may have been in the
+            // data folder that the uninstall test removes; a bare machine has no desktop folder).
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             Timer timer = new Timer() { Interval = 300 };
             timer.Tick += delegate
             {
@@ -146,6 +158,21 @@ namespace VALLAREX.Tests
                 dialog.AcceptButton.PerformClick();
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Shows window as the program's start does (ShowDialog), lets drive work its controls once
+        /// it is shown, and returns how the window closed; a window still open after a minute is
+        /// closed, and gives Cancel.
+        /// </summary>
+        internal static DialogResult ShowDialogDriven(Form window, Action drive)
+        {
+            using (Timer timeout = new Timer() { Interval = 60000 })
+            {
+                timeout.Tick += delegate { window.Close(); };
+                window.Shown += delegate { timeout.Start(); drive(); };
+                return window.ShowDialog();
+            }
         }
 
         private static IEnumerable<Control> Descendants(Control parent)

@@ -9,8 +9,8 @@ using static VALLAREX.Tests.ReportTestHelper;
 namespace VALLAREX.Tests
 {
     /// <summary>
-    /// The reports of the runtime analysis window (BDanalysis), through Report's calls as its
-    /// workers make them, with the file descriptions the window hands over. Field 0x10 of the
+    /// The reports of the runtime analysis window (BDanalysis) other than the difference, which
+    /// BDanalysisTests makes through the window: through Report's calls as its workers make them, with the file descriptions the window hands over. Field 0x10 of the
     /// samples counts the seconds per oil temperature class: 1200 s in class 1 in DIWA5.ecu, 1567 s
     /// in DIWA5_2.ecu, a later read-out of the same unit.
     /// </summary>
@@ -19,14 +19,6 @@ namespace VALLAREX.Tests
         private static BDHeaderFileDescription Description(string file, string slot, int color)
         {
             return new BDHeaderFileDescription(file, "", "", "", "", ProjectTyp.DIWA5, ECUHardwareTyp.unknown, slot, color, "8");
-        }
-
-        /// <summary>
-        /// The text of a page of the report, tags left out.
-        /// </summary>
-        private static string PageText(string folder, string page)
-        {
-            return Regex.Replace(Regex.Replace(File.ReadAllText(Path.Combine(folder, page)), "<[^>]*>", " ").Replace("&nbsp;", " "), "\\s+", " ");
         }
 
         [Theory]
@@ -55,21 +47,6 @@ namespace VALLAREX.Tests
                 Assert.Contains("File A File B File: DIWA5.ecu DIWA5_2.ecu ", page);
                 Assert.Contains("Comparison of A and B", page);
                 Assert.Matches("1 00 : 20 : 00 [^:]* 00 : 20 : 00 00 : 26 : 07 ", page);
-            });
-        }
-
-        [Fact]
-        public void DifferenceReportShowsTheDifferenceOfTheTwoFiles()
-        {
-            File.Delete(Settings.FilenameSettings);
-            CheckReport((report, worker, e) => report.CreateDifferenzReport(
-                Sample("DIWA5.ecu"), Description("DIWA5.ecu", "File A", 1), Sample("DIWA5_2.ecu"), Description("DIWA5_2.ecu", "File B", 3),
-                "Difference of A and B", worker, e), folder =>
-            {
-                string page = PageText(folder, "Runtime_ID_0010.htm");
-                Assert.Contains("File A File B File: DIWA5.ecu DIWA5_2.ecu ", page);
-                Assert.Contains("1 00 : 06 : 07 ", page);
-                Assert.DoesNotContain("00 : 20 : 00", page);
             });
         }
 
