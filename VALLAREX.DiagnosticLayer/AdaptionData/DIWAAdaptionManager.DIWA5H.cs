@@ -29,23 +29,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         {
             DIWAAdaptionSets objLimits = new Settings().AllSettings.DIWAAdaptionSets;
             DIWA5HybridAdaptionAnalysis objAnalysis = new DIWA5HybridAdaptionAnalysis();
-            bool adapted = false;
-
-            for (int column = 0; column < HybridColumns.Length; column++)
-            {
-                for (int shift = 0; shift < Shifts.Length; shift++)
-                {
-                    string suffix = Shifts[shift] + "_" + HybridColumns[column];
-                    string settingsName = Shifts[shift] + "_M_" + HybridColumnMassClasses[column];
-                    SetValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, column], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + settingsName));
-                    SetValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, column], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + settingsName));
-                    SetValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, column]);
-                    adapted |= adaptionData.ShiftPA[shift, column] != 0 || adaptionData.ShiftPR[shift, column] != 0 || adaptionData.ShiftCounter[shift, column] != 0;
-                }//for
-                SetValue(objAnalysis, "ShiftPressureCurve_3_2_" + HybridColumns[column], adaptionData.ShiftPressureCurve[0, column]);
-                SetValue(objAnalysis, "ShiftPressureCurve_4_3_" + HybridColumns[column], adaptionData.ShiftPressureCurve[1, column]);
-            }//for
-
+            bool adapted = RateShifts(objAnalysis, adaptionData.ShiftPA, adaptionData.ShiftPR, adaptionData.ShiftCounter, adaptionData.ShiftPressureCurve, HybridColumns, HybridColumnMassClasses, objLimits);
             objAnalysis.Status = RateBrakesAndSlip(objAnalysis, adaptionData.BrakePA, adaptionData.BrakePR, adaptionData.BrakeCounter, adaptionData.TransmissionSlip, objLimits, adapted);
             return objAnalysis;
         }//GetDIWAAdaptionAnalysis

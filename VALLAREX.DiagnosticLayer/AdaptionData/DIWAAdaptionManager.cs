@@ -14,6 +14,11 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         #region Attributes
         private static readonly string[] Shifts = { "1_2", "2_1", "2_3", "3_2", "3_4", "4_3" };
         private static readonly string[] SlipGears = { "GearRetarder", "Gear1", "Gear2", "Gear3", "Gear4" };
+        /// <summary>
+        /// The 8 columns of a shift value of the other families: one per mass class M0 to M7.
+        /// </summary>
+        private static readonly string[] MassClassColumns = { "M0", "M1", "M2", "M3", "M4", "M5", "M6", "M7" };
+        private static readonly int[] MassClasses = { 0, 1, 2, 3, 4, 5, 6, 7 };
         #endregion//Attributes
 
         #region Methods
@@ -29,22 +34,7 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
         {
             DIWAAdaptionSets objLimits = new Settings().AllSettings.DIWAAdaptionSets;
             DIWAAdaptionAnalysis objAnalysis = new DIWAAdaptionAnalysis();
-            bool adapted = false;
-
-            for (int m = 0; m < 8; m++)
-            {
-                for (int shift = 0; shift < Shifts.Length; shift++)
-                {
-                    string suffix = Shifts[shift] + "_M" + m;
-                    SetValue(objAnalysis, "Shift_PA_" + suffix, Rate(adaptionData.ShiftPA[shift, m], objLimits.LimitShiftPAError, objLimits.LimitShiftPAWarning, objLimits, "Shift_PA_" + Shifts[shift] + "_M_" + m));
-                    SetValue(objAnalysis, "Shift_PR_" + suffix, Rate(adaptionData.ShiftPR[shift, m], objLimits.LimitShiftPRError, objLimits.LimitShiftPRWarning, objLimits, "Shift_PR_" + Shifts[shift] + "_M_" + m));
-                    SetValue(objAnalysis, "ShiftCounter_" + suffix, adaptionData.ShiftCounter[shift, m]);
-                    adapted |= adaptionData.ShiftPA[shift, m] != 0 || adaptionData.ShiftPR[shift, m] != 0 || adaptionData.ShiftCounter[shift, m] != 0;
-                }//for
-                SetValue(objAnalysis, "ShiftPressureCurve_3_2_M" + m, adaptionData.ShiftPressureCurve[0, m]);
-                SetValue(objAnalysis, "ShiftPressureCurve_4_3_M" + m, adaptionData.ShiftPressureCurve[1, m]);
-            }//for
-
+            bool adapted = RateShifts(objAnalysis, adaptionData.ShiftPA, adaptionData.ShiftPR, adaptionData.ShiftCounter, adaptionData.ShiftPressureCurve, MassClassColumns, MassClasses, objLimits);
             objAnalysis.Status = RateBrakesAndSlip(objAnalysis, adaptionData.BrakePA, adaptionData.BrakePR, adaptionData.BrakeCounter, adaptionData.TransmissionSlip, objLimits, adapted);
             return objAnalysis;
         }//GetDIWAAdaptionAnalysis
@@ -72,6 +62,32 @@ namespace VALLAREX.DiagnosticLayer.AdaptionData
             }//if
             return objValue;
         }//Rate
+
+        /// <summary>
+        /// Rates the shift pressures and hands on the shift counters and pressure curves, column by
+        /// column; a column's values are named by the shift and the column's name (e.g.
+        /// Shift_PA_1_2_M0) and rated with the settings of the column's mass class. Gives whether
+        /// a shift value is not 0.
+        /// </summary>
+        private static bool RateShifts(object analysis, double[,] shiftPA, double[,] shiftPR, int[,] shiftCounter, double[,] pressureCurve, string[] columns, int[] massClasses, DIWAAdaptionSets limits)
+        {
+            bool adapted = false;
+            for (int column = 0; column < columns.Length; column++)
+            {
+                for (int shift = 0; shift < Shifts.Length; shift++)
+                {
+                    string suffix = Shifts[shift] + "_" + columns[column];
+                    string settingsName = Shifts[shift] + "_M_" + massClasses[column];
+                    SetValue(analysis, "Shift_PA_" + suffix, Rate(shiftPA[shift, column], limits.LimitShiftPAError, limits.LimitShiftPAWarning, limits, "Shift_PA_" + settingsName));
+                    SetValue(analysis, "Shift_PR_" + suffix, Rate(shiftPR[shift, column], limits.LimitShiftPRError, limits.LimitShiftPRWarning, limits, "Shift_PR_" + settingsName));
+                    SetValue(analysis, "ShiftCounter_" + suffix, shiftCounter[shift, column]);
+                    adapted |= shiftPA[shift, column] != 0 || shiftPR[shift, column] != 0 || shiftCounter[shift, column] != 0;
+                }//for
+                SetValue(analysis, "ShiftPressureCurve_3_2_" + columns[column], pressureCurve[0, column]);
+                SetValue(analysis, "ShiftPressureCurve_4_3_" + columns[column], pressureCurve[1, column]);
+            }//for
+            return adapted;
+        }//RateShifts
 
         /// <summary>
         /// Rates the brake pressures of the mass classes M0 to M7, hands on their counters and the
