@@ -335,11 +335,16 @@ internal sealed class _ICommandInterfaceEvents_EventProvider : _ICommandInterfac
     {
         if (m_ConnectionPoint != null)
         {
+            // Disconnect every sink that is still advised so the component stops calling them.
+            foreach (_ICommandInterfaceEvents_SinkHelper helper in m_aEventSinkHelpers)
+                m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            m_aEventSinkHelpers = null;
             // ReleaseComObject returns the runtime wrapper's remaining reference count, so this
             // loop keeps releasing until the count reaches zero and the wrapper drops every
             // reference it holds on the connection point.
             while (Marshal.ReleaseComObject(m_ConnectionPoint) > 0)
             {}
+            m_ConnectionPoint = null;
         }
     }
     public void Dispose()
