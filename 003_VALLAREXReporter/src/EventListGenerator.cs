@@ -890,7 +890,7 @@ namespace VALLAREX.Reporter
 
                     if (this.ShowEVOJFMI)
                     {
-                        RetValue[EventCount + 1, Position] = "0x" + TabEntry.FMISollaRex.ToString("X2");
+                        RetValue[EventCount + 1, Position] = "0x" + TabEntry.FMIJ1939SollaRex.ToString("X2");
                         Position++;
                     }
 

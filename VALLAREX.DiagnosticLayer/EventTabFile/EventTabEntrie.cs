@@ -10,7 +10,7 @@ namespace VALLAREX.DiagnosticLayer.EventTabFile
         public int SPNZenririx, FMIZenririx, PriorityZenririx, FMIJ1939Zenririx;
         public int SPNMAN, FMIMAN, PriorityMAN, FMIJ1939MAN;
         public int SPNTorronix, FMITorronix, PriorityTorronix, FMIJ1939Torronix;
-        public int SPNSollaRex, FMISollaRex, PrioritySollaRex;
+        public int SPNSollaRex, FMISollaRex, PrioritySollaRex, FMIJ1939SollaRex;
         public bool IsLooked;
     }//class
 }
