@@ -361,6 +361,7 @@ namespace VALLAREX.Reporter {
 
             try {
                 aladinRunningBar1.Running = false;
+                if (e.Error != null) throw e.Error;
                 // Success is detected by the generator returning the same path it was given. "-2"
                 // and "-3" are error codes. Any other value ends silently with no file opened and
                 // no message.
@@ -478,6 +479,7 @@ namespace VALLAREX.Reporter {
             customButtonHTML.Enabled = true;
 
             try {
+                if (e.Error != null) throw e.Error;
                 if (File.Exists(BackgroundWorkerResult)) {
                     HTMLLink = BackgroundWorkerResult;
                     // On a form shown with ShowDialog, setting DialogResult closes it, and the
