@@ -203,8 +203,8 @@ namespace VALLAREX.Reporter.Pages.DIWA3
         /// <summary>
         /// Writes a complete HTML document to Filename, overwriting any existing file: doctype,
         /// head with the title and the style sheet resource, then body holding the page header
-        /// followed by AdditionalHTMLWriter. Any exception is caught here and never reaches the
-        /// caller, so a failed write leaves a partial or missing file with no error reported.
+        /// followed by AdditionalHTMLWriter. Any exception is passed on to the caller after the
+        /// file stream has been closed.
         /// </summary>
         protected void WriteHTMLPage(string Filename, string AdditionalHTMLWriter)
         {
@@ -235,7 +235,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             }
             catch (System.Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -281,7 +281,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             }
             catch (System.Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -330,6 +330,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             }
             catch (System.Exception)
             {
+                throw;
             }
             finally
             {
