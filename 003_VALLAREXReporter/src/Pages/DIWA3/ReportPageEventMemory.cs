@@ -1739,12 +1739,15 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                             Temp02[i, 0].format = FormatValueBright;
                             Temp02[i, 0].value = SoftwareVersions[i - 1];
 
-                            EventTabEntrie tempDataEntrie;
+                            EventTabEntrie tempDataEntrie = null;
                             int TempEventCode = (int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3];
-                            // Every row looks up the same entry in the data of the current
-                            // software version. The rows differ only in the version label and
-                            // highlight.
-                            tempDataEntrie = evData.EventTabDataList.Find(delegate(EventTabEntrie Entrie) { return Entrie.EventCode == TempEventCode; });
+                            // Every row looks up the entry in the data of its own software
+                            // version.
+                            EventTabData verData = temp01.GetEventTabData(SoftwareVersions[i - 1]);
+                            if (verData.DataIsOK)
+                            {
+                                tempDataEntrie = verData.EventTabDataList.Find(delegate(EventTabEntrie Entrie) { return Entrie.EventCode == TempEventCode; });
+                            }
 
                             if(tempDataEntrie != null)
                             {
