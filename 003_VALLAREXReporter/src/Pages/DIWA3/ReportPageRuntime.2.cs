@@ -429,7 +429,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 			string resultLink;
 			try
 			{
-				string strKommentar = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X2"), "Comment" + IdentifierXY, "???");
+				string strKommentar = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "Comment" + IdentifierXY, "???");
 				// "???" is the lookup's default, so it means no text exists for this field and
 				// axis.
 				if (strKommentar == "???")
