@@ -317,10 +317,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                         if (i >= Datafield.Charting.XY.Ygroup[GroupNr].start && i <= Datafield.Charting.XY.Ygroup[GroupNr].end)
                         {
                             Color_Group = Datafield.Charting.XY.Ygroup[GroupNr].color;
-                            if (i == Datafield.Charting.XY.Ygroup[GroupNr].end)
-                            {
-                                GroupNr++;
-                            }
                         }
                         // FullColorY leaves the series uncoloured so the chart supplies its
                         // colours. MajorColorY gives one flat colour per group. Otherwise each
@@ -335,6 +331,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                             {
                                 Se[i].DefaultElement.Color = GetColor(Datafield.Charting.XY.Ygroup[GroupNr].start, Datafield.Charting.XY.Ygroup[GroupNr].end, i, Color_Group);
                             }
+                        }
+                        if (i == Datafield.Charting.XY.Ygroup[GroupNr].end)
+                        {
+                            GroupNr++;
                         }
                         for (int ii = 0; ii < xNum; ii++)
                         {
@@ -409,10 +409,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                         if (i >= Datafield.Charting.XY.Xgroup[GroupNr].start && i <= Datafield.Charting.XY.Xgroup[GroupNr].end)
                         {
                             Color_Group = Datafield.Charting.XY.Xgroup[GroupNr].color;
-                            if (i == Datafield.Charting.XY.Xgroup[GroupNr].end)
-                            {
-                                GroupNr++;
-                            }
                         }
                         // Same three colour modes as the Y diagram, driven by FullColorX and
                         // MajorColorX.
@@ -426,6 +422,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                             {
                                 Se.DefaultElement.Color = GetColor(Datafield.Charting.XY.Xgroup[GroupNr].start, Datafield.Charting.XY.Xgroup[GroupNr].end, i, Color_Group);
                             }
+                        }
+                        if (i == Datafield.Charting.XY.Xgroup[GroupNr].end)
+                        {
+                            GroupNr++;
                         }
                         for (int ii = 0; ii < yNum; ii++)
                         {
@@ -943,11 +943,11 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     if (min != -999)
                     {
-                        min = min * 0.06215;
+                        min = min * 0.6215;
                     }
                     if (max != -999)
                     {
-                        max = max * 0.06215;
+                        max = max * 0.6215;
                     }
                     if (min == -999)
                     {
