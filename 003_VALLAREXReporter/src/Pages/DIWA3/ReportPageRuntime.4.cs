@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using VALLAREX;
@@ -42,7 +43,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     // Only the second element is parsed for the first entry. The first element
                     // holds the marker text and is never converted.
-                    next = Convert.ToDouble(parts[1]);
+                    next = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
@@ -50,14 +51,14 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     // Only the first element is parsed for the last entry. The second element
                     // holds the marker text.
-                    last = Convert.ToDouble(parts[0]);
+                    last = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "> ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                 {
-                    last = Convert.ToDouble(parts[0]);
-                    next = Convert.ToDouble(parts[1]);
+                    last = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
+                    next = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace(",", " - ");
                 }
 
@@ -123,20 +124,20 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 //building the new string format per entry
                 if (i == 0)
                 {
-                    next = Convert.ToDouble(parts[1]);
+                    next = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else if (i == (strarray.Length - 1))
                 {
-                    last = Convert.ToDouble(parts[0]);
+                    last = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "> ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                 {
-                    last = Convert.ToDouble(parts[0]);
-                    next = Convert.ToDouble(parts[1]);
+                    last = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
+                    next = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace(",", " - ");
                 }
 
