@@ -216,7 +216,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                     htmlTabFieldRuntimeContent32[3, 0].value = "3";
                     htmlTabFieldRuntimeContent32[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "standzeit", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.BetriebsZeit].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[ID32Fields.Standzeit].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent32[3, 2].value =
                             GetTimeString(dataObject.RuntimeData.DataFields[ID32Fields.Standzeit].Value);
@@ -230,7 +230,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                     htmlTabFieldRuntimeContent32[4, 0].value = "4";
                     htmlTabFieldRuntimeContent32[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "schreibZaehlerEE", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.BetriebsZeit].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[ID32Fields.SchreibZaehlerEE].DataIsValid)
                     {
                         // Counters are shown with thousands grouping by the shared converter.
                         // Times go through GetTimeString instead.
@@ -246,7 +246,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                     htmlTabFieldRuntimeContent32[5, 0].value = "5";
                     htmlTabFieldRuntimeContent32[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "anzahl_n_GA", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.BetriebsZeit].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[ID32Fields.AnzahlNGA].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent32[5, 2].value =
                             Converter.Converter.sFormat.FormatToThousand(dataObject.RuntimeData.DataFields[ID32Fields.AnzahlNGA].Value);
@@ -347,7 +347,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                     htmlTabFieldRuntimeContent38[1, 0].value = "1";
                     htmlTabFieldRuntimeContent38[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetBetriebsZeit", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetBetriebsZeit].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[1, 2].value =
                             GetTimeString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetBetriebsZeit].Value);
@@ -361,12 +361,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[2, 0].value = "2";
                     htmlTabFieldRuntimeContent38[2, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCode", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCode].DataIsValid)
                     {
-                        // The reset codes are written with Convert.ToString, which gives decimal
-                        // digits. The unit column next to them reads "Hex".
                         htmlTabFieldRuntimeContent38[2, 2].value =
-                            Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCode].Value);
+                            dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCode].Value.ToString("X");
                     }
                     else
                     {
@@ -377,10 +375,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[3, 0].value = "3";
                     htmlTabFieldRuntimeContent38[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCodeSR", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCodeSR].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[3, 2].value =
-                            Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCodeSR].Value);
+                            dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetCodeSR].Value.ToString("X");
                     }
                     else
                     {
@@ -391,7 +389,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[4, 0].value = "4";
                     htmlTabFieldRuntimeContent38[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetGang", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetGang].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[4, 2].value =
                             Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetGang].Value);
@@ -405,7 +403,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[5, 0].value = "5";
                     htmlTabFieldRuntimeContent38[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetNaechsterGang", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetNachsterGang].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[5, 2].value =
                             Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetNachsterGang].Value);
@@ -419,7 +417,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[6, 0].value = "6";
                     htmlTabFieldRuntimeContent38[6, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetLastgeber", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetLastgeber].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[6, 2].value =
                             Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetLastgeber].Value);
@@ -433,7 +431,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                     htmlTabFieldRuntimeContent38[7, 0].value = "7";
                     htmlTabFieldRuntimeContent38[7, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetRetarderstufe", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetRetarderstufe].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[7, 2].value =
                             Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetRetarderstufe].Value);
@@ -447,7 +445,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
  
                     htmlTabFieldRuntimeContent38[8, 0].value = "8";
                     htmlTabFieldRuntimeContent38[8, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetAbtriebsfrequenz", "???");
-                    if (dataObject.RuntimeData.DataFields[ID32Fields.Version].DataIsValid)
+                    if (dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetAbtriebsfrequenz].DataIsValid)
                     {
                         htmlTabFieldRuntimeContent38[8, 2].value =
                             Convert.ToString(dataObject.RuntimeData.DataFields[SummaryStateOfFunctionFields.ResetAbtriebsfrequenz].Value);
@@ -781,6 +779,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                             + dataObject.RuntimeData.DataFields[TemperatureFields.ZeitOelTempKleiner_149].Value
                             + dataObject.RuntimeData.DataFields[TemperatureFields.ZeitOelTempAb150].Value
                             + dataObject.RuntimeData.DataFields[TemperatureFields.ZeitOelTempUngueltig].Value;
+                        iSumma = Math.Max(iSumma, 1);
 
                         htmlTabField37[0, 0].value = "N°";
                         htmlTabField37[0, 1].value = objXmlReader.GetLanguageNode("RIO", "ID_004010", "???");
@@ -1198,6 +1197,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                             + dataObject.RuntimeData.DataFields[TimeInLoadStagesFields.ZeitLgStufe6_7].Value
                             + dataObject.RuntimeData.DataFields[TimeInLoadStagesFields.ZeitLgStufe7_8].Value
                             + dataObject.RuntimeData.DataFields[TimeInLoadStagesFields.ZeitLgStufe8_9].Value;
+                        iSumma = Math.Max(iSumma, 1);
 
                         htmlTabField35[1, 0].value = "1";
                         htmlTabField35[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID35", "Item", "zeitLgStufe0", "???"); ;
@@ -1471,6 +1471,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                             + dataObject.RuntimeData.DataFields[TimeOfFunctionsFields.ZeitSperrtaste2].Value
                             + dataObject.RuntimeData.DataFields[TimeOfFunctionsFields.ZeitSperrtaste3].Value
                             + dataObject.RuntimeData.DataFields[TimeOfFunctionsFields.ZeitDTaste].Value;
+                        iSumma = Math.Max(iSumma, 1);
 
                         htmlTabFieldRuntimeContent36[1, 0].value = "1";
                         htmlTabFieldRuntimeContent36[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID36", "Item", "zeitNeutral", "???"); ;
@@ -1686,6 +1687,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                             + dataObject.RuntimeData.DataFields[TimeAfterSwitch.ZeitDritterGang].Value
                             + dataObject.RuntimeData.DataFields[TimeAfterSwitch.ZeitVierterGang].Value
                             + dataObject.RuntimeData.DataFields[TimeAfterSwitch.ZeitRWGang].Value;
+                        iSumma = Math.Max(iSumma, 1);
 
                         htmlTabField33[1, 0].value = "1";
                         htmlTabField33[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID33", "Item", "zeitEKAbschaltung", "???"); ;
