@@ -204,7 +204,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
         /// </summary>
         protected void WriteHTMLPage(string Filename, string AdditionalHTMLWriter) {
             // Writes a complete HTML document to Filename, replacing any existing file; any error
-            // is swallowed, so the caller still sees success even when no file was written.
+            // is passed on to the caller after the file is closed.
             FileStream htmlFile = null;
             StreamWriter htmlWriter = null;
 
@@ -230,6 +230,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 // so data still in the StreamWriter buffer would otherwise be lost.
                 htmlWriter.Flush();
             } catch (Exception) {
+                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();
@@ -263,6 +264,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 htmlWriter.Flush();
             } catch (Exception) {
+                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();
@@ -300,6 +302,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 htmlWriter.Flush();
             } catch (Exception) {
+                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();
@@ -341,8 +344,8 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                     CreateIdentContent(dataObject);
                     WriteHTMLPage(strFilenamePage, strHTMLCodeContent, "", JSEndCodeForHeader);
                 }
-                // Write errors are caught inside WriteHTMLPage, so a failed write still reaches
-                // this line and reports success.
+                // Write errors are passed on by WriteHTMLPage, so a failed write does not reach
+                // this line and is reported below.
                 return new ReportingResult() { ResultIsValid = true };
             } catch (Exception ex) {
                 return new ReportingResult() { PageState = ReportPageState.PageIOError, Message = ex.Message.ToString(), ResultIsValid = false };
