@@ -299,7 +299,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 objStreamWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objStreamWriter.Flush();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 // Closing the file stream releases the file handle even when writing fails part
@@ -360,7 +360,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 objStreamWriter.Flush();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally
             {
                 if (aStream != null)
@@ -425,7 +425,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 objStreamWriter.Flush();
             }
             catch (Exception)
-            { }
+            { throw; }
             finally
             {
                 if (aStream != null)
