@@ -1798,7 +1798,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 						DataForMPTable[i, 0].value = AllVersions[i-1];
 						EventTabEntrie SingleDataMP;
 
-						List<EventTabEntrie> myData = ActualData.EventTabDataList;
+						List<EventTabEntrie> myData = ActualReader.GetEventTabData(AllVersions[i-1], null).EventTabDataList;
 						System.Predicate<EventTabEntrie> myFind = (EventTabEntrie Entrie) => { return (Entrie.EventCode == TempEventCodeMP); };
 						SingleDataMP = myData.Find(myFind);
 
