@@ -514,7 +514,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                try
                {
                     // Read out the additional information form BD-text-File
-                    strHTMLCommentPageHeader = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X2"), "Comment" + IdentifierXY, "???");
+                    strHTMLCommentPageHeader = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "Comment" + IdentifierXY, "???");
                     // When not available take this information
                     if (strHTMLCommentPageHeader == "???")
                     {
