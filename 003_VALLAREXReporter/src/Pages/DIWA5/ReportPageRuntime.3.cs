@@ -342,8 +342,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                             else
                             {
                                 // This runs after groupIndex may have advanced, so the last row of
-                                // a group is shaded using the next group's start and end.
-                                rowSeries.DefaultElement.Color = this.GetColor(Datafield.Charting.XY.Ygroup[groupIndex].start, Datafield.Charting.XY.Ygroup[groupIndex].end, row, colorGroup);
+                                // a group is shaded using that group's own start and end.
+                                int shadeGroupY = ((groupIndex > 0) && (row == Datafield.Charting.XY.Ygroup[groupIndex - 1].end)) ? (groupIndex - 1) : groupIndex;
+                                rowSeries.DefaultElement.Color = this.GetColor(Datafield.Charting.XY.Ygroup[shadeGroupY].start, Datafield.Charting.XY.Ygroup[shadeGroupY].end, row, colorGroup);
                             }
                         }
                         for (rowColumn = 0; rowColumn < xNum; rowColumn++)
@@ -424,7 +425,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                             }
                             else
                             {
-                                columnSeries.DefaultElement.Color = this.GetColor(Datafield.Charting.XY.Xgroup[groupIndex].start, Datafield.Charting.XY.Xgroup[groupIndex].end, column, colorGroup);
+                                int shadeGroupX = ((groupIndex > 0) && (column == Datafield.Charting.XY.Xgroup[groupIndex - 1].end)) ? (groupIndex - 1) : groupIndex;
+                                columnSeries.DefaultElement.Color = this.GetColor(Datafield.Charting.XY.Xgroup[shadeGroupX].start, Datafield.Charting.XY.Xgroup[shadeGroupX].end, column, colorGroup);
                             }
                         }
                         for (columnRow = 0; columnRow < yNum; columnRow++)
