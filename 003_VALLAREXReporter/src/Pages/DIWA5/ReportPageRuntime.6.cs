@@ -120,7 +120,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 							htmlTab[3,0].value = "3";
 							htmlTab[3,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "standzeit", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[2].DataIsValid)
 								htmlTab[3,2].value = base.GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[2].Value);
 							else
 								htmlTab[3,2].value = strNotAvailable;
@@ -130,7 +130,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							// Rows 4 and 5 are counters and go through FormatToThousand, which
 							// keeps large counts readable next to the time rows above.
 							htmlTab[4,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "schreibZaehlerEE", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[3].DataIsValid)
 								htmlTab[4,2].value = Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[3].Value);
 							else
 								htmlTab[4,2].value = strNotAvailable;
@@ -138,7 +138,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 							htmlTab[5,0].value = "5";
 							htmlTab[5,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "anzahl_n_GA", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[4].DataIsValid)
 								htmlTab[5,2].value = Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[4].Value);
 							else
 								htmlTab[5,2].value = strNotAvailable;
@@ -248,7 +248,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							// The first row shows a time through GetTimeString. The rows after it
 							// print integers with their own unit texts.
 							htmlTab[1,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetBetriebsZeit", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[45].DataIsValid)
 								htmlTab[1,2].value = base.GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[45].Value);
 							else
 								htmlTab[1,2].value = strNotAvailable;
@@ -258,23 +258,23 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 							htmlTab[2,0].value = "2";
 							htmlTab[2,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCode", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-								htmlTab[2,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value).ToString();
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[46].DataIsValid)
+								htmlTab[2,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value).ToString("X");
 							else
 								htmlTab[2,2].value = strNotAvailable;
 							htmlTab[2,3].value = "Hex";
 
 							htmlTab[3,0].value = "3";
 							htmlTab[3,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCodeSR", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-								htmlTab[3,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value).ToString();
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[47].DataIsValid)
+								htmlTab[3,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value).ToString("X");
 							else
 								htmlTab[3,2].value = strNotAvailable;
 							htmlTab[3,3].value = "Hex";
 							
 							htmlTab[4,0].value = "4";
 							htmlTab[4,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetGang", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[48].DataIsValid)
 								htmlTab[4,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[48].Value).ToString();
 							else
 								htmlTab[4,2].value = strNotAvailable;
@@ -283,7 +283,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							
 							htmlTab[5,0].value = "5";
 							htmlTab[5,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetNaechsterGang", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[49].DataIsValid)
 								htmlTab[5,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[49].Value).ToString();
 							else
 								htmlTab[5,2].value = strNotAvailable;
@@ -291,7 +291,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							
 							htmlTab[6,0].value = "6";
 							htmlTab[6,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetLastgeber", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[50].DataIsValid)
 								htmlTab[6,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[50].Value).ToString();
 							else
 								htmlTab[6,2].value = strNotAvailable;
@@ -299,7 +299,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							
 							htmlTab[7,0].value = "7";
 							htmlTab[7,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetRetarderstufe", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[51].DataIsValid)
 								htmlTab[7,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[51].Value).ToString();
 							else
 								htmlTab[7,2].value = strNotAvailable;
@@ -307,7 +307,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							
 							htmlTab[8,0].value = "8";
 							htmlTab[8,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetAbtriebsfrequenz", "???");
-							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+							if(dataObject.RuntimeData.E200RuntimeData.DataFields[52].DataIsValid)
 								htmlTab[8,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[52].Value).ToString();
 							else
 								htmlTab[8,2].value = strNotAvailable;
