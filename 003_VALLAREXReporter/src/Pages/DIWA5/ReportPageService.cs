@@ -53,10 +53,13 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 								return S1.Key.CompareTo(S2.Key);
 							return S1.Group.CompareTo(S2.Group);});
 					
-					// Each group takes two extra rows, a spacer and a heading, so the 12 spare
-					// rows allow for up to six groups; any more would run past the array and fall
-					// into the catch.
-					HtmlTabField[,] ServiceTab = new VALLAREX.BasisApplicationLayer.IO.HTML.HtmlTabField[dataObject.ServiceData.ServiceData.Count + 12,2];
+					// Each group takes two extra rows, a spacer and a heading, so at least 12 spare
+					// rows are kept and more are added when there are more than six groups.
+					int iGroupCount = 0;
+					for (int g = 0; g < dataObject.ServiceData.ServiceData.Count; g++)
+						if (g == 0 || dataObject.ServiceData.ServiceData[g].Group != dataObject.ServiceData.ServiceData[g - 1].Group)
+							iGroupCount++;
+					HtmlTabField[,] ServiceTab = new VALLAREX.BasisApplicationLayer.IO.HTML.HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * iGroupCount),2];
 					
 					int i = 0, iLastGroup = 0;
 					iLastGroup = -1;					
