@@ -1744,7 +1744,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                if (AllEventsArray[i, 9] < Int32.MaxValue)   OverviewData[i].LastDisappearanceToRead = Convert.ToInt32(AllEventsArray[i, 9]);
                else OverviewData[i].LastDisappearanceToRead = 0;
 
-               OverviewData[i].OccurenceCounter = Convert.ToInt32(AllEventsArray[i, 7]);
+               if (AllEventsArray[i, 7] < Int32.MaxValue)   OverviewData[i].OccurenceCounter = Convert.ToInt32(AllEventsArray[i, 7]);
+               else OverviewData[i].OccurenceCounter = 0;
 
                OverviewData[i].Highlight = false;
 
@@ -1757,7 +1758,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             }
 
             EventTimeFlagsPictureRelative RelativeFlags = new EventTimeFlagsPictureRelative();
-            RelativeFlags.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            RelativeFlags.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 
             // T1 and T2 take start and end times from columns 10 and 11, and T3 and T4 from
             // columns 8 and 9.
@@ -1771,7 +1772,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
 
             EventTimeFlagsPictureAbsolute AbsoluteFlags = new EventTimeFlagsPictureAbsolute();
-            AbsoluteFlags.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            AbsoluteFlags.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 
             AbsoluteFlags.T1 = GetPictureAbsoluteTimeString(EventsArray[EventNr, 41], EventsArray[EventNr, 40], EventsArray[EventNr, 39]);
             AbsoluteFlags.T2 = GetPictureAbsoluteTimeString(EventsArray[EventNr, 47], EventsArray[EventNr, 46], EventsArray[EventNr, 45]);
@@ -2048,9 +2049,10 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     
                     // Every row looks up the same event code in the event tab data loaded for the
-                    // ECU's software, so each row shows the same entry. Only the highlight differs
-                    // per row.
-                    EventTabEntrie Entrie = EvTabData.EventTabDataList.Find(Entre => Entre.EventCode == TempEventCode1);
+                    // software version of that row.
+                    EventTabData VersionTabData = EvTabManager.GetEventTabData(AvailableSoftwareParts[i - 1]);
+                    EventTabEntrie Entrie = null;
+                    if (VersionTabData.DataIsOK == true) Entrie = VersionTabData.EventTabDataList.Find(Entre => Entre.EventCode == TempEventCode1);
 
                     if (Entrie != null)
                     {
