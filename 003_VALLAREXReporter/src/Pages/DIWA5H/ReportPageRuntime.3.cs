@@ -398,6 +398,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                         //// 
                         //////////////////////////////////////
 
+                        int GradGroupY = ActGroup;
 						if (y1 >= Datafield.Charting.XY.Ygroup[ActGroup].start)
 						{
                             if (y1 <= Datafield.Charting.XY.Ygroup[ActGroup].end)
@@ -425,10 +426,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                             }
                             else
                             {
-                                // This reads Ygroup[ActGroup] after ActGroup may already have been
-                                // incremented at the group's end. At the last index of the last
-                                // group that index is Ygroup.Length.
-                                series1.DefaultElement.Color = GetColor(Datafield.Charting.XY.Ygroup[ActGroup].start, Datafield.Charting.XY.Ygroup[ActGroup].end, y1, ColorGr);
+                                // This reads the group that was current before ActGroup may have
+                                // been incremented at the group's end.
+                                series1.DefaultElement.Color = GetColor(Datafield.Charting.XY.Ygroup[GradGroupY].start, Datafield.Charting.XY.Ygroup[GradGroupY].end, y1, ColorGr);
                             }
                         }
                         // X-Axis
@@ -529,6 +529,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                         //// 
                         //////////////////////////////////////
 
+                        int GradGroupX = ActGroup;
 						if (x1 >= Datafield.Charting.XY.Xgroup[ActGroup].start)
 						{
                             if (x1 <= Datafield.Charting.XY.Xgroup[ActGroup].end)
@@ -552,9 +553,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                             }
                             else
                             {
-                                // Same lookup as for Y. After the last group's end index, ActGroup
-                                // is Xgroup.Length.
-                                series2.DefaultElement.Color = GetColor(Datafield.Charting.XY.Xgroup[ActGroup].start, Datafield.Charting.XY.Xgroup[ActGroup].end, x1, ColorGr);
+                                // Same lookup as for Y, using the group that was current before
+                                // ActGroup may have been incremented.
+                                series2.DefaultElement.Color = GetColor(Datafield.Charting.XY.Xgroup[GradGroupX].start, Datafield.Charting.XY.Xgroup[GradGroupX].end, x1, ColorGr);
 
                             }
                         }
@@ -1067,10 +1068,10 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 }
                 if (objSettingsManager.AllSettings.ApplicationSets.Unit == VALLAREX.BasisApplicationLayer.Units.US)
                 {
-                    // km/h to mph: 100 gives 6.215, shown with one decimal as "6.2". The factor is
+                    // km/h to mph: 100 gives 62.15, shown with one decimal as "62.2". The factor is
                     // applied exactly as written.
-                    if (DoubleVal1 != -999.0) { DoubleVal1 = (DoubleVal1 * 0.06215); }
-                    if (DoubleVal2 != -999.0) { DoubleVal2 = (DoubleVal2 * 0.06215); }
+                    if (DoubleVal1 != -999.0) { DoubleVal1 = (DoubleVal1 * 0.6215); }
+                    if (DoubleVal2 != -999.0) { DoubleVal2 = (DoubleVal2 * 0.6215); }
                     
                     if (DoubleVal1 == -999.0)
                     {
