@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using dotnetCHARTING.WinForms;
 using VALLAREX.BasisApplicationLayer;
@@ -36,22 +37,22 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 {
                     // The comma is still present here, so the split parts were taken before it is
                     // replaced below.
-                    dbValueMin = Convert.ToDouble(strobjarray[1]);
+                    dbValueMin = Convert.ToDouble(strobjarray[1], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else if (i == (strarray.Length - 1))
                 {
-                    dbValueMax = Convert.ToDouble(strobjarray[0]);
+                    dbValueMax = Convert.ToDouble(strobjarray[0], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace("#END", "> ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                 {
-                    dbValueMax = Convert.ToDouble(strobjarray[0]);
-                    dbValueMin = Convert.ToDouble(strobjarray[1]);
+                    dbValueMax = Convert.ToDouble(strobjarray[0], CultureInfo.InvariantCulture);
+                    dbValueMin = Convert.ToDouble(strobjarray[1], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace(",", " - ");
                 }
@@ -118,22 +119,22 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                 if (i == 0)
                 {
-                    dbValueMin = Convert.ToDouble(strobjarray[1]);
+                    dbValueMin = Convert.ToDouble(strobjarray[1], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else if (i == (strarray.Length - 1))
                 {
-                    dbValueMax = Convert.ToDouble(strobjarray[0]);
+                    dbValueMax = Convert.ToDouble(strobjarray[0], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace("#END", "> ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                 {
-                    dbValueMax = Convert.ToDouble(strobjarray[0]);
-                    dbValueMin = Convert.ToDouble(strobjarray[1]);
+                    dbValueMax = Convert.ToDouble(strobjarray[0], CultureInfo.InvariantCulture);
+                    dbValueMin = Convert.ToDouble(strobjarray[1], CultureInfo.InvariantCulture);
 
                     strarray[i] = strarray[i].Replace(",", " - ");
                 }
