@@ -106,7 +106,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table1[3, 0].value = "3";
                     table1[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "standzeit", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[2].DataIsValid)
                         table1[3, 2].value = GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[2].Value);
                     else
                         table1[3, 2].value = strNothingAvailable;
@@ -114,7 +114,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table1[4, 0].value = "4";
                     table1[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "schreibZaehlerEE", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[3].DataIsValid)
                         table1[4, 2].value = Converter.Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[3].Value);
                     else
                         table1[4, 2].value = strNothingAvailable;
@@ -124,7 +124,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table1[5, 0].value = "5";
                     table1[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "anzahl_n_GA", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[4].DataIsValid)
                         table1[5, 2].value = Converter.Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[4].Value);
                     else
                         table1[5, 2].value = strNothingAvailable;
@@ -231,7 +231,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     table2[1, 0].value = "1";
                     // Rows 1 to 8 read fields 45 to 52 in order, field = row + 44.
                     table2[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetBetriebsZeit", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[45].DataIsValid)
                         table2[1, 2].value = GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[45].Value);
                     else
                         table2[1, 2].value = strNothingAvailable;
@@ -241,23 +241,23 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table2[2, 0].value = "2";
                     table2[2, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCode", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-                        table2[2, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value.ToString();
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[46].DataIsValid)
+                        table2[2, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value.ToString("X");
                     else
                         table2[2, 2].value = strNothingAvailable;
                     table2[2, 3].value = "Hex";
 
                     table2[3, 0].value = "3";
                     table2[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCodeSR", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-                        table2[3, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value.ToString();
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[47].DataIsValid)
+                        table2[3, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value.ToString("X");
                     else
                         table2[3, 2].value = strNothingAvailable;
                     table2[3, 3].value = "Hex";
 
                     table2[4, 0].value = "4";
                     table2[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetGang", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[48].DataIsValid)
                         table2[4, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[48].Value.ToString();
                     else
                         table2[4, 2].value = strNothingAvailable;
@@ -265,7 +265,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table2[5, 0].value = "5";
                     table2[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetNaechsterGang", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[49].DataIsValid)
                         table2[5, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[49].Value.ToString();
                     else
                         table2[5, 2].value = strNothingAvailable;
@@ -273,7 +273,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table2[6, 0].value = "6";
                     table2[6, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetLastgeber", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[50].DataIsValid)
                         table2[6, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[50].Value.ToString();
                     else
                         table2[6, 2].value = strNothingAvailable;
@@ -281,7 +281,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table2[7, 0].value = "7";
                     table2[7, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetRetarderstufe", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[51].DataIsValid)
                         table2[7, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[51].Value.ToString();
                     else
                         table2[7, 2].value = strNothingAvailable;
@@ -289,7 +289,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                     table2[8, 0].value = "8";
                     table2[8, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetAbtriebsfrequenz", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[52].DataIsValid)
                         table2[8, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[52].Value.ToString();
                     else
                         table2[8, 2].value = strNothingAvailable;
