@@ -35,10 +35,13 @@ namespace VALLAREX.Reporter.Pages.DIWA5H {
 						if (S1.Group==S2.Group) return S1.Key.CompareTo(S2.Key); else return S1.Group.CompareTo(S2.Group);
 					});
 					// Size is one row per item plus spare rows for group spacers and headings;
-					// each group after the first adds two extra rows, so more than about seven
-					// distinct groups can run past the end and the catch replaces the table with
-					// the error message.
-					HtmlTabField[,] ServiceTab=new HtmlTabField[dataObject.ServiceData.ServiceData.Count+15,2];
+					// each group adds two extra rows, so the spare rows grow with the group count.
+					int iGroupCount=0;
+					int iPrevGroup=-1;
+					foreach (ServiceDataValue S in dataObject.ServiceData.ServiceData) {
+						if (S.Group!=iPrevGroup) { iGroupCount++; iPrevGroup=S.Group; }
+					}
+					HtmlTabField[,] ServiceTab=new HtmlTabField[dataObject.ServiceData.ServiceData.Count+Math.Max(15,2*iGroupCount),2];
 
 					int i=0;
 					int iLastGroup=-1;
