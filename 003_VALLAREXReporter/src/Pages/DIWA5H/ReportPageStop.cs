@@ -385,7 +385,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             objDiagram.DefaultSeries.DefaultElement.ShowValue = true;
             objDiagram.DefaultElement.SmartLabel.AutoWrap = false;
             objDiagram.LegendBox.Visible = false;
-            objDiagram.Type = ChartType.Pies;
+            objDiagram.Type = ChartType.Pie;
 
             objDiagram.SeriesCollection.Add(SCollection);
             objDiagram.Size = new Size(int_WidthPictureNew, int_HeightPictureNew);
