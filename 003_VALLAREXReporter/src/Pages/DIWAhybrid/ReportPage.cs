@@ -137,6 +137,7 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
             }
             catch (Exception)
             { 
+                throw;
             }
             finally
             {
@@ -190,6 +191,7 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -248,6 +250,7 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
