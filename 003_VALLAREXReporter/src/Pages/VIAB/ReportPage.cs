@@ -217,6 +217,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -262,6 +263,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
