@@ -36,6 +36,11 @@ namespace VALLAREX.Tests
                 Assert.Contains("Possible causes", events);
                 Assert.Contains("Damaged wiring harness<br>Defective solenoid valve", events);
 
+                // the tab strip names each event of the group; the version table shows each version's own entry
+                string firstError = Page(folder, "1_EventMemoryError.htm");
+                Assert.Contains("<a href='2_EventMemoryError.htm'>Errors 000523</a>", firstError);
+                Assert.Matches("01.06.00</td><td[^>]*>0x1F40</td><td[^>]*>0x05</td><td[^>]*>02</td>", firstError);
+
                 string secondError = Page(folder, "2_EventMemoryError.htm");
                 Assert.Contains(">Retarder oil temperature sensor</td>", secondError);
                 Assert.Contains(">0x1F41</td>", secondError);

@@ -1025,9 +1025,9 @@ namespace VALLAREX.Reporter.Pages.VIAB
 
                 if (iNrOfLinks > 1)
                 {
-                    // One tab strip per event in the group, with the current event marked. Every
-                    // tab caption is built from row i-1, the page's own event, while the link goes
-                    // to j_. All tabs on one strip therefore show the same code.
+                    // One tab strip per event in the group, with the current event marked. Each
+                    // tab caption is built from row j-1, the linked event, and the link goes
+                    // to j_.
                     strTempArray = new string[iNrOfLinks];
 
                     for (int i = 1; i <= iNrOfLinks; i++)
@@ -1036,7 +1036,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
                         for (int j = 1; j <= iNrOfLinks; j++)
                         {
                             HTMLTabPage tabTemp = new HTMLTabPage();
-                            tabTemp.Name = strHTMLEventName + " " + ((int)EventsArray[i - 1, 2] * 256 + (int)EventsArray[i - 1, 3]).ToString("X6");
+                            tabTemp.Name = strHTMLEventName + " " + ((int)EventsArray[j - 1, 2] * 256 + (int)EventsArray[j - 1, 3]).ToString("X6");
                             tabTemp.Link = j + "_" + strHTMLPageName;
 
                             if (i == j)
@@ -1673,7 +1673,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
 
             EventTabData eventData;
 
-            // The tab data is loaded for the ECU's own software version only.
+            // The OEM table uses the tab data of the ECU's own software version.
             eventData = eventTabManager.GetEventTabData(Software, null);
 
             try
@@ -1800,10 +1800,11 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 {
                     HTMLFields2[i, 0].format = FormatValueBright;
                     HTMLFields2[i, 0].value = SoftwareVersions[i - 1];
-                    // The lookup uses the single loaded software's data, so every version row
-                    // shows the same entry. Only the row matching the ECU software is highlighted
-                    // red. When no entry exists, the lock column is left empty.
-                    EventTabEntrie tempentrie = eventData.EventTabDataList.Find(Entrie => Entrie.EventCode == TempEventCode2);
+                    // The lookup uses the tab data of each row's own software version. Only the
+                    // row matching the ECU software is highlighted red. When no entry exists, the
+                    // lock column is left empty.
+                    EventTabData versionData = eventTabManager.GetEventTabData(SoftwareVersions[i - 1], null);
+                    EventTabEntrie tempentrie = versionData.DataIsOK ? versionData.EventTabDataList.Find(Entrie => Entrie.EventCode == TempEventCode2) : null;
 
                     if (tempentrie != null)
                     {
