@@ -163,7 +163,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateDIWA5Report(objECUData, worker, e);
+                        objResult = CreateDIWA5Report(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -181,7 +181,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateDIWA5HReport(objECUData, worker, e);
+                        objResult = CreateDIWA5HReport(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -199,7 +199,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateVIABReport(objECUData, worker, e);
+                        objResult = CreateVIABReport(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -217,7 +217,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateDIWA3_E310Report(objECUData, worker, e);
+                        objResult = CreateDIWA3_E310Report(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -235,7 +235,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateDIWA3_E200Report(objECUData, worker, e);
+                        objResult = CreateDIWA3_E200Report(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -253,7 +253,7 @@ namespace VALLAREX.Reporter
 
                     if (objECUData.DataIsValid)
                     {
-                        CreateDIWAHybridReport(objECUData, worker, e);
+                        objResult = CreateDIWAHybridReport(objECUData, worker, e);
                     }//if
                     else
                     {
@@ -274,9 +274,13 @@ namespace VALLAREX.Reporter
                 #endregion//ECU file type unknown
 
                 // This line is reached only after one of the known types was dispatched with valid
-                // data. ResultIsValid is set to true here whatever the type-specific builder
-                // returned, and the browser entry point is always start.htm in this process's
-                // report folder.
+                // data. A failed type-specific builder result is returned as it is; otherwise
+                // ResultIsValid is set to true and the browser entry point is start.htm in this
+                // process's report folder.
+                if (!objResult.ResultIsValid)
+                {
+                    return objResult;
+                }//if
                 strReportIndexFilename = Path.Combine(strActualReportsFolder, "start.htm");
                 objResult.ResultIsValid = true;
                 objResult.ReportFilename = strReportIndexFilename;
