@@ -875,6 +875,9 @@ namespace VALLAREX.IxmeRio {
 			this.cCBTRansmissionOilManufacturerNormal.OnlyASCII = true;
 			this.cCBTRansmissionOilManufacturerNormal.Size = new System.Drawing.Size(220, 21);
 			this.cCBTRansmissionOilManufacturerNormal.TabIndex = 27;
+			this.cCBTranmsiionOilManufacturerLong.Items.Clear();
+			foreach (object manufacturer in this.cCBTRansmissionOilManufacturerNormal.Items)
+				this.cCBTranmsiionOilManufacturerLong.Items.Add(manufacturer);
 			#endregion cCBTRansmissionOilManufacturerNormal
 
 			#region Panel4
