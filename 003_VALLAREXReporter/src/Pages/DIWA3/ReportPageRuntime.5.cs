@@ -89,25 +89,21 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
                         tabHeader[2, 2].value = GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[1].Value);
 
-                    // This row shows field 2, but the check on the line below tests the validity
-                    // flag of field 1.
                     tabHeader[3, 0].value = "3"; tabHeader[3, 2].value = "n.a."; tabHeader[3, 3].value = "hh : mm : ss";
                     tabHeader[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "standzeit", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[2].DataIsValid)
                         tabHeader[3, 2].value = GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[2].Value);
 
                     // The counter rows use FormatToThousand rather than ToString, so large counts
                     // are shown with digit grouping.
                     tabHeader[4, 0].value = "4"; tabHeader[4, 2].value = "n.a."; tabHeader[4, 3].value = "Nr";
                     tabHeader[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "schreibZaehlerEE", "???");
-                    // This row shows field 3, but it is gated on the validity flag of field 1.
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[3].DataIsValid)
                         tabHeader[4, 2].value = Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[3].Value);
 
                     tabHeader[5, 0].value = "5"; tabHeader[5, 2].value = "n.a."; tabHeader[5, 3].value = "Nr";
                     tabHeader[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID32", "Item", "anzahl_n_GA", "???");
-                    // This row shows field 4, but it is gated on the validity flag of field 1.
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[1].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[4].DataIsValid)
                         tabHeader[5, 2].value = Converter.sFormat.FormatToThousand(dataObject.RuntimeData.E200RuntimeData.DataFields[4].Value);
 
                     // Each cell's format is first replaced with a shared style, then adjusted. The
@@ -159,57 +155,55 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     tabE200_0[0, 2].value = lableCol3;
                     tabE200_0[0, 3].value = lableCol4;
 
-                    // Rows 1 to 8 of this table read fields 45 to 52, one field per row. All of
-                    // them are gated on the validity flag of field 0, not on their own flags.
+                    // Rows 1 to 8 of this table read fields 45 to 52, one field per row, each
+                    // gated on its own validity flag.
                     tabE200_0[1, 0].value = "1"; tabE200_0[1, 3].value = "hh : mm : ss";
                     tabE200_0[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetBetriebsZeit", "???");
                     // Invalid data falls to the else branch and shows "n.a.", so the value cell is
                     // always filled.
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[45].DataIsValid)
                         tabE200_0[1, 2].value = GetTimeString(dataObject.RuntimeData.E200RuntimeData.DataFields[45].Value);
                     else
                         tabE200_0[1, 2].value = "n.a.";
 
-                    // The unit column says "Hex", but the value is written with plain ToString, so
-                    // no hex conversion happens here.
                     tabE200_0[2, 0].value = "2"; tabE200_0[2, 3].value = "Hex";
                     tabE200_0[2, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCode", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-                        tabE200_0[2, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value.ToString();
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[46].DataIsValid)
+                        tabE200_0[2, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value.ToString("X");
                     else
                         tabE200_0[2, 2].value = "n.a.";
 
                     tabE200_0[3, 0].value = "3"; tabE200_0[3, 3].value = "Hex"; 
                     tabE200_0[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCodeSR", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-                        tabE200_0[3, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value.ToString();
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[47].DataIsValid)
+                        tabE200_0[3, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value.ToString("X");
                     else
                         tabE200_0[3, 2].value = "n.a.";
 
                     tabE200_0[4, 0].value = "4"; tabE200_0[4, 3].value = "Nr";
                     tabE200_0[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetGang", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[48].DataIsValid)
                         tabE200_0[4, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[48].Value.ToString();
                     else
                         tabE200_0[4, 2].value = "n.a.";
 
                     tabE200_0[5, 0].value = "5"; tabE200_0[5, 3].value = "Nr";
                     tabE200_0[5, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetNaechsterGang", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[49].DataIsValid)
                         tabE200_0[5, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[49].Value.ToString();
                     else
                         tabE200_0[5, 2].value = "n.a.";
 
                     tabE200_0[6, 0].value = "6"; tabE200_0[6, 3].value = "Nr";
                     tabE200_0[6, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetLastgeber", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[50].DataIsValid)
                         tabE200_0[6, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[50].Value.ToString();
                     else
                         tabE200_0[6, 2].value = "n.a.";
 
                     tabE200_0[7, 0].value = "7"; tabE200_0[7, 3].value = "Nr";
                     tabE200_0[7, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetRetarderstufe", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[51].DataIsValid)
                         tabE200_0[7, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[51].Value.ToString();
                     else
                         tabE200_0[7, 2].value = "n.a.";
@@ -218,7 +212,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     // label relies on the field already being in that unit.
                     tabE200_0[8, 0].value = "8"; tabE200_0[8, 3].value = "Hz";
                     tabE200_0[8, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetAbtriebsfrequenz", "???");
-                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
+                    if (dataObject.RuntimeData.E200RuntimeData.DataFields[52].DataIsValid)
                         tabE200_0[8, 2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[52].Value.ToString();
                     else
                         tabE200_0[8, 2].value = "n.a.";
