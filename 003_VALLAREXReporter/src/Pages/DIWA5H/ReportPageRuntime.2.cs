@@ -435,9 +435,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 			string html;
 			try
 			{
-				// This key uses two hex digits while the table legends use four, so IDs below
-				// 0x100 give different key strings here.
-				comment = this.xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X2"), "Comment" + IdentifierXY, "???");
+				comment = this.xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "Comment" + IdentifierXY, "???");
 				// "???" is the fallback returned for a missing key, and it is replaced by a
 				// general note.
 				if (comment == "???")
