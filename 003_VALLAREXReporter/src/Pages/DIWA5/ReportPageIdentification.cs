@@ -451,8 +451,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                                 ScalingValue.Identifier == "87" ||
                                 ScalingValue.Identifier == "88" ||
                                 ScalingValue.Identifier == "89" ||
-                                ScalingValue.Identifier == "9A" ||
-                                ScalingValue.Identifier == "9B" ||
+                                ScalingValue.Identifier == "8A" ||
+                                ScalingValue.Identifier == "8B" ||
                                 ScalingValue.Identifier == "8C" ||
                                 ScalingValue.Identifier == "8D" ||
                                 ScalingValue.Identifier == "8E" ||
