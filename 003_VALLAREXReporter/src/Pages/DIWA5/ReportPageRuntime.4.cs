@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 
 using VALLAREX.BasisApplicationLayer.Converter;
@@ -38,21 +39,21 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
                 if (i == 0)
                 {
-                    iValueFrom = Convert.ToDouble(laststrarray[1]);
+                    iValueFrom = Convert.ToDouble(laststrarray[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                     if (i == (strarray.Length - 1))
                     {
-                        iValueTo = Convert.ToDouble(laststrarray[0]);
+                        iValueTo = Convert.ToDouble(laststrarray[0], CultureInfo.InvariantCulture);
                         strarray[i] = strarray[i].Replace("#END", "> ");
                         strarray[i] = strarray[i].Replace(",", " ");
                     }
                     else
                     {
-                        iValueTo = Convert.ToDouble(laststrarray[0]);
-                        iValueFrom = Convert.ToDouble(laststrarray[1]);
+                        iValueTo = Convert.ToDouble(laststrarray[0], CultureInfo.InvariantCulture);
+                        iValueFrom = Convert.ToDouble(laststrarray[1], CultureInfo.InvariantCulture);
                         strarray[i] = strarray[i].Replace(",", " - ");
                     }
 
@@ -98,21 +99,21 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
                 if (i == 0)
                 {
-                    iValueFrom = Convert.ToDouble(laststrarray[1]);
+                    iValueFrom = Convert.ToDouble(laststrarray[1], CultureInfo.InvariantCulture);
                     strarray[i] = strarray[i].Replace("#END", "< ");
                     strarray[i] = strarray[i].Replace(",", " ");
                 }
                 else
                     if (i == (strarray.Length - 1))
                     {
-                        iValueTo = Convert.ToDouble(laststrarray[0]);
+                        iValueTo = Convert.ToDouble(laststrarray[0], CultureInfo.InvariantCulture);
                         strarray[i] = strarray[i].Replace("#END", "> ");
                         strarray[i] = strarray[i].Replace(",", " ");
                     }
                     else
                     {
-                        iValueTo = Convert.ToDouble(laststrarray[0]);
-                        iValueFrom = Convert.ToDouble(laststrarray[1]);
+                        iValueTo = Convert.ToDouble(laststrarray[0], CultureInfo.InvariantCulture);
+                        iValueFrom = Convert.ToDouble(laststrarray[1], CultureInfo.InvariantCulture);
                         strarray[i] = strarray[i].Replace(",", " - ");
                     }
 
