@@ -93,7 +93,14 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
                     // Create Stream for output
                     //----------------
-                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + 12, 2];
+                    // Each group adds a spacer and a header row, and at least 12 extra rows are kept.
+                    int iGroupCount = 0;
+                    for (int g = 0; g < dataObject.ServiceData.ServiceData.Count; g++)
+                    {
+                        if (g == 0 || dataObject.ServiceData.ServiceData[g].Group != dataObject.ServiceData.ServiceData[g - 1].Group) { iGroupCount++; }
+                    }
+
+                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * iGroupCount), 2];
 
                     int i = 0;
                     int iLastGroup = -1;
