@@ -1449,7 +1449,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     AllEvents[i].LastDisappearanceToRead = 0;
                 }
                 // The raw count is passed uncapped, unlike the "> 250" text in the tables.
-                AllEvents[i].OccurenceCounter = Convert.ToInt32(AllEventsArray[i, 7]);
+                AllEvents[i].OccurenceCounter = AllEventsArray[i, 7] < Int32.MaxValue ? Convert.ToInt32(AllEventsArray[i, 7]) : 0;
                 AllEvents[i].Highlight = false;
                 // Events are compared by their six-digit hex code, so every entry sharing the
                 // shown event's code is highlighted.
@@ -1460,7 +1460,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             }
 
 
-            TimeFlagRel.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            TimeFlagRel.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
             // T1 and T2 come from columns 10 and 11, and T3 and T4 from columns 8 and 9.
             TimeFlagRel.T1 = GetPictureRelativeTimeString(EventsArray[EventNr, 10]);
             TimeFlagRel.T2 = GetPictureRelativeTimeString(EventsArray[EventNr, 11]);
@@ -1468,7 +1468,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             TimeFlagRel.T4 = GetPictureRelativeTimeString(EventsArray[EventNr, 9]);
             TimeFlagRel.IsActive = IsActive(EventsArray[EventNr, 1]);
 
-            TimeFlagAbs.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            TimeFlagAbs.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
             // The absolute helpers take hour, minute and second, or year, month and day. So 41 to
             // 39 and 44 to 42 are the start stamp, and 47 to 45 and 50 to 48 the end stamp.
             TimeFlagAbs.T1 = GetPictureAbsoluteTimeString(EventsArray[EventNr, 41], EventsArray[EventNr, 40], EventsArray[EventNr, 39]);

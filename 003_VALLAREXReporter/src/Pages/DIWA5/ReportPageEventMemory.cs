@@ -1538,7 +1538,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					DataForHistogramm[i].LastDisappearanceToRead = 0;
 				}
 
-				DataForHistogramm[i].OccurenceCounter = Convert.ToInt32(this.AllEventsArray[i, 7]);
+				DataForHistogramm[i].OccurenceCounter = this.AllEventsArray[i, 7] < 2147483647u ? Convert.ToInt32(this.AllEventsArray[i, 7]) : 0;
 				DataForHistogramm[i].Highlight = false;
 				string bla = ((int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3]).ToString("X6");
 				if (bla == ((int)this.AllEventsArray[i, 2] * 256 + (int)this.AllEventsArray[i, 3]).ToString("X6"))
@@ -1547,7 +1547,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				}
 			}
 
-			DataForRelativeTimeFlagsImage.OccurenceCounter = (int)Convert.ToInt32(EventsArray[EventNr, 7]);
+			DataForRelativeTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < 2147483647u ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 			DataForRelativeTimeFlagsImage.T1 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 10]);
 			DataForRelativeTimeFlagsImage.T2 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 11]);
 			DataForRelativeTimeFlagsImage.T3 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 8]);
@@ -1555,7 +1555,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 			// Same activity threshold as the state text: column 1 at or above 96.
 			DataForRelativeTimeFlagsImage.IsActive = IsActive(EventsArray[EventNr, 1]);
 
-			DataForAbsoluteTimeFlagsImage.OccurenceCounter = (int)Convert.ToInt32(EventsArray[EventNr, 7]);
+			DataForAbsoluteTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < 2147483647u ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 			DataForAbsoluteTimeFlagsImage.T1 = this.GetPictureAbsoluteTimeString(EventsArray[EventNr, 41], EventsArray[EventNr, 40], EventsArray[EventNr, 39]);
 			DataForAbsoluteTimeFlagsImage.T2 = this.GetPictureAbsoluteTimeString(EventsArray[EventNr, 47], EventsArray[EventNr, 46], EventsArray[EventNr, 45]);
 			DataForAbsoluteTimeFlagsImage.D1 = this.GetPictureAbsoluteDateString(EventsArray[EventNr, 44], EventsArray[EventNr, 43], EventsArray[EventNr, 42]);

@@ -1483,7 +1483,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 {
                     OverviewEventTimedata[i].LastDisappearanceToRead = 0;
                 }
-                OverviewEventTimedata[i].OccurenceCounter = Convert.ToInt32(AllEventsArray[i, 7]);
+                OverviewEventTimedata[i].OccurenceCounter = AllEventsArray[i, 7] < Int32.MaxValue ? Convert.ToInt32(AllEventsArray[i, 7]) : 0;
                 OverviewEventTimedata[i].Highlight = false;
                 // The selected event is matched by its code string, not by its row. Two stored
                 // events with the same code will therefore both be highlighted.
@@ -1500,7 +1500,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
             #region Content
             #region Table EventTimingForBars
             EventTimeFlagsPictureRelative picTimingRelData = new EventTimeFlagsPictureRelative();
-            picTimingRelData.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            picTimingRelData.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
             picTimingRelData.T1 = GetPictureRelativeTimeString(EventsArray[EventNr, 10]);
             picTimingRelData.T2 = GetPictureRelativeTimeString(EventsArray[EventNr, 11]);
             picTimingRelData.T3 = GetPictureRelativeTimeString(EventsArray[EventNr, 8]);
@@ -1510,7 +1510,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
 
             #region Table EventTimingForDates
             EventTimeFlagsPictureAbsolute picTimingAbsData = new EventTimeFlagsPictureAbsolute();
-            picTimingAbsData.OccurenceCounter = Convert.ToInt32(EventsArray[EventNr, 7]);
+            picTimingAbsData.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
             picTimingAbsData.T1 = GetPictureAbsoluteTimeString(EventsArray[EventNr, 41], EventsArray[EventNr, 40], EventsArray[EventNr, 39]);
             picTimingAbsData.T2 = GetPictureAbsoluteTimeString(EventsArray[EventNr, 47], EventsArray[EventNr, 46], EventsArray[EventNr, 45]);
             picTimingAbsData.D1 = GetPictureAbsoluteDateString(EventsArray[EventNr, 44], EventsArray[EventNr, 43], EventsArray[EventNr, 42]);
