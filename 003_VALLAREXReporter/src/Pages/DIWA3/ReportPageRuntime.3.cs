@@ -131,7 +131,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                         _Chart_Main.DefaultSeries.DefaultElement.ShowValue = false;
                     }
                     _Chart_Main.SeriesCollection.Add(SeCoMain);
-                    _Chart_Main.Type = dotnetCHARTING.WinForms.ChartType.Pies;
+                    _Chart_Main.Type = dotnetCHARTING.WinForms.ChartType.Pie;
                 }
                 else
                 {

@@ -333,7 +333,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 			((dotnetCHARTING.WinForms.Label) objChart.DefaultElement.SmartLabel).Text = "%name %value %";
 			((dotnetCHARTING.WinForms.Label) objChart.DefaultElement.SmartLabel).AutoWrap = false;
 			((dotnetCHARTING.WinForms.Box) objChart.LegendBox).Visible = false;
-			objChart.Type = dotnetCHARTING.WinForms.ChartType.Pies;
+			objChart.Type = dotnetCHARTING.WinForms.ChartType.Pie;
 			objChart.SeriesCollection.Add(oSC);			
 			objChart.Size = new System.Drawing.Size(TimingDiagramWith, TimingDiagramHeight);
 
