@@ -268,6 +268,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -321,6 +322,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -375,6 +377,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
