@@ -66,6 +66,25 @@ namespace VALLAREX.Tests
             });
         }
 
+        /// <summary>
+        /// With graded colours (neither full nor major colours) each family shades the rows and
+        /// columns of the XY field within their group, the last group's end included, and draws
+        /// both diagrams.
+        /// </summary>
+        [Theory]
+        [InlineData("DIWA3_E310.ecu")]
+        [InlineData("DIWA5.ecu")]
+        [InlineData("DIWA5H.ecu")]
+        public void GradedXYDiagramsAreDrawnUpToTheLastGroupsEnd(string sample)
+        {
+            File.Delete(Settings.FilenameSettings);
+            CheckSampleReport(sample, "Configuration.htm", folder =>
+            {
+                Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramXY_32_X.png")));
+                Assert.True(File.Exists(Path.Combine(folder, "Runtime", "DiagramXY_32_Y.png")));
+            }, xml => xml.Replace("<MajorColorX>true</MajorColorX><MajorColorY>true</MajorColorY>", "<MajorColorX>false</MajorColorX><MajorColorY>false</MajorColorY>"));
+        }
+
         [Fact]
         public void ReportFoldersNotAccessedForTwoDaysAreRemoved()
         {
