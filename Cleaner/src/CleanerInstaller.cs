@@ -48,11 +48,11 @@ namespace Cleaner
         {
             InitializeComponent();
             // Cleanup hooks to BeforeUninstall, so it runs while the installed files still exist.
-            this.BeforeUninstall += new System.Configuration.Install.InstallEventHandler(this.ALADINInstallerClass_Uninstall);
-            this.AfterInstall += new System.Configuration.Install.InstallEventHandler(this.ALADINInstallerClass_Install);
+            this.BeforeUninstall += new System.Configuration.Install.InstallEventHandler(this.CleanerInstaller_BeforeUninstall);
+            this.AfterInstall += new System.Configuration.Install.InstallEventHandler(this.CleanerInstaller_AfterInstall);
         }
 
-        private void ALADINInstallerClass_Install(object sender, InstallEventArgs e)
+        private void CleanerInstaller_AfterInstall(object sender, InstallEventArgs e)
         {
             try
             {
@@ -63,7 +63,7 @@ namespace Cleaner
             }
         }
 
-        private void ALADINInstallerClass_Uninstall(object sender, InstallEventArgs e)
+        private void CleanerInstaller_BeforeUninstall(object sender, InstallEventArgs e)
         {
             try
             {

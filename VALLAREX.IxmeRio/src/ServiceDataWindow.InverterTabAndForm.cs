@@ -150,9 +150,9 @@ namespace VALLAREX.IxmeRio
 			MinimumSize = new Size(800, 400);
 			Name = "ServiceDataWindow";
 			Text = "Form1";
-			base.Deactivate += new EventHandler(Form1_Deactivate);
-			base.Load += new EventHandler(Form1_Load);
-			base.FormClosing += new FormClosingEventHandler(Form1_FormClosing);
+			base.Deactivate += new EventHandler(ServiceDataWindow_Deactivate);
+			base.Load += new EventHandler(ServiceDataWindow_Load);
+			base.FormClosing += new FormClosingEventHandler(ServiceDataWindow_FormClosing);
 			MenuBarPanel.ResumeLayout(performLayout: false);
 			MenuBarPanel.PerformLayout();
 			menuStrip1.ResumeLayout(performLayout: false);

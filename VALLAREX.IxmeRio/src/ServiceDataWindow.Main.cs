@@ -94,7 +94,7 @@ namespace VALLAREX.IxmeRio
 			MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void ServiceDataWindow_Load(object sender, EventArgs e)
 		{
 			Text = "Service Daten";
 			// the dialogs open in the program's folders, which exist from the first use on
@@ -105,12 +105,12 @@ namespace VALLAREX.IxmeRio
 			openFileDialogECUFile.InitialDirectory = objSettings.AllSettings.PathsAndFilesSets.PathUploads;
 		}
 
-		private void Form1_Deactivate(object sender, EventArgs e)
+		private void ServiceDataWindow_Deactivate(object sender, EventArgs e)
 		{
 			// the fields keep what they hold while another window has the focus
 		}
 
-		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+		private void ServiceDataWindow_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (DialogResult == DialogResult.OK)
 				ServiceData = GetServiceData();

@@ -875,10 +875,10 @@ namespace VALLAREX.Reporter
 
         try
         {
-          string TeSNfileA = "nixNIX";
-          string TeSNfileB = "nixNIX";
-          string TeSNfileC = "nixNIX";
-          string TeSNfileD = "nixNIX";
+          string TotalControlMatNrA = "nixNIX";
+          string TotalControlMatNrB = "nixNIX";
+          string TotalControlMatNrC = "nixNIX";
+          string TotalControlMatNrD = "nixNIX";
 
           // file1 to file4 hold the bare file names or "???" here, so each file is read from its
           // text box's path.
@@ -889,27 +889,27 @@ namespace VALLAREX.Reporter
           // Any exception in this block lands in the catch and leaves check false.
           if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
-            KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
+            KWP_DIWA5_ECUFile ecuFile = E as KWP_DIWA5_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileA = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrA = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
           else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
-            KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
+            KWP_DIWA3_E310_ECUFile ecuFile = E as KWP_DIWA3_E310_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileA = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrA = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
@@ -919,27 +919,27 @@ namespace VALLAREX.Reporter
 
           if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
-            KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
+            KWP_DIWA5_ECUFile ecuFile = E as KWP_DIWA5_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileB = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrB = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
           else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
-            KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
+            KWP_DIWA3_E310_ECUFile ecuFile = E as KWP_DIWA3_E310_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileB = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrB = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
@@ -949,27 +949,27 @@ namespace VALLAREX.Reporter
 
           if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
-            KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
+            KWP_DIWA5_ECUFile ecuFile = E as KWP_DIWA5_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileC = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrC = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
           else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
-            KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
+            KWP_DIWA3_E310_ECUFile ecuFile = E as KWP_DIWA3_E310_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileC = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrC = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
@@ -979,38 +979,38 @@ namespace VALLAREX.Reporter
 
           if (E?.GetType() == typeof(KWP_DIWA5_ECUFile))
           {
-            KWP_DIWA5_ECUFile efileTeSN = E as KWP_DIWA5_ECUFile;
+            KWP_DIWA5_ECUFile ecuFile = E as KWP_DIWA5_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileD = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrD = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
           else if (E?.GetType() == typeof(KWP_DIWA3_E310_ECUFile))
           {
-            KWP_DIWA3_E310_ECUFile efileTeSN = E as KWP_DIWA3_E310_ECUFile;
+            KWP_DIWA3_E310_ECUFile ecuFile = E as KWP_DIWA3_E310_ECUFile;
 
-            if (efileTeSN.IdentificationData.DataIsValid && efileTeSN.DataIsValid)
+            if (ecuFile.IdentificationData.DataIsValid && ecuFile.DataIsValid)
             {
-              if (efileTeSN.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
-                  efileTeSN.IdentificationData.TotalControlMatNr != Constants.strError)
+              if (ecuFile.IdentificationData.TotalControlMatNr != Constants.strNotAvailable &&
+                  ecuFile.IdentificationData.TotalControlMatNr != Constants.strError)
               {
-                TeSNfileD = efileTeSN.IdentificationData.TotalControlMatNr;
+                TotalControlMatNrD = ecuFile.IdentificationData.TotalControlMatNr;
               }
             }
           }
 
 
-          if ((TeSNfileA == TeSNfileB || TeSNfileA == "nixNIX" || TeSNfileB == "nixNIX") &&
-              (TeSNfileA == TeSNfileC || TeSNfileA == "nixNIX" || TeSNfileC == "nixNIX") &&
-              (TeSNfileA == TeSNfileD || TeSNfileA == "nixNIX" || TeSNfileD == "nixNIX") &&
-              (TeSNfileB == TeSNfileC || TeSNfileB == "nixNIX" || TeSNfileC == "nixNIX") &&
-              (TeSNfileB == TeSNfileD || TeSNfileB == "nixNIX" || TeSNfileD == "nixNIX") &&
-              (TeSNfileC == TeSNfileD || TeSNfileC == "nixNIX" || TeSNfileD == "nixNIX"))
+          if ((TotalControlMatNrA == TotalControlMatNrB || TotalControlMatNrA == "nixNIX" || TotalControlMatNrB == "nixNIX") &&
+              (TotalControlMatNrA == TotalControlMatNrC || TotalControlMatNrA == "nixNIX" || TotalControlMatNrC == "nixNIX") &&
+              (TotalControlMatNrA == TotalControlMatNrD || TotalControlMatNrA == "nixNIX" || TotalControlMatNrD == "nixNIX") &&
+              (TotalControlMatNrB == TotalControlMatNrC || TotalControlMatNrB == "nixNIX" || TotalControlMatNrC == "nixNIX") &&
+              (TotalControlMatNrB == TotalControlMatNrD || TotalControlMatNrB == "nixNIX" || TotalControlMatNrD == "nixNIX") &&
+              (TotalControlMatNrC == TotalControlMatNrD || TotalControlMatNrC == "nixNIX" || TotalControlMatNrD == "nixNIX"))
           {
             check = true;
           }

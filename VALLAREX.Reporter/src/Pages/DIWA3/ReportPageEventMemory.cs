@@ -1596,10 +1596,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3
              // manufacturers).
              HtmlTabField[,] HtmlTab = new HtmlTabField[4, 5];
 
-             EventTabManager temp01 = new EventTabManager();
-             List<string> SoftwareVersions = temp01.GetAvailableSoftwareVersions();
+             EventTabManager eventTabManager = new EventTabManager();
+             List<string> SoftwareVersions = eventTabManager.GetAvailableSoftwareVersions();
              // The event tab data is selected by the software version string of the data object.
-             EventTabData evData = temp01.GetEventTabData(Software);
+             EventTabData evData = eventTabManager.GetEventTabData(Software);
 
              string strHMTLCodeExpA = "";
 
@@ -1732,18 +1732,18 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
                         // This second table has one row per known software version plus a header,
                         // with columns for version, SPN, FMI, priority and lock.
-                        HtmlTabField[,] Temp02 = new HtmlTabField[SoftwareVersions.Count + 1, 5];
+                        HtmlTabField[,] VersionTable = new HtmlTabField[SoftwareVersions.Count + 1, 5];
 
-                        for (int i = 1; i < Temp02.GetLength(0); i++)
+                        for (int i = 1; i < VersionTable.GetLength(0); i++)
                         {
-                            Temp02[i, 0].format = FormatValueBright;
-                            Temp02[i, 0].value = SoftwareVersions[i - 1];
+                            VersionTable[i, 0].format = FormatValueBright;
+                            VersionTable[i, 0].value = SoftwareVersions[i - 1];
 
                             EventTabEntrie tempDataEntrie = null;
                             int TempEventCode = (int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3];
                             // Every row looks up the entry in the data of its own software
                             // version.
-                            EventTabData verData = temp01.GetEventTabData(SoftwareVersions[i - 1]);
+                            EventTabData verData = eventTabManager.GetEventTabData(SoftwareVersions[i - 1]);
                             if (verData.DataIsOK)
                             {
                                 tempDataEntrie = verData.EventTabDataList.Find(delegate(EventTabEntrie Entrie) { return Entrie.EventCode == TempEventCode; });
@@ -1751,49 +1751,49 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
                             if(tempDataEntrie != null)
                             {
-                                Temp02[i, 1].format = FormatValueBright;
-                                Temp02[i, 1].value = "0x" + tempDataEntrie.SPNZenririx.ToString("X4");
-                                Temp02[i, 2].format = FormatValueBright;
-                                Temp02[i, 2].value = "0x" + tempDataEntrie.FMIZenririx.ToString("X2");
-                                Temp02[i, 3].format = FormatValueBright;
-                                Temp02[i, 3].value = tempDataEntrie.PriorityZenririx.ToString("D2");
-                                Temp02[i, 4].format = FormatValueBright;
-                                Temp02[i, 4].value = tempDataEntrie.IsLooked.ToString();
+                                VersionTable[i, 1].format = FormatValueBright;
+                                VersionTable[i, 1].value = "0x" + tempDataEntrie.SPNZenririx.ToString("X4");
+                                VersionTable[i, 2].format = FormatValueBright;
+                                VersionTable[i, 2].value = "0x" + tempDataEntrie.FMIZenririx.ToString("X2");
+                                VersionTable[i, 3].format = FormatValueBright;
+                                VersionTable[i, 3].value = tempDataEntrie.PriorityZenririx.ToString("D2");
+                                VersionTable[i, 4].format = FormatValueBright;
+                                VersionTable[i, 4].value = tempDataEntrie.IsLooked.ToString();
 
                                 // The row of the ECU's own software version is highlighted in red.
                                 if (Software == SoftwareVersions[i - 1])
                                 {
-                                    Temp02[i, 0].format = FormatHLegendRed;
-                                    Temp02[i, 1].format = FormatHLegendRed;
-                                    Temp02[i, 2].format = FormatHLegendRed;
-                                    Temp02[i, 3].format = FormatHLegendRed;
-                                    Temp02[i, 4].format = FormatHLegendRed;
+                                    VersionTable[i, 0].format = FormatHLegendRed;
+                                    VersionTable[i, 1].format = FormatHLegendRed;
+                                    VersionTable[i, 2].format = FormatHLegendRed;
+                                    VersionTable[i, 3].format = FormatHLegendRed;
+                                    VersionTable[i, 4].format = FormatHLegendRed;
                                 }
                             }
                             else
                             {
-                                Temp02[i, 1].format = FormatValueBright;
-                                Temp02[i, 1].value = "n.a.";
-                                Temp02[i, 2].format = FormatValueBright;
-                                Temp02[i, 2].value = "n.a.";
-                                Temp02[i, 3].format = FormatValueBright;
-                                Temp02[i, 3].value = "n.a.";
+                                VersionTable[i, 1].format = FormatValueBright;
+                                VersionTable[i, 1].value = "n.a.";
+                                VersionTable[i, 2].format = FormatValueBright;
+                                VersionTable[i, 2].value = "n.a.";
+                                VersionTable[i, 3].format = FormatValueBright;
+                                VersionTable[i, 3].value = "n.a.";
                             }
                         }
 
-                        Temp02[0, 0].format = FormatHLegendBlueBright;
-                        Temp02[0, 0].value = "Software-Version:";
+                        VersionTable[0, 0].format = FormatHLegendBlueBright;
+                        VersionTable[0, 0].value = "Software-Version:";
 
-                        Temp02[0, 1].format = FormatHLegendBlueBright;
-                        Temp02[0, 1].value = "SPN";
-                        Temp02[0, 2].format = FormatHLegendBlueBright;
-                        Temp02[0, 2].value = "FMI";
-                        Temp02[0, 3].format = FormatHLegendBlueBright;
-                        Temp02[0, 3].value = "Priority";
-                        Temp02[0, 4].format = FormatHLegendBlueBright;
-                        Temp02[0, 4].value = "Lock";
+                        VersionTable[0, 1].format = FormatHLegendBlueBright;
+                        VersionTable[0, 1].value = "SPN";
+                        VersionTable[0, 2].format = FormatHLegendBlueBright;
+                        VersionTable[0, 2].value = "FMI";
+                        VersionTable[0, 3].format = FormatHLegendBlueBright;
+                        VersionTable[0, 3].value = "Priority";
+                        VersionTable[0, 4].format = FormatHLegendBlueBright;
+                        VersionTable[0, 4].value = "Lock";
 
-                        strHMTLCodeExpA += "<br>" + HTMLWriter.Table(Temp02, 0, 0, 750, false).ToString();
+                        strHMTLCodeExpA += "<br>" + HTMLWriter.Table(VersionTable, 0, 0, 750, false).ToString();
 
                         return strHMTLCodeExpA;
                     }

@@ -45,11 +45,11 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 System.IO.File.Delete(Filename_Main);
                 System.IO.File.Delete(Filename_Seco);
                 int xNum = Datafield.xNum;
-                // Pie groups are walked in order by PieSecOfSeco. Each group's start..end is an
+                // Pie groups are walked in order by PieGroupNr. Each group's start..end is an
                 // inclusive range of x indexes, and the groups are expected to be ascending and
                 // contiguous.
                 int PieNum = Datafield.Charting.Pie.Pie.Length;
-                int PieSecOfSeco = 0;
+                int PieGroupNr = 0;
                 bool CummulateGroups = Datafield.Charting.Pie.CummulateGroups;
                 bool ShowLable = Datafield.Charting.Pie.ShowLable;
                 bool ValueLable = Datafield.Charting.Pie.ValueLable;
@@ -89,15 +89,15 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     {
                         // An index outside the current group keeps the colour of the last group it
                         // matched, or the initial white before any group matched.
-                        if (count >= Datafield.Charting.Pie.Pie[PieSecOfSeco].start && count <= Datafield.Charting.Pie.Pie[PieSecOfSeco].end)
+                        if (count >= Datafield.Charting.Pie.Pie[PieGroupNr].start && count <= Datafield.Charting.Pie.Pie[PieGroupNr].end)
                         {
-                            Color_Group = Datafield.Charting.Pie.Pie[PieSecOfSeco].color;
-                            color = GetColor(Datafield.Charting.Pie.Pie[PieSecOfSeco].start, Datafield.Charting.Pie.Pie[PieSecOfSeco].end, count, Color_Group);
+                            Color_Group = Datafield.Charting.Pie.Pie[PieGroupNr].color;
+                            color = GetColor(Datafield.Charting.Pie.Pie[PieGroupNr].start, Datafield.Charting.Pie.Pie[PieGroupNr].end, count, Color_Group);
                             // Moving on at the group's inclusive end lets the next index be tested
                             // against the next group.
-                            if (count == Datafield.Charting.Pie.Pie[PieSecOfSeco].end)
+                            if (count == Datafield.Charting.Pie.Pie[PieGroupNr].end)
                             {
-                                PieSecOfSeco++;
+                                PieGroupNr++;
                             }
                         }
                         dotnetCHARTING.WinForms.Series Se = new dotnetCHARTING.WinForms.Series();
@@ -151,8 +151,8 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     {
                         // The colour is taken from the current group even before the range test
                         // below. It is only used when the index lies inside that group.
-                        Color_Group = Datafield.Charting.Pie.Pie[PieSecOfSeco].color;
-                        color = GetColor(Datafield.Charting.Pie.Pie[PieSecOfSeco].start, Datafield.Charting.Pie.Pie[PieSecOfSeco].end, count, Color_Group);
+                        Color_Group = Datafield.Charting.Pie.Pie[PieGroupNr].color;
+                        color = GetColor(Datafield.Charting.Pie.Pie[PieGroupNr].start, Datafield.Charting.Pie.Pie[PieGroupNr].end, count, Color_Group);
 
                         Subelem1.Name = Legendarray[count];
                         Subelem1.YValue = System.Math.Round(Xcollect[count, 1] / 1000.0);
@@ -161,7 +161,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                         // elements with its defaults.
                         Subelem2.Name = Legendarray[count];
                         Subelem2.YValue = System.Math.Round(Xcollect[count, 1] / 1000.0);
-                        if (count >= Datafield.Charting.Pie.Pie[PieSecOfSeco].start && count <= Datafield.Charting.Pie.Pie[PieSecOfSeco].end)
+                        if (count >= Datafield.Charting.Pie.Pie[PieGroupNr].start && count <= Datafield.Charting.Pie.Pie[PieGroupNr].end)
                         {
                             // Only Subelem1's rounded value is tested. Both elements carry the
                             // same value, so they are added together or skipped together.
@@ -174,16 +174,16 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                             Subelem2 = new dotnetCHARTING.WinForms.Element();
                             // At a group's inclusive end the collected elements become one named
                             // series in each collection, and the group counter moves on.
-                            if (count == Datafield.Charting.Pie.Pie[PieSecOfSeco].end)
+                            if (count == Datafield.Charting.Pie.Pie[PieGroupNr].end)
                             {
                                 // The series' default colour is the flat group colour. Its
                                 // elements keep their graded per-bin colours.
                                 SeSub1.DefaultElement.Color = GetColor(Color_Group);
-                                SeSub1.Name = Datafield.Charting.Pie.Pie[PieSecOfSeco].Name;
+                                SeSub1.Name = Datafield.Charting.Pie.Pie[PieGroupNr].Name;
                                 SeCoMain.Add(SeSub1);
-                                SeSub2.Name = Datafield.Charting.Pie.Pie[PieSecOfSeco].Name;
+                                SeSub2.Name = Datafield.Charting.Pie.Pie[PieGroupNr].Name;
                                 SeCoSeco.Add(SeSub2);
-                                PieSecOfSeco++;
+                                PieGroupNr++;
                                 SeSub1 = new dotnetCHARTING.WinForms.Series();
                                 SeSub2 = new dotnetCHARTING.WinForms.Series();
                             }

@@ -72,58 +72,58 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     System.IO.Directory.CreateDirectory(Path.Combine(strPathHTMLReport, "SORT"));
 
                     /* Ziel der erzeugten Diagramme */
-                    string strpnste = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
-                    string strpnsve = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
-                    string strpnsvte = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);
+                    string fileTimeStops = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTts);
+                    string fileSpeedStops = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvs);
+                    string fileSpeedTime = Path.Combine(strPathHTMLReport, "SORT", ResourceReportFilenames.FilenameImageSORTvt);
 
                     /* Holen der 3 SORT-Werte und auf die physikalische Einheit bringen */
-                    double co_e310_stNmi = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10; // stops Nmi grs 100
-                    double co_e310_srtcut = dataObject.RuntimeData.DataFields[0].Values[22, 0] / 10;  // % after 3s
-                    double co_e310_vmax = dataObject.RuntimeData.DataFields[0].Values[26, 0] / 10;  // km/h max
+                    double stops = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10; // stops Nmi grs 100
+                    double drivingTime = dataObject.RuntimeData.DataFields[0].Values[22, 0] / 10;  // % after 3s
+                    double speed = dataObject.RuntimeData.DataFields[0].Values[26, 0] / 10;  // km/h max
 
                     /* bei alten VersionIDs skalieren, Wert evtl. korrigieren */
                     if (dataObject.RuntimeData.Version < 7)
                     {
                         // For versions below 7, stops are scaled by 0.8 and speed by 1.25.
                         // Example: a stored stop figure of 50 gives 5.0, which becomes 4.0.
-                        co_e310_stNmi = co_e310_stNmi * 0.8;
-                        co_e310_vmax = co_e310_vmax * 1.25;
+                        stops = stops * 0.8;
+                        speed = speed * 1.25;
                     }
 
                     // Converts the percentage cut after 3 s into the remaining time share.
                     // Example: a cut of 80 gives 20.
-                    double co_e310_sttime = 100 - co_e310_srtcut;
+                    double stopTime = 100 - drivingTime;
 
                     /* CheckBereich */
-                    bool saveti4 = true;
-                    bool saveti5 = true;
-                    bool saveti1 = true;
+                    bool speedStopsAvailable = true;
+                    bool speedTimeAvailable = true;
+                    bool timeStopsAvailable = true;
 
                     // Each value has a valid range: speed 0 to 50, stops 0 to 10, time 0 to 50. A
                     // value outside its range disables both diagrams that plot it, which then show
                     // the empty background with a notice instead of the marker.
-                    if ((co_e310_vmax > 50) || (co_e310_vmax < 0))
+                    if ((speed > 50) || (speed < 0))
                     {
-                        saveti4 = false;
-                        saveti5 = false;
+                        speedStopsAvailable = false;
+                        speedTimeAvailable = false;
                     }
 
-                    if ((co_e310_stNmi > 10) || (co_e310_stNmi < 0))
+                    if ((stops > 10) || (stops < 0))
                     {
-                        saveti4 = false;
-                        saveti1 = false;
+                        speedStopsAvailable = false;
+                        timeStopsAvailable = false;
                     }
 
-                    if ((co_e310_sttime > 50) || (co_e310_sttime < 0))
+                    if ((stopTime > 50) || (stopTime < 0))
                     {
-                        saveti1 = false;
-                        saveti5 = false;
+                        timeStopsAvailable = false;
+                        speedTimeAvailable = false;
                     }
 
                     // 3 SORT's erzeugen. Ergebnis leer: Ging nicht
-                    string buf1 = CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, co_e310_vmax, co_e310_stNmi, saveti4, strpnsve);
-                    string buf2 = CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, co_e310_vmax, co_e310_sttime, saveti5, strpnsvte);
-                    string buf3 = CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, co_e310_sttime, co_e310_stNmi, saveti1, strpnste);
+                    string buf1 = CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, speed, stops, speedStopsAvailable, fileSpeedStops);
+                    string buf2 = CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, speed, stopTime, speedTimeAvailable, fileSpeedTime);
+                    string buf3 = CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, stopTime, stops, timeStopsAvailable, fileTimeStops);
 
                     // All three images must be written. If any one returns empty, the whole page
                     // shows only the message, and no partial set of diagrams is shown.
@@ -132,9 +132,9 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                         // The content is appended with +=, so it grows if this page object builds
                         // the content twice. The img source is the full local file path, not a
                         // relative one.
-                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + strpnsve + "' ></TH>").ToString();
-                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + strpnsvte + "' ></TH>").ToString();
-                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + strpnste + "' ></TH>").ToString();
+                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + fileSpeedStops + "' ></TH>").ToString();
+                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + fileSpeedTime + "' ></TH>").ToString();
+                        this.strHTMLCodeContent += HTMLWriter.Text("<TH> <img src='" + fileTimeStops + "' ></TH>").ToString();
                     }
                     else
                     {

@@ -980,8 +980,8 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
             try
             {
                 Graphics g;
-                System.Drawing.Bitmap HotPicture = new Bitmap(192, 36);
-                g = Graphics.FromImage(HotPicture);
+                System.Drawing.Bitmap FilterPicture = new Bitmap(192, 36);
+                g = Graphics.FromImage(FilterPicture);
 
                 // Slot i starts at x = 24 * i, so eight slots fill exactly the 192 px width.
                 Point stPoint = new Point(00, 12);//tickposition
@@ -1105,7 +1105,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 g.DrawString("7", fnt, brshChecked, new Point(147, 0));
                 g.DrawString("8", fnt, brshChecked, new Point(171, 0));
 
-                HotPicture.Save(Filename, System.Drawing.Imaging.ImageFormat.Png);
+                FilterPicture.Save(Filename, System.Drawing.Imaging.ImageFormat.Png);
 
                 return Filename;
             }
@@ -1284,7 +1284,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 string EventTypNameCode = "";
                 int iNrOfEventsBuffer = 0;
                 List<E200_EcuEvent> EventsArrayBuffer = null;
-                string[] sbc = null;
+                string[] minorTabPages = null;
 
                 switch (hotPage)
                 {
@@ -1329,7 +1329,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                 if (iNrOfEventsBuffer > 1)
                 {
-                    sbc = new string[iNrOfEventsBuffer];
+                    minorTabPages = new string[iNrOfEventsBuffer];
 
                     for (int iCounter2 = 1; iCounter2 <= (int)iNrOfEventsBuffer; iCounter2++)
                     {
@@ -1355,16 +1355,16 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                             tabs.Add(tab);
                         }
 
-                        sbc[iCounter2 - 1] = HTMLWriter.TabControl(tabs).ToString();
+                        minorTabPages[iCounter2 - 1] = HTMLWriter.TabControl(tabs).ToString();
                     }
                 }
                 else
                 {
-                    sbc = new string[1];
-                    sbc[0] = "<br>";
+                    minorTabPages = new string[1];
+                    minorTabPages[0] = "<br>";
                 }
 
-                return sbc;
+                return minorTabPages;
             }
             catch (Exception)
             {

@@ -124,36 +124,36 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
 
                         // Each flag belongs to one diagram, which uses two of the three values; a
                         // value out of range clears the flags of both diagrams that use it.
-                        bool boolDataAva1 = true;
-                        bool boolDataAva2 = true;
-                        bool boolDataAva3 = true;
+                        bool speedStopsAvailable = true;
+                        bool speedTimeAvailable = true;
+                        bool timeStopsAvailable = true;
 
                         // The valid ranges are speed 0 to 50, stops 0 to 10 and time share 0 to 50
                         // percent; a NaN fails no comparison, so it still counts as available.
                         if(yAvgSpeedWithout > 50.0 || yAvgSpeedWithout < 0)
                         {
-                            boolDataAva1 = false;
-                            boolDataAva2 = false; 
+                            speedStopsAvailable = false;
+                            speedTimeAvailable = false; 
                         }
 
                         if(xNumStopKPH > 10.0 || xNumStopKPH < 0.0)
                         {
-                            boolDataAva1 = false;
-                            boolDataAva3 = false; 
+                            speedStopsAvailable = false;
+                            timeStopsAvailable = false; 
                         }
 
                         if(yTimeMovingOfTotalTime > 50.0 || yTimeMovingOfTotalTime < 0.0)
                         {
-                            boolDataAva2 = false;
-                            boolDataAva3 = false; 
+                            speedTimeAvailable = false;
+                            timeStopsAvailable = false; 
                         }                        
 
                         // create diagrams for report-output
-                        string Filename_VS1 = this.CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, yAvgSpeedWithout, xNumStopKPH, boolDataAva1, FilenameImageSORTvs);
+                        string Filename_VS1 = this.CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, yAvgSpeedWithout, xNumStopKPH, speedStopsAvailable, FilenameImageSORTvs);
                         // The second value passed to CreatePictureTimeSORT goes on the Y axis, so
                         // here the time share is scaled by PctFaktor.
-                        string Filename_VT1 = this.CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, yAvgSpeedWithout, yTimeMovingOfTotalTime, boolDataAva2, FilenameImageSORTvt);
-                        string Filename_TS1 = this.CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, yTimeMovingOfTotalTime, xNumStopKPH, boolDataAva3, FilenameImageSORTts);                      
+                        string Filename_VT1 = this.CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, yAvgSpeedWithout, yTimeMovingOfTotalTime, speedTimeAvailable, FilenameImageSORTvt);
+                        string Filename_TS1 = this.CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, yTimeMovingOfTotalTime, xNumStopKPH, timeStopsAvailable, FilenameImageSORTts);                      
                         
 
                         // An empty string means that saving failed; the page is then replaced by
@@ -244,7 +244,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
             Font SMALLfontBold = new Font("Arial", 10, style);
             Graphics gfx;
             Bitmap img_bitmap, ReportImage;
-            Font act = new Font("Arial", 14, style);
+            Font outOfRangeFont = new Font("Arial", 14, style);
             Brush brush = new SolidBrush(Color.Black);
             Brush brushBackground = new SolidBrush(Color.FromArgb(153, 153, 204));
             Pen pen = new Pen(new SolidBrush(Color.Black), 1);
@@ -325,7 +325,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 }
                 else
                 {
-                    gfx.DrawString("Data out of range!", act, brush, point2);
+                    gfx.DrawString("Data out of range!", outOfRangeFont, brush, point2);
                 }
 
                 img_bitmap.Save(Filename, ImageFormat.Png);                
@@ -337,7 +337,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 {
                     // Second try: writes only the warning text onto the background and saves it.
                     Point point2 = new Point(265, 140);
-                    gfx.DrawString("Data out of range!", act, brush, point2);
+                    gfx.DrawString("Data out of range!", outOfRangeFont, brush, point2);
 
                     img_bitmap.Save(Filename, ImageFormat.Png);                    
                     return Filename;

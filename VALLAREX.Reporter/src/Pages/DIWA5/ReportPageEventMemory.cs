@@ -1067,21 +1067,21 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 
 
-			System.Text.StringBuilder templi = new System.Text.StringBuilder();
-			templi.Append("<table>");
-			templi.Append("<tr><td></td><td   class='comment01'>");
-			templi.Append(strVariableLegend);
-			templi.Append("</td></tr>");
-			templi.Append("<tr><td></td><td>");
-			templi.Append("<img alt='i' src='file:///" + pathVariableFilterIcon + "' />");
-			templi.Append("</td></tr>");
-			templi.Append("<tr><td><img alt='i' src='file:///" + pathVariableIcon + "' /></td>");
-			templi.Append("<td  class='comment01' valign='top'>");
-			templi.Append(strVariableContent);
-			templi.Append("</td></tr>");
-			templi.Append("</table>");
+			System.Text.StringBuilder statusTable = new System.Text.StringBuilder();
+			statusTable.Append("<table>");
+			statusTable.Append("<tr><td></td><td   class='comment01'>");
+			statusTable.Append(strVariableLegend);
+			statusTable.Append("</td></tr>");
+			statusTable.Append("<tr><td></td><td>");
+			statusTable.Append("<img alt='i' src='file:///" + pathVariableFilterIcon + "' />");
+			statusTable.Append("</td></tr>");
+			statusTable.Append("<tr><td><img alt='i' src='file:///" + pathVariableIcon + "' /></td>");
+			statusTable.Append("<td  class='comment01' valign='top'>");
+			statusTable.Append(strVariableContent);
+			statusTable.Append("</td></tr>");
+			statusTable.Append("</table>");
 
-			return templi.ToString();
+			return statusTable.ToString();
 
 		}
 
@@ -1540,8 +1540,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 				DataForHistogramm[i].OccurenceCounter = this.AllEventsArray[i, 7] < 2147483647u ? Convert.ToInt32(this.AllEventsArray[i, 7]) : 0;
 				DataForHistogramm[i].Highlight = false;
-				string bla = ((int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3]).ToString("X6");
-				if (bla == ((int)this.AllEventsArray[i, 2] * 256 + (int)this.AllEventsArray[i, 3]).ToString("X6"))
+				string eventCodeHex = ((int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3]).ToString("X6");
+				if (eventCodeHex == ((int)this.AllEventsArray[i, 2] * 256 + (int)this.AllEventsArray[i, 3]).ToString("X6"))
 				{
 					DataForHistogramm[i].Highlight = true;
 				}

@@ -468,7 +468,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 			int[,] xA = null;
 			int[,] yA = null;
-			string buxtmp = "";
+			string labelFields = "";
 			string[] strInfosX = null; string strDimX = "";
 			string[] strInfosY = null; string strDimY = "";
 			string[] strInfosXPrint = null;
@@ -480,14 +480,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				xA = GetXcollect(runtimeField);
 
 				//get the labels out of textaccess
-				buxtmp = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "LabelFieldX", "?");
+				labelFields = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "LabelFieldX", "?");
 				strDimX = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "UnitX", "?");
 				// "?" is the fallback returned when no label entry exists. In that case no table
 				// is written and the field is not released by this axis.
-				if (buxtmp != "?")
+				if (labelFields != "?")
 				{
-					strInfosX = new string[buxtmp.Split(';').Length];
-					strInfosX = buxtmp.Split(';');
+					strInfosX = new string[labelFields.Split(';').Length];
+					strInfosX = labelFields.Split(';');
 					// The label count must equal the axis size. For example, "a;b;c" needs xNum 3.
 					// On a mismatch the table is skipped silently.
 					if (strInfosX.Length == runtimeField.xNum)
@@ -507,12 +507,12 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				yA = GetYcollect(runtimeField);
 
 				//get the labels out of textaccess
-				buxtmp = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "LabelFieldY", "?");
+				labelFields = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "LabelFieldY", "?");
 				strDimY = xmlTextaccessBDaxels.GetLanguageNodeBD("BDdata", "Id" + runtimeField.ID.ToString("X4"), "UnitY", "?");
-				if (buxtmp != "?")
+				if (labelFields != "?")
 				{
-					strInfosY = new string[buxtmp.Split(';').Length];
-					strInfosY = buxtmp.Split(';');
+					strInfosY = new string[labelFields.Split(';').Length];
+					strInfosY = labelFields.Split(';');
 
 					// Y labels follow the same rule as X. Their count must equal yNum or the Y
 					// table is left out.

@@ -398,7 +398,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 		/// </summary>
 		private System.Drawing.Color GetColor(int start, int end, int pos, VALLAREX.DiagnosticLayer.ECUFile.SubClasses.RuntimeChartingColorGroups colorgroup) 
 		{
-			System.Drawing.Color GreenCalc	= System.Drawing.Color.FromArgb(0, 000, 0);
+			System.Drawing.Color ReturnColor	= System.Drawing.Color.FromArgb(0, 000, 0);
 
 			int StartC1 = 0;
 			int EndC1 = 0;
@@ -500,14 +500,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				{
 					Result3 = 0;
 				}
-				GreenCalc = System.Drawing.Color.FromArgb(Result1, Result2, Result3);
+				ReturnColor = System.Drawing.Color.FromArgb(Result1, Result2, Result3);
 			}
 			catch(System.Exception)
 			{
 				// Falls back to black if the color cannot be built.
-				GreenCalc = System.Drawing.Color.FromArgb(0, 0, 0);
+				ReturnColor = System.Drawing.Color.FromArgb(0, 0, 0);
 			}
-			return GreenCalc;
+			return ReturnColor;
 		}
 		
 

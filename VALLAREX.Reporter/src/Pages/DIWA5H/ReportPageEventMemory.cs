@@ -209,9 +209,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 return new ReportingResult { ResultIsValid = true };
 
             }
-            catch (Exception hossa)
+            catch (Exception ex)
             {
-                return new ReportingResult { PageState = ReportPageState.PageIOError, Message = hossa.Message.ToString(), ResultIsValid = false };
+                return new ReportingResult { PageState = ReportPageState.PageIOError, Message = ex.Message.ToString(), ResultIsValid = false };
 
             }
 
@@ -543,7 +543,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     strHTMLCodeContent = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("EventMemory", "ID_000044", "?_Empty"), ResourceReportFilenames.FilenameImageInfo, HtmlStyle.Normal).ToString();
                 }
             }
-            catch (Exception hossa)
+            catch (Exception ex)
             {
 
                 strHTMLCodeContent = HTMLWriter.CreateMessage(objXmlReader.GetLanguageNode("EventMemory", "ID_000044", "?_Empty"), ResourceReportFilenames.FilenameImageAttention, HtmlStyle.Normal).ToString();
@@ -1313,7 +1313,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                 return Filename;
             }
-            catch (Exception base01)
+            catch (Exception)
             {
                 return "";
             }

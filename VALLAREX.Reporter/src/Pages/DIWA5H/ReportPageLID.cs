@@ -237,9 +237,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
                 //This need to create for the fifo 100 chart
                 SeriesCollection scol = new SeriesCollection();
-                Series Set1 = new Series();
-                Series Set2 = new Series();
-                Series Set3 = new Series();
+                Series OilLevelSeries = new Series();
+                Series UpperLevelSeries = new Series();
+                Series LowerLevelSeries = new Series();
                 // Exactly 100 readings are read from Fifo100. A shorter buffer would throw here,
                 // and the catch in CreateLIDContent would replace the whole page with the "not
                 // available" message.
@@ -269,7 +269,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                         elem1.YValue = 75;
                         elem1.Color = ColorBackFINewValue; //Coloring when new data
                     }
-                    Set1.Elements.Add(elem1); //the blue line
+                    OilLevelSeries.Elements.Add(elem1); //the blue line
 
                     elem2.YValue = dataObject.SIDData.OelLevelTrend.UpperLevel;
                     elem2.XValue = Count;
@@ -278,24 +278,24 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     elem3.YValue = dataObject.SIDData.OelLevelTrend.LowerLevel;
                     elem3.XValue = Count;
                     elem3.Color = ColorRed2; //red colouring :-)
-                    Set2.Elements.Add(elem2); //the upper red line for oillevel
-                    Set3.Elements.Add(elem3);//the lower red line
+                    UpperLevelSeries.Elements.Add(elem2); //the upper red line for oillevel
+                    LowerLevelSeries.Elements.Add(elem3);//the lower red line
 
                 }
-                scol.Add(Set1);
+                scol.Add(OilLevelSeries);
                 //Only draw Lower and Upper level if it is vaild also 255 and 0 is not valid..501,502,503 is also not valid value
-                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol.Add(Set2);
+                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol.Add(UpperLevelSeries);
                 // The lower limit line is added under the same test on UpperLevel. This line never
                 // checks LowerLevel itself.
-                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol.Add(Set3);
+                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol.Add(LowerLevelSeries);
 
                 //Now the second scol for fifo20
                 SeriesCollection scol20 = new SeriesCollection();
                 // The Series variables are given new instances so the 100-reading collection keeps
                 // its own elements.
-                Set1 = new Series();
-                Set2 = new Series();
-                Set3 = new Series();
+                OilLevelSeries = new Series();
+                UpperLevelSeries = new Series();
+                LowerLevelSeries = new Series();
                 // Exactly 20 readings are read from Fifo20, with the same 254 substitution as the
                 // 100-reading chart.
                 for (int Count = 0; Count < 20; Count++)
@@ -317,7 +317,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                         elem1.YValue = 75;
                         elem1.Color = ColorBackFINewValue; //Coloring when new data
                     }
-                    Set1.Elements.Add(elem1); //the blue line
+                    OilLevelSeries.Elements.Add(elem1); //the blue line
 
                     elem2.YValue = dataObject.SIDData.OelLevelTrend.UpperLevel;
                     elem2.XValue = Count;
@@ -326,14 +326,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     elem3.YValue = dataObject.SIDData.OelLevelTrend.LowerLevel;
                     elem3.XValue = Count;
                     elem3.Color = ColorRed2; //red colouring :-)
-                    Set2.Elements.Add(elem2); //the upper red line for oillevel
-                    Set3.Elements.Add(elem3);//the lower red line
+                    UpperLevelSeries.Elements.Add(elem2); //the upper red line for oillevel
+                    LowerLevelSeries.Elements.Add(elem3);//the lower red line
 
                 }
-                scol20.Add(Set1);
+                scol20.Add(OilLevelSeries);
                 //Only draw Lower and Upper level if it is vaild also 255 and 0 is not valid
-                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol20.Add(Set2);
-                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol20.Add(Set3);
+                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol20.Add(UpperLevelSeries);
+                if (dataObject.SIDData.OelLevelTrend.UpperLevel < 254 && dataObject.SIDData.OelLevelTrend.UpperLevel > 0) scol20.Add(LowerLevelSeries);
                 // CreatDiagramFormating sets the transparency to 0, so the transparency of 20 must
                 // be set after that call to take effect.
                 chrtTest100 = CreatDiagramFormating(chrtTest100, objXmlReader.GetLanguageNode("LID0F","Str000001","Oil Level FiFo 100"));

@@ -352,15 +352,15 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
             strChart = strChart + strNavi[1] + "<br>";
 
 
-            string taba = xmlTextaccessBDaxels.GetLanguageNode("BDstrings", "S000004", "Spreadsheets");
-            string tabb = xmlTextaccessBDaxels.GetLanguageNode("BDstrings", "S000005", "Charts");
+            string strTabSpreadsheets = xmlTextaccessBDaxels.GetLanguageNode("BDstrings", "S000004", "Spreadsheets");
+            string strTabCharts = xmlTextaccessBDaxels.GetLanguageNode("BDstrings", "S000005", "Charts");
 
             //Tabs hinzufügen
             HTMLTabPage objTabPageA = new HTMLTabPage();
-            objTabPageA.Name = taba;
+            objTabPageA.Name = strTabSpreadsheets;
             objTabPageA.Link = "Runtime_ID_" + runtimeField.ID.ToString("X4") + ".htm";
             HTMLTabPage objTabPageB = new HTMLTabPage();
-            objTabPageB.Name = tabb;
+            objTabPageB.Name = strTabCharts;
             objTabPageB.Link = "Runtime_ID_" + runtimeField.ID.ToString("X4") + "_Charting.htm";
 
             List<HTMLTabPage> objTabPages = new List<HTMLTabPage>();

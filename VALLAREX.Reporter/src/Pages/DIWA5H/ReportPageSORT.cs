@@ -67,12 +67,12 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
         /// </summary>
         private void CreateSORTDiagrams(VALLAREX.DiagnosticLayer.ECUFile.KWP_DIWA5H_ECUFile dataObject)
         {
-            double dblSic;
-            double dblSph;
-            double dblOveral;
-            bool blnTempStatus;
-            bool blnStopStatus;
-            bool blnRunningStatus;
+            double dblStops;
+            double dblStopTime;
+            double dblSpeed;
+            bool blnSpeedStopsAvailable;
+            bool blnSpeedTimeAvailable;
+            bool blnTimeStopsAvailable;
 
             string strPictureFilenameTS;
             string strPictureFilenameVS;
@@ -94,55 +94,55 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                         // The raw values at rows 19, 22 and 26 of the first field are divided by
                         // 10. If Values holds an integer type this is integer division, and the
                         // fraction is lost before conversion to double.
-                        dblSic = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10;
-                        dblSph = dataObject.RuntimeData.DataFields[0].Values[22, 0] / 10;
-                        dblOveral = dataObject.RuntimeData.DataFields[0].Values[26, 0] / 10;
+                        dblStops = dataObject.RuntimeData.DataFields[0].Values[19, 0] / 10;
+                        dblStopTime = dataObject.RuntimeData.DataFields[0].Values[22, 0] / 10;
+                        dblSpeed = dataObject.RuntimeData.DataFields[0].Values[26, 0] / 10;
 
                         // Runtime data below version 7 is rescaled: sic is multiplied by 0.8 and
                         // overall by 1.25. For example, a sic of 5 becomes 4.
                         if (dataObject.RuntimeData.Version < 7)
                         {
-                            dblSic = dblSic * 0.8;
-                            dblOveral = dblOveral * 1.25;
+                            dblStops = dblStops * 0.8;
+                            dblSpeed = dblSpeed * 1.25;
                         }
 
                         // sph is plotted as its complement to 100, so a stored 70 becomes 30.
-                        dblSph = 100 - dblSph;
+                        dblStopTime = 100 - dblStopTime;
 
 
-                        blnTempStatus = true;
-                        blnStopStatus = true;
-                        blnRunningStatus = true;
+                        blnSpeedStopsAvailable = true;
+                        blnSpeedTimeAvailable = true;
+                        blnTimeStopsAvailable = true;
 
                         // Each value that is out of range marks the two diagrams that use it as
                         // unavailable. Overall must be within 0 to 50, sic within 0 to 10, and the
                         // inverted sph within 0 to 50.
-                        if ((dblOveral > 50) | (dblOveral < 0))
+                        if ((dblSpeed > 50) | (dblSpeed < 0))
                         {
-                            blnTempStatus = false;
-                            blnStopStatus = false;
+                            blnSpeedStopsAvailable = false;
+                            blnSpeedTimeAvailable = false;
                         }
 
-                        if ((dblSic > 10) | (dblSic < 0))
+                        if ((dblStops > 10) | (dblStops < 0))
                         {
-                            blnTempStatus = false;
-                            blnRunningStatus = false;
+                            blnSpeedStopsAvailable = false;
+                            blnTimeStopsAvailable = false;
                         }
 
-                        if ((dblSph > 50) | (dblSph < 0))
+                        if ((dblStopTime > 50) | (dblStopTime < 0))
                         {
-                            blnRunningStatus = false;
-                            blnStopStatus = false;
+                            blnTimeStopsAvailable = false;
+                            blnSpeedTimeAvailable = false;
                         }
 
                         // An unavailable diagram is drawn on the empty background with a text note
                         // instead of the marker. An empty return value means the PNG could not be
                         // saved.
-                        strPictureFilenameVS = CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, dblOveral, dblSic, blnTempStatus, strPictureFilenameVS);
+                        strPictureFilenameVS = CreatePictureTimeSORT(SORTDiagramTypes.SpeedStops, dblSpeed, dblStops, blnSpeedStopsAvailable, strPictureFilenameVS);
 
-                        strPictureFilenameVT = CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, dblOveral, dblSph, blnStopStatus, strPictureFilenameVT);
+                        strPictureFilenameVT = CreatePictureTimeSORT(SORTDiagramTypes.SpeedTime, dblSpeed, dblStopTime, blnSpeedTimeAvailable, strPictureFilenameVT);
 
-                        strPictureFilenameTS = CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, dblSph, dblSic, blnRunningStatus, strPictureFilenameTS);
+                        strPictureFilenameTS = CreatePictureTimeSORT(SORTDiagramTypes.TimeStops, dblStopTime, dblStops, blnTimeStopsAvailable, strPictureFilenameTS);
 
                         // The images are embedded only if all three were saved. Otherwise the
                         // whole content is replaced by a single message.
