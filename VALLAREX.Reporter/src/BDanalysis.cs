@@ -87,7 +87,7 @@ namespace VALLAREX.Reporter
     private string FilenameOld;
     private string FilenameNew;
     private string FilenameExcelDiffReport;
-    private bool backgroundWorkerExcleDiffResult;
+    private bool backgroundWorkerExcelDiffResult;
 
     private bool FormDragging;
     private Point PointClicked;
@@ -192,7 +192,7 @@ namespace VALLAREX.Reporter
     BDHeaderFileDescription HeaderDataFileD;
 
 
-    bool backgroundWorkerExcleExportResult = false;
+    bool backgroundWorkerExcelExportResult = false;
 
     #region Init/Load/Close
 
@@ -1718,7 +1718,7 @@ namespace VALLAREX.Reporter
 
       if (result == DialogResult.OK)
       {
-        if (!backgroundWorkerExcleExport.IsBusy)
+        if (!backgroundWorkerExcelExport.IsBusy)
         {
           aladinRunningBar1.Running = true;
           contextMenuStripExcle.Enabled = false;
@@ -1727,7 +1727,7 @@ namespace VALLAREX.Reporter
 
           Application.DoEvents();
 
-          backgroundWorkerExcleExport.RunWorkerAsync();
+          backgroundWorkerExcelExport.RunWorkerAsync();
         }
       }
     }
@@ -1736,18 +1736,18 @@ namespace VALLAREX.Reporter
     /// The target path is read from saveFileDialog1 on the worker thread, so the dialog must not be
     /// reused until this worker finishes.
     /// </summary>
-    private void backgroundWorkerExcleExport_DoWork(object sender, DoWorkEventArgs e)
+    private void backgroundWorkerExcelExport_DoWork(object sender, DoWorkEventArgs e)
     {
-      backgroundWorkerExcleExportResult = false;
+      backgroundWorkerExcelExportResult = false;
 
       contextMenuStripExcelDiffReport.Enabled = false;
       contextMenuStripExcle.Enabled = false;
 
       RuntimeDataExportManager rd = new RuntimeDataExportManager();
-      backgroundWorkerExcleExportResult = rd.ExportRuntimeDataToExcel(ECUFilename, saveFileDialog1.FileName);
+      backgroundWorkerExcelExportResult = rd.ExportRuntimeDataToExcel(ECUFilename, saveFileDialog1.FileName);
     }
 
-    private void backgroundWorkerExcleExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    private void backgroundWorkerExcelExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       aladinRunningBar1.Running = false;
       contextMenuStripExcelDiffReport.Enabled = true;
@@ -1757,7 +1757,7 @@ namespace VALLAREX.Reporter
 
       // On success the exported file is opened with the program Windows associates with its
       // extension.
-      if (backgroundWorkerExcleExportResult)
+      if (backgroundWorkerExcelExportResult)
       {
         System.Diagnostics.Process.Start(saveFileDialog1.FileName);
       }
@@ -1831,7 +1831,7 @@ vallarex.Show();
     private void backgroundWorkerExcelDiffReport_DoWork(object sender, DoWorkEventArgs e)
     {
       RuntimeDataExportManager rd = new RuntimeDataExportManager();
-      backgroundWorkerExcleDiffResult = rd.ExportRuntimeDifferenceDataToExcel(FilenameOld, FilenameNew, FilenameExcelDiffReport);
+      backgroundWorkerExcelDiffResult = rd.ExportRuntimeDifferenceDataToExcel(FilenameOld, FilenameNew, FilenameExcelDiffReport);
     }
 
     private void backgroundWorkerExcelDiffReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1842,7 +1842,7 @@ vallarex.Show();
 
       CheckConsistence();
 
-      if (backgroundWorkerExcleDiffResult)
+      if (backgroundWorkerExcelDiffResult)
       {
         try
         {

@@ -81,7 +81,7 @@ namespace VALLAREX.Reporter
             this.glassButtonSelectFile2 = new System.Windows.Forms.Button();
             this.glassButtonSelectFile1 = new System.Windows.Forms.Button();
             this.toolTipBDAnalysis = new System.Windows.Forms.ToolTip(this.components);
-            this.backgroundWorkerExcleExport = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorkerExcelExport = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorkerShowBDdata = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorkerDiffer = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorkerComparer = new System.ComponentModel.BackgroundWorker();
@@ -692,8 +692,8 @@ namespace VALLAREX.Reporter
             this.glassButtonSelectFile1.Click += new System.EventHandler(this.glassButtonSelectFile1_Click);
 
 
-            this.backgroundWorkerExcleExport.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerExcleExport_DoWork);
-            this.backgroundWorkerExcleExport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerExcleExport_RunWorkerCompleted);
+            this.backgroundWorkerExcelExport.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerExcelExport_DoWork);
+            this.backgroundWorkerExcelExport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerExcelExport_RunWorkerCompleted);
 
             this.backgroundWorkerShowBDdata.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerShowBDdata_DoWork);
             this.backgroundWorkerShowBDdata.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerShowBDdata_RunWorkerCompleted);
@@ -794,7 +794,7 @@ namespace VALLAREX.Reporter
         CustomLabel customLabelShow;
         System.Windows.Forms.ContextMenuStrip contextMenuStripExcle;
         System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExle;
-        System.ComponentModel.BackgroundWorker backgroundWorkerExcleExport;
+        System.ComponentModel.BackgroundWorker backgroundWorkerExcelExport;
         System.ComponentModel.BackgroundWorker backgroundWorkerShowBDdata;
         System.ComponentModel.BackgroundWorker backgroundWorkerDiffer;
         System.ComponentModel.BackgroundWorker backgroundWorkerComparer;

@@ -183,7 +183,7 @@ namespace VALLAREX.Reporter {
         private void customButtonExcle_Click(object sender, EventArgs e) {
             MenuBarPanel.Focus();
 
-            ExportToExcle();
+            ExportToExcel();
         }
 
         private void ButtonExit_Click(object sender, EventArgs e) {
@@ -259,7 +259,7 @@ namespace VALLAREX.Reporter {
         /// The user must have picked a version first. The save dialog proposes
         /// "&lt;version&gt;.xls", and cancelling it starts nothing.
         /// </summary>
-        private void ExportToExcle() {
+        private void ExportToExcel() {
             if (customeComboBoxSoftwareVersion.SelectedItem != null) {
                 EventTabSoftwareVersion = customeComboBoxSoftwareVersion.SelectedItem.ToString();
             } else {
@@ -280,7 +280,7 @@ namespace VALLAREX.Reporter {
                     aladinRunningBar1.Running = true;
                     customButtonExcle.Enabled = false;
                     customButtonHTML.Enabled = false;
-                    backgroundWorkerExcleEventList.RunWorkerAsync();
+                    backgroundWorkerExcelEventList.RunWorkerAsync();
                 }
             } else {
                 var strMSG1 = "";
@@ -292,7 +292,7 @@ namespace VALLAREX.Reporter {
             }
         }
 
-        // backgroundWorkerExcleEventList
+        // backgroundWorkerExcelEventList
 
         String BackgroundWorkerResult = "";
 
@@ -302,7 +302,7 @@ namespace VALLAREX.Reporter {
         /// The controls are read from inside the worker. E305 and E310 map to their own project
         /// types, and every other hardware choice (E300, E300.1, M300) builds with ProjectTyp.E300.
         /// </summary>
-        private void backgroundWorkerExcleEventList_DoWork(object sender, DoWorkEventArgs e) {
+        private void backgroundWorkerExcelEventList_DoWork(object sender, DoWorkEventArgs e) {
             ProjectTyp ProjType;
 
             if (customRadioButtonHardwareE305.Checked == true) {
@@ -354,7 +354,7 @@ namespace VALLAREX.Reporter {
         /// The buttons are enabled again before the try block, so a failure while opening the file
         /// or showing a message does not leave them disabled.
         /// </summary>
-        private void backgroundWorkerExcleEventList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        private void backgroundWorkerExcelEventList_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 
             customButtonExcle.Enabled = true;
             customButtonHTML.Enabled = true;
@@ -747,7 +747,7 @@ namespace VALLAREX.Reporter {
             this.customButtonHTML = new ALADIN.ALADINWinForms.ALADINGlassButton.CustomButton();
             this.customButtonExcle = new ALADIN.ALADINWinForms.ALADINGlassButton.CustomButton();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.backgroundWorkerExcleEventList = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorkerExcelEventList = new System.ComponentModel.BackgroundWorker();
             this.backgroundWorkerHTMLEventList = new System.ComponentModel.BackgroundWorker();
             this.toolTipEventList = new System.Windows.Forms.ToolTip(this.components);
             this.panelMidLEft.SuspendLayout();
@@ -1742,10 +1742,10 @@ namespace VALLAREX.Reporter {
             // 
             this.saveFileDialog1.Filter = "\"Excle-Files\"|*.xls|All-Files\"|*.*";
             // 
-            // backgroundWorkerExcleEventList
+            // backgroundWorkerExcelEventList
             // 
-            this.backgroundWorkerExcleEventList.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerExcleEventList_DoWork);
-            this.backgroundWorkerExcleEventList.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerExcleEventList_RunWorkerCompleted);
+            this.backgroundWorkerExcelEventList.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerExcelEventList_DoWork);
+            this.backgroundWorkerExcelEventList.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerExcelEventList_RunWorkerCompleted);
             // 
             // backgroundWorkerHTMLEventList
             // 
@@ -1861,7 +1861,7 @@ namespace VALLAREX.Reporter {
         private ALADIN.ALADINWinForms.ALADINRadiobutton.CustomRadioButton customRadioButtonHardwareE300;
         private ALADIN.ALADINWinForms.ALADINRadiobutton.CustomRadioButton customRadioButtonHardwareE3001;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerExcleEventList;
+        private System.ComponentModel.BackgroundWorker backgroundWorkerExcelEventList;
         private ALADIN.ALADINWinForms.ALADINGlassButton.CustomButton customButtonExcle;
         private ALADIN.ALADINWinForms.ALADINGlassButton.CustomButton customButtonHTML;
         private ALADIN.ALADINWinForms.CustomRunningbar.ALADINRunningBar aladinRunningBar1;
