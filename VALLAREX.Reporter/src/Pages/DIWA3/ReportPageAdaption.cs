@@ -415,79 +415,79 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     tmpTab[15, 7] = this.FillPressureCell(objAdaptionAnalysis.Shift_PR_4_3_M6);//6:7
                     tmpTab[15, 8] = this.FillPressureCell(objAdaptionAnalysis.Shift_PR_4_3_M7);//6:8
 
-                    tmpTab[17, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M0); //1:1
-                    tmpTab[17, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M1); //1:2
-                    tmpTab[17, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M2); //1:3
-                    tmpTab[17, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M3); //1:4
-                    tmpTab[17, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M4); //1:5
-                    tmpTab[17, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M5); //1:6
-                    tmpTab[17, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M6); //1:7
-                    tmpTab[17, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_1_2_M7); //1:8
+                    tmpTab[17, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M0); //1:1
+                    tmpTab[17, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M1); //1:2
+                    tmpTab[17, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M2); //1:3
+                    tmpTab[17, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M3); //1:4
+                    tmpTab[17, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M4); //1:5
+                    tmpTab[17, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M5); //1:6
+                    tmpTab[17, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M6); //1:7
+                    tmpTab[17, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_1_2_M7); //1:8
 
-                    tmpTab[18, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M0); //2:1
-                    tmpTab[18, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M1); //2:2
-                    tmpTab[18, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M2); //2:3
-                    tmpTab[18, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M3); //2:4
-                    tmpTab[18, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M4); //2:5
-                    tmpTab[18, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M5); //2:6
-                    tmpTab[18, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M6); //2:7
-                    tmpTab[18, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_1_M7); //2:8
+                    tmpTab[18, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M0); //2:1
+                    tmpTab[18, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M1); //2:2
+                    tmpTab[18, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M2); //2:3
+                    tmpTab[18, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M3); //2:4
+                    tmpTab[18, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M4); //2:5
+                    tmpTab[18, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M5); //2:6
+                    tmpTab[18, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M6); //2:7
+                    tmpTab[18, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_1_M7); //2:8
 
-                    tmpTab[19, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M0); //3:1
-                    tmpTab[19, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M1); //3:2
-                    tmpTab[19, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M2); //3:3
-                    tmpTab[19, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M3); //3:4
-                    tmpTab[19, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M4); //3:5
-                    tmpTab[19, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M5); //3:6
-                    tmpTab[19, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M6); //3:7
-                    tmpTab[19, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_2_3_M7); //3:8
+                    tmpTab[19, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M0); //3:1
+                    tmpTab[19, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M1); //3:2
+                    tmpTab[19, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M2); //3:3
+                    tmpTab[19, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M3); //3:4
+                    tmpTab[19, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M4); //3:5
+                    tmpTab[19, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M5); //3:6
+                    tmpTab[19, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M6); //3:7
+                    tmpTab[19, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_2_3_M7); //3:8
 
-                    tmpTab[20, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M0); //4:1
-                    tmpTab[20, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M1); //4:2
-                    tmpTab[20, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M2); //4:3
-                    tmpTab[20, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M3); //4:4
-                    tmpTab[20, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M4); //4:5
-                    tmpTab[20, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M5); //4:6
-                    tmpTab[20, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M6); //4:7
-                    tmpTab[20, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_2_M7); //4:8
+                    tmpTab[20, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M0); //4:1
+                    tmpTab[20, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M1); //4:2
+                    tmpTab[20, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M2); //4:3
+                    tmpTab[20, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M3); //4:4
+                    tmpTab[20, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M4); //4:5
+                    tmpTab[20, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M5); //4:6
+                    tmpTab[20, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M6); //4:7
+                    tmpTab[20, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_2_M7); //4:8
 
-                    tmpTab[21, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M0); //5:1
-                    tmpTab[21, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M1); //5:2
-                    tmpTab[21, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M2); //5:3
-                    tmpTab[21, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M3); //5:4
-                    tmpTab[21, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M4); //5:5
-                    tmpTab[21, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M5); //5:6
-                    tmpTab[21, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M6); //5:7
-                    tmpTab[21, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_3_4_M7); //5:8
+                    tmpTab[21, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M0); //5:1
+                    tmpTab[21, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M1); //5:2
+                    tmpTab[21, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M2); //5:3
+                    tmpTab[21, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M3); //5:4
+                    tmpTab[21, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M4); //5:5
+                    tmpTab[21, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M5); //5:6
+                    tmpTab[21, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M6); //5:7
+                    tmpTab[21, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_3_4_M7); //5:8
 
-                    tmpTab[22, 1] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M0); //6:1
-                    tmpTab[22, 2] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M1); //6:2
-                    tmpTab[22, 3] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M2); //6:3
-                    tmpTab[22, 4] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M3); //6:4
-                    tmpTab[22, 5] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M4); //6:5
-                    tmpTab[22, 6] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M5); //6:6
-                    tmpTab[22, 7] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M6); //6:7
-                    tmpTab[22, 8] = this.FillNumeriusCell(objAdaptionAnalysis.ShiftCounter_4_3_M7); //6:8
+                    tmpTab[22, 1] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M0); //6:1
+                    tmpTab[22, 2] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M1); //6:2
+                    tmpTab[22, 3] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M2); //6:3
+                    tmpTab[22, 4] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M3); //6:4
+                    tmpTab[22, 5] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M4); //6:5
+                    tmpTab[22, 6] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M5); //6:6
+                    tmpTab[22, 7] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M6); //6:7
+                    tmpTab[22, 8] = this.FillNumericCell(objAdaptionAnalysis.ShiftCounter_4_3_M7); //6:8
 
                     // Only the 3-2 and 4-3 transitions have curve values. Their legends reuse IDs
                     // 008204 and 008206 to match rows 6 and 8.
-                    tmpTab[24, 1] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M0); //4:1
-                    tmpTab[24, 2] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M1); //4:2
-                    tmpTab[24, 3] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M2); //4:3
-                    tmpTab[24, 4] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M3); //4:4
-                    tmpTab[24, 5] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M4); //4:5
-                    tmpTab[24, 6] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M5); //4:6
-                    tmpTab[24, 7] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M6); //4:7
-                    tmpTab[24, 8] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M7); //4:8
+                    tmpTab[24, 1] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M0); //4:1
+                    tmpTab[24, 2] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M1); //4:2
+                    tmpTab[24, 3] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M2); //4:3
+                    tmpTab[24, 4] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M3); //4:4
+                    tmpTab[24, 5] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M4); //4:5
+                    tmpTab[24, 6] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M5); //4:6
+                    tmpTab[24, 7] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M6); //4:7
+                    tmpTab[24, 8] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_3_2_M7); //4:8
 
-                    tmpTab[25, 1] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M0); //6:1
-                    tmpTab[25, 2] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M1); //6:2
-                    tmpTab[25, 3] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M2); //6:3
-                    tmpTab[25, 4] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M3); //6:4
-                    tmpTab[25, 5] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M4); //6:5
-                    tmpTab[25, 6] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M5); //6:6
-                    tmpTab[25, 7] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M6); //6:7
-                    tmpTab[25, 8] = this.FillCoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M7); //6:8
+                    tmpTab[25, 1] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M0); //6:1
+                    tmpTab[25, 2] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M1); //6:2
+                    tmpTab[25, 3] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M2); //6:3
+                    tmpTab[25, 4] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M3); //6:4
+                    tmpTab[25, 5] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M4); //6:5
+                    tmpTab[25, 6] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M5); //6:6
+                    tmpTab[25, 7] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M6); //6:7
+                    tmpTab[25, 8] = this.FillDoubleCell(objAdaptionAnalysis.ShiftPressureCurve_4_3_M7); //6:8
 
                     // The brake block has one row each for PA (31), PR (33) and the counter (35).
                     // The rows between them are their merged titles.
@@ -509,27 +509,27 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     tmpTab[33, 7] = this.FillPressureCell(objAdaptionAnalysis.Brake_PR_M6);//1:7
                     tmpTab[33, 8] = this.FillPressureCell(objAdaptionAnalysis.Brake_PR_M7);//1:8
 
-                    tmpTab[35, 1] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M0); //1:1
-                    tmpTab[35, 2] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M1); //1:2
-                    tmpTab[35, 3] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M2); //1:3
-                    tmpTab[35, 4] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M3); //1:4
-                    tmpTab[35, 5] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M4); //1:5
-                    tmpTab[35, 6] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M5); //1:6
-                    tmpTab[35, 7] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M6); //1:7
-                    tmpTab[35, 8] = this.FillNumeriusCell(objAdaptionAnalysis.BrakeCounter_M7); //1:8
+                    tmpTab[35, 1] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M0); //1:1
+                    tmpTab[35, 2] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M1); //1:2
+                    tmpTab[35, 3] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M2); //1:3
+                    tmpTab[35, 4] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M3); //1:4
+                    tmpTab[35, 5] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M4); //1:5
+                    tmpTab[35, 6] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M5); //1:6
+                    tmpTab[35, 7] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M6); //1:7
+                    tmpTab[35, 8] = this.FillNumericCell(objAdaptionAnalysis.BrakeCounter_M7); //1:8
 
                     // The slip row does not use the M0 to M7 layout: column 1 is the retarder,
                     // column 2 is gear 1 and columns 6 to 8 are gears 2 to 4.
-                    tmpTab[40, 1] = this.FillCoubleCell(objAdaptionAnalysis.TransmissionSlip_GearRetarder); 
-                    tmpTab[40, 2] = this.FillCoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear1); 
+                    tmpTab[40, 1] = this.FillDoubleCell(objAdaptionAnalysis.TransmissionSlip_GearRetarder); 
+                    tmpTab[40, 2] = this.FillDoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear1); 
                     // Columns 3 to 5 always show 0 here, and their headings in row 39 are empty
                     // strings.
-                    tmpTab[40, 3] = this.FillCoubleCell(0); 
-                    tmpTab[40, 4] = this.FillCoubleCell(0); 
-                    tmpTab[40, 5] = this.FillCoubleCell(0); 
-                    tmpTab[40, 6] = this.FillCoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear2); 
-                    tmpTab[40, 7] = this.FillCoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear3); 
-                    tmpTab[40, 8] = this.FillCoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear4); 
+                    tmpTab[40, 3] = this.FillDoubleCell(0); 
+                    tmpTab[40, 4] = this.FillDoubleCell(0); 
+                    tmpTab[40, 5] = this.FillDoubleCell(0); 
+                    tmpTab[40, 6] = this.FillDoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear2); 
+                    tmpTab[40, 7] = this.FillDoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear3); 
+                    tmpTab[40, 8] = this.FillDoubleCell(objAdaptionAnalysis.TransmissionSlip_Gear4); 
 
                     #endregion
 
@@ -696,7 +696,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
         /// <summary>
         /// Writes the counter as a plain integer in the normal value style, with no colouring.
         /// </summary>
-        private HtmlTabField FillNumeriusCell(int value)
+        private HtmlTabField FillNumericCell(int value)
         {
             HtmlTabField tmpField = new HtmlTabField();
             tmpField.format = FormatValueBright;
@@ -709,7 +709,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
         /// Writes the double without rounding, using the current culture's decimal separator. For
         /// example, 0.125 becomes "0.125", or "0,125" under a comma-decimal culture.
         /// </summary>
-        private HtmlTabField FillCoubleCell(double value)
+        private HtmlTabField FillDoubleCell(double value)
         {
             HtmlTabField tmpField = new HtmlTabField();
             tmpField.format = FormatValueBright;

@@ -450,88 +450,88 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                     tab[15, 8] = this.FillPressureCell(analysis.Shift_PR_4_3_M7);
 
                     // counter - 1->2
-                    tab[17, 1] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M0);
+                    tab[17, 1] = this.FillNumericCell(analysis.ShiftCounter_1_2_M0);
                     // Counters are printed as plain integers, without status colouring and without
                     // the zero rule of FormatPressureValue.
-                    tab[17, 2] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M1);
-                    tab[17, 3] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M2);
-                    tab[17, 4] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M3);
-                    tab[17, 5] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M4);
-                    tab[17, 6] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M5);
-                    tab[17, 7] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M6);
-                    tab[17, 8] = this.FillNumeriusCell(analysis.ShiftCounter_1_2_M7);
+                    tab[17, 2] = this.FillNumericCell(analysis.ShiftCounter_1_2_M1);
+                    tab[17, 3] = this.FillNumericCell(analysis.ShiftCounter_1_2_M2);
+                    tab[17, 4] = this.FillNumericCell(analysis.ShiftCounter_1_2_M3);
+                    tab[17, 5] = this.FillNumericCell(analysis.ShiftCounter_1_2_M4);
+                    tab[17, 6] = this.FillNumericCell(analysis.ShiftCounter_1_2_M5);
+                    tab[17, 7] = this.FillNumericCell(analysis.ShiftCounter_1_2_M6);
+                    tab[17, 8] = this.FillNumericCell(analysis.ShiftCounter_1_2_M7);
 
                     // counter - 2->1
-                    tab[18, 1] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M0);
-                    tab[18, 2] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M1);
-                    tab[18, 3] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M2);
-                    tab[18, 4] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M3);
-                    tab[18, 5] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M4);
-                    tab[18, 6] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M5);
-                    tab[18, 7] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M6);
-                    tab[18, 8] = this.FillNumeriusCell(analysis.ShiftCounter_2_1_M7);
+                    tab[18, 1] = this.FillNumericCell(analysis.ShiftCounter_2_1_M0);
+                    tab[18, 2] = this.FillNumericCell(analysis.ShiftCounter_2_1_M1);
+                    tab[18, 3] = this.FillNumericCell(analysis.ShiftCounter_2_1_M2);
+                    tab[18, 4] = this.FillNumericCell(analysis.ShiftCounter_2_1_M3);
+                    tab[18, 5] = this.FillNumericCell(analysis.ShiftCounter_2_1_M4);
+                    tab[18, 6] = this.FillNumericCell(analysis.ShiftCounter_2_1_M5);
+                    tab[18, 7] = this.FillNumericCell(analysis.ShiftCounter_2_1_M6);
+                    tab[18, 8] = this.FillNumericCell(analysis.ShiftCounter_2_1_M7);
 
                     // counter - 2->3
-                    tab[19, 1] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M0);
-                    tab[19, 2] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M1);
-                    tab[19, 3] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M2);
-                    tab[19, 4] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M3);
-                    tab[19, 5] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M4);
-                    tab[19, 6] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M5);
-                    tab[19, 7] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M6);
-                    tab[19, 8] = this.FillNumeriusCell(analysis.ShiftCounter_2_3_M7);
+                    tab[19, 1] = this.FillNumericCell(analysis.ShiftCounter_2_3_M0);
+                    tab[19, 2] = this.FillNumericCell(analysis.ShiftCounter_2_3_M1);
+                    tab[19, 3] = this.FillNumericCell(analysis.ShiftCounter_2_3_M2);
+                    tab[19, 4] = this.FillNumericCell(analysis.ShiftCounter_2_3_M3);
+                    tab[19, 5] = this.FillNumericCell(analysis.ShiftCounter_2_3_M4);
+                    tab[19, 6] = this.FillNumericCell(analysis.ShiftCounter_2_3_M5);
+                    tab[19, 7] = this.FillNumericCell(analysis.ShiftCounter_2_3_M6);
+                    tab[19, 8] = this.FillNumericCell(analysis.ShiftCounter_2_3_M7);
 
                     // counter - 3->2
-                    tab[20, 1] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M0);
-                    tab[20, 2] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M1);
-                    tab[20, 3] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M2);
-                    tab[20, 4] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M3);
-                    tab[20, 5] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M4);
-                    tab[20, 6] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M5);
-                    tab[20, 7] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M6);
-                    tab[20, 8] = this.FillNumeriusCell(analysis.ShiftCounter_3_2_M7);
+                    tab[20, 1] = this.FillNumericCell(analysis.ShiftCounter_3_2_M0);
+                    tab[20, 2] = this.FillNumericCell(analysis.ShiftCounter_3_2_M1);
+                    tab[20, 3] = this.FillNumericCell(analysis.ShiftCounter_3_2_M2);
+                    tab[20, 4] = this.FillNumericCell(analysis.ShiftCounter_3_2_M3);
+                    tab[20, 5] = this.FillNumericCell(analysis.ShiftCounter_3_2_M4);
+                    tab[20, 6] = this.FillNumericCell(analysis.ShiftCounter_3_2_M5);
+                    tab[20, 7] = this.FillNumericCell(analysis.ShiftCounter_3_2_M6);
+                    tab[20, 8] = this.FillNumericCell(analysis.ShiftCounter_3_2_M7);
 
                     // counter - 3->4
-                    tab[21, 1] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M0);
-                    tab[21, 2] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M1);
-                    tab[21, 3] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M2);
-                    tab[21, 4] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M3);
-                    tab[21, 5] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M4);
-                    tab[21, 6] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M5);
-                    tab[21, 7] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M6);
-                    tab[21, 8] = this.FillNumeriusCell(analysis.ShiftCounter_3_4_M7);
+                    tab[21, 1] = this.FillNumericCell(analysis.ShiftCounter_3_4_M0);
+                    tab[21, 2] = this.FillNumericCell(analysis.ShiftCounter_3_4_M1);
+                    tab[21, 3] = this.FillNumericCell(analysis.ShiftCounter_3_4_M2);
+                    tab[21, 4] = this.FillNumericCell(analysis.ShiftCounter_3_4_M3);
+                    tab[21, 5] = this.FillNumericCell(analysis.ShiftCounter_3_4_M4);
+                    tab[21, 6] = this.FillNumericCell(analysis.ShiftCounter_3_4_M5);
+                    tab[21, 7] = this.FillNumericCell(analysis.ShiftCounter_3_4_M6);
+                    tab[21, 8] = this.FillNumericCell(analysis.ShiftCounter_3_4_M7);
 
                     // counter - 4->3
-                    tab[22, 1] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M0);
-                    tab[22, 2] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M1);
-                    tab[22, 3] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M2);
-                    tab[22, 4] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M3);
-                    tab[22, 5] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M4);
-                    tab[22, 6] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M5);
-                    tab[22, 7] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M6);
-                    tab[22, 8] = this.FillNumeriusCell(analysis.ShiftCounter_4_3_M7);
+                    tab[22, 1] = this.FillNumericCell(analysis.ShiftCounter_4_3_M0);
+                    tab[22, 2] = this.FillNumericCell(analysis.ShiftCounter_4_3_M1);
+                    tab[22, 3] = this.FillNumericCell(analysis.ShiftCounter_4_3_M2);
+                    tab[22, 4] = this.FillNumericCell(analysis.ShiftCounter_4_3_M3);
+                    tab[22, 5] = this.FillNumericCell(analysis.ShiftCounter_4_3_M4);
+                    tab[22, 6] = this.FillNumericCell(analysis.ShiftCounter_4_3_M5);
+                    tab[22, 7] = this.FillNumericCell(analysis.ShiftCounter_4_3_M6);
+                    tab[22, 8] = this.FillNumericCell(analysis.ShiftCounter_4_3_M7);
 
                     // ShiftPressureCurve
-                    tab[24, 1] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M0);
+                    tab[24, 1] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M0);
                     // Curve values use default double formatting in the current culture, for
                     // example 0.5 is shown as "0.5". They are not fixed to two decimals like
                     // pressures.
-                    tab[24, 2] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M1);
-                    tab[24, 3] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M2);
-                    tab[24, 4] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M3);
-                    tab[24, 5] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M4);
-                    tab[24, 6] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M5);
-                    tab[24, 7] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M6);
-                    tab[24, 8] = this.FillCoubleCell(analysis.ShiftPressureCurve_3_2_M7);
+                    tab[24, 2] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M1);
+                    tab[24, 3] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M2);
+                    tab[24, 4] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M3);
+                    tab[24, 5] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M4);
+                    tab[24, 6] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M5);
+                    tab[24, 7] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M6);
+                    tab[24, 8] = this.FillDoubleCell(analysis.ShiftPressureCurve_3_2_M7);
 
-                    tab[25, 1] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M0);
-                    tab[25, 2] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M1);
-                    tab[25, 3] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M2);
-                    tab[25, 4] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M3);
-                    tab[25, 5] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M4);
-                    tab[25, 6] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M5);
-                    tab[25, 7] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M6);
-                    tab[25, 8] = this.FillCoubleCell(analysis.ShiftPressureCurve_4_3_M7);
+                    tab[25, 1] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M0);
+                    tab[25, 2] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M1);
+                    tab[25, 3] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M2);
+                    tab[25, 4] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M3);
+                    tab[25, 5] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M4);
+                    tab[25, 6] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M5);
+                    tab[25, 7] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M6);
+                    tab[25, 8] = this.FillDoubleCell(analysis.ShiftPressureCurve_4_3_M7);
 
                     // *** Brake Information
                     tab[31, 1] = this.FillPressureCell(analysis.Brake_PA_M0);
@@ -552,28 +552,28 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                     tab[33, 7] = this.FillPressureCell(analysis.Brake_PR_M6);
                     tab[33, 8] = this.FillPressureCell(analysis.Brake_PR_M7);
 
-                    tab[35, 1] = this.FillNumeriusCell(analysis.BrakeCounter_M0);
-                    tab[35, 2] = this.FillNumeriusCell(analysis.BrakeCounter_M1);
-                    tab[35, 3] = this.FillNumeriusCell(analysis.BrakeCounter_M2);
-                    tab[35, 4] = this.FillNumeriusCell(analysis.BrakeCounter_M3);
-                    tab[35, 5] = this.FillNumeriusCell(analysis.BrakeCounter_M4);
-                    tab[35, 6] = this.FillNumeriusCell(analysis.BrakeCounter_M5);
-                    tab[35, 7] = this.FillNumeriusCell(analysis.BrakeCounter_M6);
-                    tab[35, 8] = this.FillNumeriusCell(analysis.BrakeCounter_M7);
+                    tab[35, 1] = this.FillNumericCell(analysis.BrakeCounter_M0);
+                    tab[35, 2] = this.FillNumericCell(analysis.BrakeCounter_M1);
+                    tab[35, 3] = this.FillNumericCell(analysis.BrakeCounter_M2);
+                    tab[35, 4] = this.FillNumericCell(analysis.BrakeCounter_M3);
+                    tab[35, 5] = this.FillNumericCell(analysis.BrakeCounter_M4);
+                    tab[35, 6] = this.FillNumericCell(analysis.BrakeCounter_M5);
+                    tab[35, 7] = this.FillNumericCell(analysis.BrakeCounter_M6);
+                    tab[35, 8] = this.FillNumericCell(analysis.BrakeCounter_M7);
 
                     // *** Forward/Reverse Transmission Information
-                    tab[40, 1] = this.FillCoubleCell(analysis.TransmissionSlip_GearRetarder);
+                    tab[40, 1] = this.FillDoubleCell(analysis.TransmissionSlip_GearRetarder);
                     // Slip values are placed by column, not in sequence: the retarder goes in
                     // column 1, Gear1 in column 2, and Gear2 to Gear4 in columns 6 to 8.
-                    tab[40, 2] = this.FillCoubleCell(analysis.TransmissionSlip_Gear1);
+                    tab[40, 2] = this.FillDoubleCell(analysis.TransmissionSlip_Gear1);
                     // Columns 3 to 5 have no slip source and always show the constant 0. Their
                     // headings in row 39 are empty strings to match.
-                    tab[40, 3] = this.FillCoubleCell(0.00);
-                    tab[40, 4] = this.FillCoubleCell(0.00);
-                    tab[40, 5] = this.FillCoubleCell(0.00);
-                    tab[40, 6] = this.FillCoubleCell(analysis.TransmissionSlip_Gear2);
-                    tab[40, 7] = this.FillCoubleCell(analysis.TransmissionSlip_Gear3);
-                    tab[40, 8] = this.FillCoubleCell(analysis.TransmissionSlip_Gear4);
+                    tab[40, 3] = this.FillDoubleCell(0.00);
+                    tab[40, 4] = this.FillDoubleCell(0.00);
+                    tab[40, 5] = this.FillDoubleCell(0.00);
+                    tab[40, 6] = this.FillDoubleCell(analysis.TransmissionSlip_Gear2);
+                    tab[40, 7] = this.FillDoubleCell(analysis.TransmissionSlip_Gear3);
+                    tab[40, 8] = this.FillDoubleCell(analysis.TransmissionSlip_Gear4);
 
                     // general Text
                     tab[0, 0].value = this.objXmlReader.GetLanguageNode("AdaptionData", "ID_008010", "???");
@@ -769,7 +769,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
         /// <summary>
         /// Builds an uncoloured integer cell, for example 42 is shown as "42".
         /// </summary>
-        private HtmlTabField FillNumeriusCell(int value)
+        private HtmlTabField FillNumericCell(int value)
         {
             HtmlTabField field = new HtmlTabField();
 
@@ -784,7 +784,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
         /// Builds an uncoloured cell using the default double-to-string conversion in the current
         /// culture.
         /// </summary>
-        private HtmlTabField FillCoubleCell(double value)
+        private HtmlTabField FillDoubleCell(double value)
         {
             HtmlTabField field = new HtmlTabField();
 

@@ -386,78 +386,78 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					objTable[15, 8] = FillPressureCell(objDIWA.Shift_PR_4_3_M7);
 
 					//ShiftCounter
-					objTable[17, 1] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M0);
-					objTable[17, 2] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M1);
-					objTable[17, 3] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M2);
-					objTable[17, 4] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M3);
-					objTable[17, 5] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M4);
-					objTable[17, 6] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M5);
-					objTable[17, 7] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M6);
-					objTable[17, 8] = FillNumeriusCell(objDIWA.ShiftCounter_1_2_M7);
+					objTable[17, 1] = FillNumericCell(objDIWA.ShiftCounter_1_2_M0);
+					objTable[17, 2] = FillNumericCell(objDIWA.ShiftCounter_1_2_M1);
+					objTable[17, 3] = FillNumericCell(objDIWA.ShiftCounter_1_2_M2);
+					objTable[17, 4] = FillNumericCell(objDIWA.ShiftCounter_1_2_M3);
+					objTable[17, 5] = FillNumericCell(objDIWA.ShiftCounter_1_2_M4);
+					objTable[17, 6] = FillNumericCell(objDIWA.ShiftCounter_1_2_M5);
+					objTable[17, 7] = FillNumericCell(objDIWA.ShiftCounter_1_2_M6);
+					objTable[17, 8] = FillNumericCell(objDIWA.ShiftCounter_1_2_M7);
 
-					objTable[18, 1] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M0);
-					objTable[18, 2] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M1);
-					objTable[18, 3] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M2);
-					objTable[18, 4] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M3);
-					objTable[18, 5] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M4);
-					objTable[18, 6] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M5);
-					objTable[18, 7] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M6);
-					objTable[18, 8] = FillNumeriusCell(objDIWA.ShiftCounter_2_1_M7);
+					objTable[18, 1] = FillNumericCell(objDIWA.ShiftCounter_2_1_M0);
+					objTable[18, 2] = FillNumericCell(objDIWA.ShiftCounter_2_1_M1);
+					objTable[18, 3] = FillNumericCell(objDIWA.ShiftCounter_2_1_M2);
+					objTable[18, 4] = FillNumericCell(objDIWA.ShiftCounter_2_1_M3);
+					objTable[18, 5] = FillNumericCell(objDIWA.ShiftCounter_2_1_M4);
+					objTable[18, 6] = FillNumericCell(objDIWA.ShiftCounter_2_1_M5);
+					objTable[18, 7] = FillNumericCell(objDIWA.ShiftCounter_2_1_M6);
+					objTable[18, 8] = FillNumericCell(objDIWA.ShiftCounter_2_1_M7);
 
-					objTable[19, 1] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M0);
-					objTable[19, 2] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M1);
-					objTable[19, 3] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M2);
-					objTable[19, 4] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M3);
-					objTable[19, 5] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M4);
-					objTable[19, 6] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M5);
-					objTable[19, 7] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M6);
-					objTable[19, 8] = FillNumeriusCell(objDIWA.ShiftCounter_2_3_M7);
+					objTable[19, 1] = FillNumericCell(objDIWA.ShiftCounter_2_3_M0);
+					objTable[19, 2] = FillNumericCell(objDIWA.ShiftCounter_2_3_M1);
+					objTable[19, 3] = FillNumericCell(objDIWA.ShiftCounter_2_3_M2);
+					objTable[19, 4] = FillNumericCell(objDIWA.ShiftCounter_2_3_M3);
+					objTable[19, 5] = FillNumericCell(objDIWA.ShiftCounter_2_3_M4);
+					objTable[19, 6] = FillNumericCell(objDIWA.ShiftCounter_2_3_M5);
+					objTable[19, 7] = FillNumericCell(objDIWA.ShiftCounter_2_3_M6);
+					objTable[19, 8] = FillNumericCell(objDIWA.ShiftCounter_2_3_M7);
 
-					objTable[20, 1] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M0);
-					objTable[20, 2] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M1);
-					objTable[20, 3] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M2);
-					objTable[20, 4] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M3);
-					objTable[20, 5] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M4);
-					objTable[20, 6] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M5);
-					objTable[20, 7] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M6);
-					objTable[20, 8] = FillNumeriusCell(objDIWA.ShiftCounter_3_2_M7);
+					objTable[20, 1] = FillNumericCell(objDIWA.ShiftCounter_3_2_M0);
+					objTable[20, 2] = FillNumericCell(objDIWA.ShiftCounter_3_2_M1);
+					objTable[20, 3] = FillNumericCell(objDIWA.ShiftCounter_3_2_M2);
+					objTable[20, 4] = FillNumericCell(objDIWA.ShiftCounter_3_2_M3);
+					objTable[20, 5] = FillNumericCell(objDIWA.ShiftCounter_3_2_M4);
+					objTable[20, 6] = FillNumericCell(objDIWA.ShiftCounter_3_2_M5);
+					objTable[20, 7] = FillNumericCell(objDIWA.ShiftCounter_3_2_M6);
+					objTable[20, 8] = FillNumericCell(objDIWA.ShiftCounter_3_2_M7);
 
-					objTable[21, 1] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M0);
-					objTable[21, 2] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M1);
-					objTable[21, 3] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M2);
-					objTable[21, 4] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M3);
-					objTable[21, 5] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M4);
-					objTable[21, 6] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M5);
-					objTable[21, 7] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M6);
-					objTable[21, 8] = FillNumeriusCell(objDIWA.ShiftCounter_3_4_M7);
+					objTable[21, 1] = FillNumericCell(objDIWA.ShiftCounter_3_4_M0);
+					objTable[21, 2] = FillNumericCell(objDIWA.ShiftCounter_3_4_M1);
+					objTable[21, 3] = FillNumericCell(objDIWA.ShiftCounter_3_4_M2);
+					objTable[21, 4] = FillNumericCell(objDIWA.ShiftCounter_3_4_M3);
+					objTable[21, 5] = FillNumericCell(objDIWA.ShiftCounter_3_4_M4);
+					objTable[21, 6] = FillNumericCell(objDIWA.ShiftCounter_3_4_M5);
+					objTable[21, 7] = FillNumericCell(objDIWA.ShiftCounter_3_4_M6);
+					objTable[21, 8] = FillNumericCell(objDIWA.ShiftCounter_3_4_M7);
 
-					objTable[22, 1] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M0);
-					objTable[22, 2] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M1);
-					objTable[22, 3] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M2);
-					objTable[22, 4] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M3);
-					objTable[22, 5] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M4);
-					objTable[22, 6] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M5);
-					objTable[22, 7] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M6);
-					objTable[22, 8] = FillNumeriusCell(objDIWA.ShiftCounter_4_3_M7);
+					objTable[22, 1] = FillNumericCell(objDIWA.ShiftCounter_4_3_M0);
+					objTable[22, 2] = FillNumericCell(objDIWA.ShiftCounter_4_3_M1);
+					objTable[22, 3] = FillNumericCell(objDIWA.ShiftCounter_4_3_M2);
+					objTable[22, 4] = FillNumericCell(objDIWA.ShiftCounter_4_3_M3);
+					objTable[22, 5] = FillNumericCell(objDIWA.ShiftCounter_4_3_M4);
+					objTable[22, 6] = FillNumericCell(objDIWA.ShiftCounter_4_3_M5);
+					objTable[22, 7] = FillNumericCell(objDIWA.ShiftCounter_4_3_M6);
+					objTable[22, 8] = FillNumericCell(objDIWA.ShiftCounter_4_3_M7);
 
 					//ShiftPressureCurve
-					objTable[24, 1] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M0);
-					objTable[24, 2] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M1);
-					objTable[24, 3] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M2);
-					objTable[24, 4] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M3);
-					objTable[24, 5] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M4);
-					objTable[24, 6] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M5);
-					objTable[24, 7] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M6);
-					objTable[24, 8] = FillCoubleCell(objDIWA.ShiftPressureCurve_3_2_M7);
+					objTable[24, 1] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M0);
+					objTable[24, 2] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M1);
+					objTable[24, 3] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M2);
+					objTable[24, 4] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M3);
+					objTable[24, 5] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M4);
+					objTable[24, 6] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M5);
+					objTable[24, 7] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M6);
+					objTable[24, 8] = FillDoubleCell(objDIWA.ShiftPressureCurve_3_2_M7);
 
-					objTable[25, 1] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M0);
-					objTable[25, 2] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M1);
-					objTable[25, 3] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M2);
-					objTable[25, 4] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M3);
-					objTable[25, 5] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M4);
-					objTable[25, 6] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M5);
-					objTable[25, 7] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M6);
-					objTable[25, 8] = FillCoubleCell(objDIWA.ShiftPressureCurve_4_3_M7);
+					objTable[25, 1] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M0);
+					objTable[25, 2] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M1);
+					objTable[25, 3] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M2);
+					objTable[25, 4] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M3);
+					objTable[25, 5] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M4);
+					objTable[25, 6] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M5);
+					objTable[25, 7] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M6);
+					objTable[25, 8] = FillDoubleCell(objDIWA.ShiftPressureCurve_4_3_M7);
 
 
 					objTable[31, 1] = FillPressureCell(objDIWA.Brake_PA_M0);
@@ -478,23 +478,23 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					objTable[33, 7] = FillPressureCell(objDIWA.Brake_PR_M6);
 					objTable[33, 8] = FillPressureCell(objDIWA.Brake_PR_M7);
 
-					objTable[35, 1] = FillNumeriusCell(objDIWA.BrakeCounter_M0);
-					objTable[35, 2] = FillNumeriusCell(objDIWA.BrakeCounter_M1);
-					objTable[35, 3] = FillNumeriusCell(objDIWA.BrakeCounter_M2);
-					objTable[35, 4] = FillNumeriusCell(objDIWA.BrakeCounter_M3);
-					objTable[35, 5] = FillNumeriusCell(objDIWA.BrakeCounter_M4);
-					objTable[35, 6] = FillNumeriusCell(objDIWA.BrakeCounter_M5);
-					objTable[35, 7] = FillNumeriusCell(objDIWA.BrakeCounter_M6);
-					objTable[35, 8] = FillNumeriusCell(objDIWA.BrakeCounter_M7);
+					objTable[35, 1] = FillNumericCell(objDIWA.BrakeCounter_M0);
+					objTable[35, 2] = FillNumericCell(objDIWA.BrakeCounter_M1);
+					objTable[35, 3] = FillNumericCell(objDIWA.BrakeCounter_M2);
+					objTable[35, 4] = FillNumericCell(objDIWA.BrakeCounter_M3);
+					objTable[35, 5] = FillNumericCell(objDIWA.BrakeCounter_M4);
+					objTable[35, 6] = FillNumericCell(objDIWA.BrakeCounter_M5);
+					objTable[35, 7] = FillNumericCell(objDIWA.BrakeCounter_M6);
+					objTable[35, 8] = FillNumericCell(objDIWA.BrakeCounter_M7);
 
-					objTable[40, 1] = FillCoubleCell(objDIWA.TransmissionSlip_GearRetarder);
-					objTable[40, 2] = FillCoubleCell(objDIWA.TransmissionSlip_Gear1);
-					objTable[40, 3] = FillCoubleCell(0);
-					objTable[40, 4] = FillCoubleCell(0);
-					objTable[40, 5] = FillCoubleCell(0);
-					objTable[40, 6] = FillCoubleCell(objDIWA.TransmissionSlip_Gear2);
-					objTable[40, 7] = FillCoubleCell(objDIWA.TransmissionSlip_Gear3);
-					objTable[40, 8] = FillCoubleCell(objDIWA.TransmissionSlip_Gear4);
+					objTable[40, 1] = FillDoubleCell(objDIWA.TransmissionSlip_GearRetarder);
+					objTable[40, 2] = FillDoubleCell(objDIWA.TransmissionSlip_Gear1);
+					objTable[40, 3] = FillDoubleCell(0);
+					objTable[40, 4] = FillDoubleCell(0);
+					objTable[40, 5] = FillDoubleCell(0);
+					objTable[40, 6] = FillDoubleCell(objDIWA.TransmissionSlip_Gear2);
+					objTable[40, 7] = FillDoubleCell(objDIWA.TransmissionSlip_Gear3);
+					objTable[40, 8] = FillDoubleCell(objDIWA.TransmissionSlip_Gear4);
 
 					//Legend
 					objTable[0, 0].value = objXmlReader.GetLanguageNode("AdaptionData", "ID_008010", "???");
@@ -687,7 +687,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 		/// </summary>
 		/// <param name="value">Zahl</param>
 		/// <returns>Zelle</returns>
-		private HtmlTabField FillNumeriusCell(int value)
+		private HtmlTabField FillNumericCell(int value)
 		{
 			HtmlTabField objTabField = new HtmlTabField();
 
@@ -702,7 +702,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 		/// </summary>
 		/// <param name="value">Zahl</param>
 		/// <returns>Zelle</returns>
-		private HtmlTabField FillCoubleCell(double value)
+		private HtmlTabField FillDoubleCell(double value)
 		{
 			HtmlTabField objTabField = new HtmlTabField();
 

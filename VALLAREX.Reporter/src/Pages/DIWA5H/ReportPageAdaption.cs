@@ -630,141 +630,141 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     fields[15, 14] = FillPressureCell(objAnalysis.Shift_PR_4_3_M5_NM);
                     fields[15, 15] = FillPressureCell(objAnalysis.Shift_PR_4_3_M6_NM);
 
-                    fields[17, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M0_PM);
-                    fields[17, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M1_PM);
-                    fields[17, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M2_PM);
-                    fields[17, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M3_PM);
-                    fields[17, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M4_PM);
-                    fields[17, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M5_PM);
-                    fields[17, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M6_PM);
-                    fields[17, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M_KD);
+                    fields[17, 1] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M0_PM);
+                    fields[17, 2] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M1_PM);
+                    fields[17, 3] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M2_PM);
+                    fields[17, 4] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M3_PM);
+                    fields[17, 5] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M4_PM);
+                    fields[17, 6] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M5_PM);
+                    fields[17, 7] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M6_PM);
+                    fields[17, 8] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M_KD);
 
-                    fields[17, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M0_NM);
-                    fields[17, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M1_NM);
-                    fields[17, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M2_NM);
-                    fields[17, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M3_NM);
-                    fields[17, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M4_NM);
-                    fields[17, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M5_NM);
-                    fields[17, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_1_2_M6_NM);
+                    fields[17, 9] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M0_NM);
+                    fields[17, 10] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M1_NM);
+                    fields[17, 11] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M2_NM);
+                    fields[17, 12] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M3_NM);
+                    fields[17, 13] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M4_NM);
+                    fields[17, 14] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M5_NM);
+                    fields[17, 15] = FillNumericCell(objAnalysis.ShiftCounter_1_2_M6_NM);
 
-                    fields[18, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M0_PM);
-                    fields[18, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M1_PM);
-                    fields[18, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M2_PM);
-                    fields[18, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M3_PM);
-                    fields[18, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M4_PM);
-                    fields[18, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M5_PM);
-                    fields[18, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M6_PM);
-                    fields[18, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M_KD);
+                    fields[18, 1] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M0_PM);
+                    fields[18, 2] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M1_PM);
+                    fields[18, 3] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M2_PM);
+                    fields[18, 4] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M3_PM);
+                    fields[18, 5] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M4_PM);
+                    fields[18, 6] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M5_PM);
+                    fields[18, 7] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M6_PM);
+                    fields[18, 8] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M_KD);
 
-                    fields[18, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M0_NM);
-                    fields[18, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M1_NM);
-                    fields[18, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M2_NM);
-                    fields[18, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M3_NM);
-                    fields[18, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M4_NM);
-                    fields[18, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M5_NM);
-                    fields[18, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_2_1_M6_NM);
+                    fields[18, 9] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M0_NM);
+                    fields[18, 10] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M1_NM);
+                    fields[18, 11] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M2_NM);
+                    fields[18, 12] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M3_NM);
+                    fields[18, 13] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M4_NM);
+                    fields[18, 14] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M5_NM);
+                    fields[18, 15] = FillNumericCell(objAnalysis.ShiftCounter_2_1_M6_NM);
 
-                    fields[19, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M0_PM);
-                    fields[19, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M1_PM);
-                    fields[19, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M2_PM);
-                    fields[19, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M3_PM);
-                    fields[19, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M4_PM);
-                    fields[19, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M5_PM);
-                    fields[19, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M6_PM);
-                    fields[19, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M_KD);
+                    fields[19, 1] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M0_PM);
+                    fields[19, 2] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M1_PM);
+                    fields[19, 3] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M2_PM);
+                    fields[19, 4] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M3_PM);
+                    fields[19, 5] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M4_PM);
+                    fields[19, 6] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M5_PM);
+                    fields[19, 7] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M6_PM);
+                    fields[19, 8] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M_KD);
 
-                    fields[19, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M0_NM);
-                    fields[19, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M1_NM);
-                    fields[19, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M2_NM);
-                    fields[19, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M3_NM);
-                    fields[19, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M4_NM);
-                    fields[19, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M5_NM);
-                    fields[19, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_2_3_M6_NM);
+                    fields[19, 9] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M0_NM);
+                    fields[19, 10] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M1_NM);
+                    fields[19, 11] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M2_NM);
+                    fields[19, 12] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M3_NM);
+                    fields[19, 13] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M4_NM);
+                    fields[19, 14] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M5_NM);
+                    fields[19, 15] = FillNumericCell(objAnalysis.ShiftCounter_2_3_M6_NM);
 
-                    fields[20, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M0_PM);
-                    fields[20, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M1_PM);
-                    fields[20, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M2_PM);
-                    fields[20, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M3_PM);
-                    fields[20, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M4_PM);
-                    fields[20, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M5_PM);
-                    fields[20, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M6_PM);
-                    fields[20, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M_KD);
+                    fields[20, 1] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M0_PM);
+                    fields[20, 2] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M1_PM);
+                    fields[20, 3] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M2_PM);
+                    fields[20, 4] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M3_PM);
+                    fields[20, 5] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M4_PM);
+                    fields[20, 6] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M5_PM);
+                    fields[20, 7] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M6_PM);
+                    fields[20, 8] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M_KD);
 
-                    fields[20, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M0_NM);
-                    fields[20, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M1_NM);
-                    fields[20, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M2_NM);
-                    fields[20, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M3_NM);
-                    fields[20, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M4_NM);
-                    fields[20, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M5_NM);
-                    fields[20, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_3_2_M6_NM);
+                    fields[20, 9] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M0_NM);
+                    fields[20, 10] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M1_NM);
+                    fields[20, 11] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M2_NM);
+                    fields[20, 12] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M3_NM);
+                    fields[20, 13] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M4_NM);
+                    fields[20, 14] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M5_NM);
+                    fields[20, 15] = FillNumericCell(objAnalysis.ShiftCounter_3_2_M6_NM);
 
-                    fields[21, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M0_PM);
-                    fields[21, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M1_PM);
-                    fields[21, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M2_PM);
-                    fields[21, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M3_PM);
-                    fields[21, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M4_PM);
-                    fields[21, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M5_PM);
-                    fields[21, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M6_PM);
-                    fields[21, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M_KD);
+                    fields[21, 1] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M0_PM);
+                    fields[21, 2] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M1_PM);
+                    fields[21, 3] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M2_PM);
+                    fields[21, 4] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M3_PM);
+                    fields[21, 5] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M4_PM);
+                    fields[21, 6] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M5_PM);
+                    fields[21, 7] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M6_PM);
+                    fields[21, 8] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M_KD);
 
-                    fields[21, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M0_NM);
-                    fields[21, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M1_NM);
-                    fields[21, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M2_NM);
-                    fields[21, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M3_NM);
-                    fields[21, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M4_NM);
-                    fields[21, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M5_NM);
-                    fields[21, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_3_4_M6_NM);
+                    fields[21, 9] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M0_NM);
+                    fields[21, 10] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M1_NM);
+                    fields[21, 11] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M2_NM);
+                    fields[21, 12] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M3_NM);
+                    fields[21, 13] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M4_NM);
+                    fields[21, 14] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M5_NM);
+                    fields[21, 15] = FillNumericCell(objAnalysis.ShiftCounter_3_4_M6_NM);
 
-                    fields[22, 1] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M0_PM);
-                    fields[22, 2] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M1_PM);
-                    fields[22, 3] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M2_PM);
-                    fields[22, 4] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M3_PM);
-                    fields[22, 5] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M4_PM);
-                    fields[22, 6] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M5_PM);
-                    fields[22, 7] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M6_PM);
-                    fields[22, 8] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M_KD);
+                    fields[22, 1] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M0_PM);
+                    fields[22, 2] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M1_PM);
+                    fields[22, 3] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M2_PM);
+                    fields[22, 4] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M3_PM);
+                    fields[22, 5] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M4_PM);
+                    fields[22, 6] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M5_PM);
+                    fields[22, 7] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M6_PM);
+                    fields[22, 8] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M_KD);
 
-                    fields[22, 9] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M0_NM);
-                    fields[22, 10] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M1_NM);
-                    fields[22, 11] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M2_NM);
-                    fields[22, 12] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M3_NM);
-                    fields[22, 13] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M4_NM);
-                    fields[22, 14] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M5_NM);
-                    fields[22, 15] = FillNumeriusCell(objAnalysis.ShiftCounter_4_3_M6_NM);
+                    fields[22, 9] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M0_NM);
+                    fields[22, 10] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M1_NM);
+                    fields[22, 11] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M2_NM);
+                    fields[22, 12] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M3_NM);
+                    fields[22, 13] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M4_NM);
+                    fields[22, 14] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M5_NM);
+                    fields[22, 15] = FillNumericCell(objAnalysis.ShiftCounter_4_3_M6_NM);
 
-                    fields[24, 1] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M0_PM);
-                    fields[24, 2] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M1_PM);
-                    fields[24, 3] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M2_PM);
-                    fields[24, 4] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M3_PM);
-                    fields[24, 5] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M4_PM);
-                    fields[24, 6] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M5_PM);
-                    fields[24, 7] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M6_PM);
-                    fields[24, 8] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M_KD);
+                    fields[24, 1] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M0_PM);
+                    fields[24, 2] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M1_PM);
+                    fields[24, 3] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M2_PM);
+                    fields[24, 4] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M3_PM);
+                    fields[24, 5] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M4_PM);
+                    fields[24, 6] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M5_PM);
+                    fields[24, 7] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M6_PM);
+                    fields[24, 8] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M_KD);
 
-                    fields[24, 9] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M0_NM);
-                    fields[24, 10] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M1_NM);
-                    fields[24, 11] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M2_NM);
-                    fields[24, 12] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M3_NM);
-                    fields[24, 13] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M4_NM);
-                    fields[24, 14] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M5_NM);
-                    fields[24, 15] = FillCoubleCell(objAnalysis.ShiftPressureCurve_3_2_M6_NM);
+                    fields[24, 9] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M0_NM);
+                    fields[24, 10] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M1_NM);
+                    fields[24, 11] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M2_NM);
+                    fields[24, 12] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M3_NM);
+                    fields[24, 13] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M4_NM);
+                    fields[24, 14] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M5_NM);
+                    fields[24, 15] = FillDoubleCell(objAnalysis.ShiftPressureCurve_3_2_M6_NM);
                 
-                    fields[25, 1] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M0_PM);
-                    fields[25, 2] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M1_PM);
-                    fields[25, 3] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M2_PM);
-                    fields[25, 4] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M3_PM);
-                    fields[25, 5] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M4_PM);
-                    fields[25, 6] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M5_PM);
-                    fields[25, 7] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M6_PM);
-                    fields[25, 8] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M_KD);
+                    fields[25, 1] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M0_PM);
+                    fields[25, 2] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M1_PM);
+                    fields[25, 3] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M2_PM);
+                    fields[25, 4] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M3_PM);
+                    fields[25, 5] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M4_PM);
+                    fields[25, 6] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M5_PM);
+                    fields[25, 7] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M6_PM);
+                    fields[25, 8] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M_KD);
 
-                    fields[25, 9] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M0_NM);
-                    fields[25, 10] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M1_NM);
-                    fields[25, 11] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M2_NM);
-                    fields[25, 12] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M3_NM);
-                    fields[25, 13] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M4_NM);
-                    fields[25, 14] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M5_NM);
-                    fields[25, 15] = FillCoubleCell(objAnalysis.ShiftPressureCurve_4_3_M6_NM);
+                    fields[25, 9] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M0_NM);
+                    fields[25, 10] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M1_NM);
+                    fields[25, 11] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M2_NM);
+                    fields[25, 12] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M3_NM);
+                    fields[25, 13] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M4_NM);
+                    fields[25, 14] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M5_NM);
+                    fields[25, 15] = FillDoubleCell(objAnalysis.ShiftPressureCurve_4_3_M6_NM);
                 
                     // The brake rows use eight slots, M0 to M7, in columns 1 to 8. Their columns 9
                     // to 15 are never assigned, so they keep the default field apart from the
@@ -787,26 +787,26 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                     fields[33, 7] = FillPressureCell(objAnalysis.Brake_PR_M6);
                     fields[33, 8] = FillPressureCell(objAnalysis.Brake_PR_M7);
 
-                    fields[35, 1] = FillNumeriusCell(objAnalysis.BrakeCounter_M0);
-                    fields[35, 2] = FillNumeriusCell(objAnalysis.BrakeCounter_M1);
-                    fields[35, 3] = FillNumeriusCell(objAnalysis.BrakeCounter_M2);
-                    fields[35, 4] = FillNumeriusCell(objAnalysis.BrakeCounter_M3);
-                    fields[35, 5] = FillNumeriusCell(objAnalysis.BrakeCounter_M4);
-                    fields[35, 6] = FillNumeriusCell(objAnalysis.BrakeCounter_M5);
-                    fields[35, 7] = FillNumeriusCell(objAnalysis.BrakeCounter_M6);
-                    fields[35, 8] = FillNumeriusCell(objAnalysis.BrakeCounter_M7);
+                    fields[35, 1] = FillNumericCell(objAnalysis.BrakeCounter_M0);
+                    fields[35, 2] = FillNumericCell(objAnalysis.BrakeCounter_M1);
+                    fields[35, 3] = FillNumericCell(objAnalysis.BrakeCounter_M2);
+                    fields[35, 4] = FillNumericCell(objAnalysis.BrakeCounter_M3);
+                    fields[35, 5] = FillNumericCell(objAnalysis.BrakeCounter_M4);
+                    fields[35, 6] = FillNumericCell(objAnalysis.BrakeCounter_M5);
+                    fields[35, 7] = FillNumericCell(objAnalysis.BrakeCounter_M6);
+                    fields[35, 8] = FillNumericCell(objAnalysis.BrakeCounter_M7);
 
-                    fields[40, 1] = FillCoubleCell(objAnalysis.TransmissionSlip_GearRetarder);
-                    fields[40, 2] = FillCoubleCell(objAnalysis.TransmissionSlip_Gear1);
+                    fields[40, 1] = FillDoubleCell(objAnalysis.TransmissionSlip_GearRetarder);
+                    fields[40, 2] = FillDoubleCell(objAnalysis.TransmissionSlip_Gear1);
                     // Columns 3 to 5 of the slip row always show a literal 0, and their headings
                     // in row 39 are set to empty strings, so the column layout lines up with the
                     // eight-column brake block above.
-                    fields[40, 3] = FillCoubleCell(0);
-                    fields[40, 4] = FillCoubleCell(0);
-                    fields[40, 5] = FillCoubleCell(0);
-                    fields[40, 6] = FillCoubleCell(objAnalysis.TransmissionSlip_Gear2);
-                    fields[40, 7] = FillCoubleCell(objAnalysis.TransmissionSlip_Gear3);
-                    fields[40, 8] = FillCoubleCell(objAnalysis.TransmissionSlip_Gear4);
+                    fields[40, 3] = FillDoubleCell(0);
+                    fields[40, 4] = FillDoubleCell(0);
+                    fields[40, 5] = FillDoubleCell(0);
+                    fields[40, 6] = FillDoubleCell(objAnalysis.TransmissionSlip_Gear2);
+                    fields[40, 7] = FillDoubleCell(objAnalysis.TransmissionSlip_Gear3);
+                    fields[40, 8] = FillDoubleCell(objAnalysis.TransmissionSlip_Gear4);
 
 					// Set the description
 					fields[0, 0].value = objXmlReader.GetLanguageNode("AdaptionData", "ID_008010", "???");
@@ -1022,7 +1022,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 
 		// --------------------------------------------------------------------------------
 
-		private HtmlTabField FillNumeriusCell(int value)
+		private HtmlTabField FillNumericCell(int value)
 		{
 			HtmlTabField field = new HtmlTabField();
 
@@ -1043,7 +1043,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
 		/// decimal count. The double is printed with the current culture's default format, so the
 		/// number of decimals varies with the value.
 		/// </summary>
-		private HtmlTabField FillCoubleCell(double value)
+		private HtmlTabField FillDoubleCell(double value)
 		{
 			HtmlTabField field = new HtmlTabField();
 
