@@ -214,7 +214,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             {
                 for (i = 0; i < (iCellCnt - 3); i++)
                 {
-                    dTempCalcStopTimes = (double)TempStoptimeVal[i, v];
+                    dTempCalcStopTimes = TempStoptimeVal[i, v];
 
                     // Result columns 5 to 9 are fractions of the grand total. They are shown as
                     // percentages and shifted by 2, so result column 5 lands in table column 8,
@@ -223,7 +223,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     if (i >= 5)
                     {
                         dTempCalcStopTimes = dTempCalcStopTimes * 100.0;
-                        sTempOutString = System.Math.Round((double)(dTempCalcStopTimes), 2) + "%";
+                        sTempOutString = System.Math.Round(dTempCalcStopTimes, 2) + "%";
                         // Replaces a decimal comma so that a comma culture still shows a point.
                         sTempOutString = sTempOutString.Replace(',', '.');
                         iTempValueDigits = 2;
@@ -379,7 +379,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     n.Name = "";
                     // The share is rounded to a whole percent. Slices below 0.5 % round to 0 and
                     // are left out, as are NaN values.
-                    dTempData = System.Math.Round((double)(StopTimesData[i, y] * 100));
+                    dTempData = System.Math.Round(StopTimesData[i, y] * 100);
 
                     if (dTempData > 0)
                     {

@@ -1331,7 +1331,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                 {
                     minorTabPages = new string[iNrOfEventsBuffer];
 
-                    for (int iCounter2 = 1; iCounter2 <= (int)iNrOfEventsBuffer; iCounter2++)
+                    for (int iCounter2 = 1; iCounter2 <= iNrOfEventsBuffer; iCounter2++)
                     {
                         List<HTMLTabPage> tabs = new List<VALLAREX.BasisApplicationLayer.IO.HTML.HTMLTabPage>();
 

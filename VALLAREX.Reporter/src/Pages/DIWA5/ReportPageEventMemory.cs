@@ -2631,9 +2631,9 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 // sek minutes and zeit seconds. Example: 37250 gives 3725 s, then 62 and 1, then
                 // 2, then 5, so the output is "01 : 02 : 05".
                 zeit = (long)(value/10);
-                sek = (long)(zeit / 60);
-                min = (long)(sek / 60);
-                sek = (long)(sek - min*60);
+                sek = zeit / 60;
+                min = sek / 60;
+                sek = sek - min*60;
                 zeit = zeit - min*60*60 - sek*60;
 
                 string strverlauf;

@@ -175,8 +175,8 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                                     // second time on the same data object would convert the value
                                     // again. The error sentinel is passed as the converter's error
                                     // value so the checks below still match it.
-                                    HistoryItem.MileageProduct = (int)VALLAREX.BasisApplicationLayer.Converter.Converter.UnitTransformations.MileageSI2US(HistoryItem.MileageProduct, (int)VALLAREX.BasisApplicationLayer.Defines.Constants.i32Error);
-                                    HistoryItem.MileageVehicle = (int)VALLAREX.BasisApplicationLayer.Converter.Converter.UnitTransformations.MileageSI2US(HistoryItem.MileageVehicle, (int)VALLAREX.BasisApplicationLayer.Defines.Constants.i32Error);
+                                    HistoryItem.MileageProduct = (int)VALLAREX.BasisApplicationLayer.Converter.Converter.UnitTransformations.MileageSI2US(HistoryItem.MileageProduct, VALLAREX.BasisApplicationLayer.Defines.Constants.i32Error);
+                                    HistoryItem.MileageVehicle = (int)VALLAREX.BasisApplicationLayer.Converter.Converter.UnitTransformations.MileageSI2US(HistoryItem.MileageVehicle, VALLAREX.BasisApplicationLayer.Defines.Constants.i32Error);
                                 }
 
                                 // Both the error and not-available sentinels leave the "------"

@@ -111,7 +111,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                         element = new dotnetCHARTING.WinForms.Element();
                         // The value is divided by 1000 and rounded to a whole number, e.g. 12600
                         // becomes 13 and 400 becomes 0.
-                        element.YValue = Math.Round((double) (((double) Xcollect[pieIndex, 1]) / 1000.0));
+                        element.YValue = Math.Round(Xcollect[pieIndex, 1] / 1000.0);
                         // Slices that round to zero are left out, so they get neither a slice nor
                         // a label.
                         if (element.YValue != 0.0)
@@ -156,10 +156,10 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                         colorGroup = Datafield.Charting.Pie.Pie[groupIndex].color;
                         color = this.GetColor(Datafield.Charting.Pie.Pie[groupIndex].start, Datafield.Charting.Pie.Pie[groupIndex].end, groupedIndex, colorGroup);
                         groupElement.Name = Legendarray[groupedIndex];
-                        groupElement.YValue = Math.Round((double) (((double) Xcollect[groupedIndex, 1]) / 1000.0));
+                        groupElement.YValue = Math.Round(Xcollect[groupedIndex, 1] / 1000.0);
                         groupElement.Color = color;
                         pieElement.Name = Legendarray[groupedIndex];
-                        pieElement.YValue = Math.Round((double) (((double) Xcollect[groupedIndex, 1]) / 1000.0));
+                        pieElement.YValue = Math.Round(Xcollect[groupedIndex, 1] / 1000.0);
                         if ((groupedIndex >= Datafield.Charting.Pie.Pie[groupIndex].start) & (groupedIndex <= Datafield.Charting.Pie.Pie[groupIndex].end))
                         {
                             if (groupElement.YValue != 0.0)

@@ -99,7 +99,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							// turns only that cell into "n.a." and leaves the rest of the table
 							// readable.
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[0].DataIsValid)
-								htmlTab[1,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[0].Value).ToString();
+								htmlTab[1,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[0].Value.ToString();
 							else
 								htmlTab[1,2].value = strNotAvailable;
 							htmlTab[1,3].value = strUnitNone;
@@ -259,7 +259,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[2,0].value = "2";
 							htmlTab[2,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCode", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[46].DataIsValid)
-								htmlTab[2,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value).ToString("X");
+								htmlTab[2,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[46].Value.ToString("X");
 							else
 								htmlTab[2,2].value = strNotAvailable;
 							htmlTab[2,3].value = "Hex";
@@ -267,7 +267,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[3,0].value = "3";
 							htmlTab[3,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetCodeSR", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[47].DataIsValid)
-								htmlTab[3,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value).ToString("X");
+								htmlTab[3,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[47].Value.ToString("X");
 							else
 								htmlTab[3,2].value = strNotAvailable;
 							htmlTab[3,3].value = "Hex";
@@ -275,7 +275,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[4,0].value = "4";
 							htmlTab[4,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetGang", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[48].DataIsValid)
-								htmlTab[4,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[48].Value).ToString();
+								htmlTab[4,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[48].Value.ToString();
 							else
 								htmlTab[4,2].value = strNotAvailable;
 							// Rows 4 to 7 print integer values with the dimensionless unit.
@@ -284,7 +284,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[5,0].value = "5";
 							htmlTab[5,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetNaechsterGang", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[49].DataIsValid)
-								htmlTab[5,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[49].Value).ToString();
+								htmlTab[5,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[49].Value.ToString();
 							else
 								htmlTab[5,2].value = strNotAvailable;
 							htmlTab[5,3].value = strUnitNone;
@@ -292,7 +292,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[6,0].value = "6";
 							htmlTab[6,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetLastgeber", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[50].DataIsValid)
-								htmlTab[6,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[50].Value).ToString();
+								htmlTab[6,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[50].Value.ToString();
 							else
 								htmlTab[6,2].value = strNotAvailable;
 							htmlTab[6,3].value = strUnitNone;
@@ -300,7 +300,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[7,0].value = "7";
 							htmlTab[7,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetRetarderstufe", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[51].DataIsValid)
-								htmlTab[7,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[51].Value).ToString();
+								htmlTab[7,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[51].Value.ToString();
 							else
 								htmlTab[7,2].value = strNotAvailable;
 							htmlTab[7,3].value = strUnitNone;
@@ -308,7 +308,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[8,0].value = "8";
 							htmlTab[8,1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID38", "Item", "resetAbtriebsfrequenz", "???");
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[52].DataIsValid)
-								htmlTab[8,2].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[52].Value).ToString();
+								htmlTab[8,2].value = dataObject.RuntimeData.E200RuntimeData.DataFields[52].Value.ToString();
 							else
 								htmlTab[8,2].value = strNotAvailable;
 							// The last row carries "Hz" as its unit. The value itself is printed
@@ -436,14 +436,14 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[1, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID00", "Item", "B1", "???");
 							htmlTab[1, 2].value = "OK";
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[3].DataIsValid)
-								htmlTab[1, 3].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[3].Value).ToString();
+								htmlTab[1, 3].value = dataObject.RuntimeData.E200RuntimeData.DataFields[3].Value.ToString();
 							else
 								htmlTab[1, 3].value = strNotAvailable;
 
 							htmlTab[2, 0].value = "2";
 							htmlTab[2, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID00", "Item", "B2", "???");							
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[69].DataIsValid)
-								htmlTab[2, 3].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[69].Value).ToString();
+								htmlTab[2, 3].value = dataObject.RuntimeData.E200RuntimeData.DataFields[69].Value.ToString();
 							else
 								htmlTab[2, 3].value = strNotAvailable;
 							
@@ -455,7 +455,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[3, 0].value = "3";
 							htmlTab[3, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID00", "Item", "B3", "???");							
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[85].DataIsValid)
-								htmlTab[3, 3].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[85].Value).ToString();
+								htmlTab[3, 3].value = dataObject.RuntimeData.E200RuntimeData.DataFields[85].Value.ToString();
 							else
 								htmlTab[3, 3].value = strNotAvailable;
 							
@@ -467,7 +467,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 							htmlTab[4, 0].value = "3";
 							htmlTab[4, 1].value = xmlTextaccessBDaxels.GetLanguageNodeBD200("BDdata", "ID00", "Item", "B4", "???");							
 							if(dataObject.RuntimeData.E200RuntimeData.DataFields[101].DataIsValid)
-								htmlTab[4, 3].value = ((Int32)dataObject.RuntimeData.E200RuntimeData.DataFields[101].Value).ToString();
+								htmlTab[4, 3].value = dataObject.RuntimeData.E200RuntimeData.DataFields[101].Value.ToString();
 							else
 								htmlTab[4, 3].value = strNotAvailable;
 							

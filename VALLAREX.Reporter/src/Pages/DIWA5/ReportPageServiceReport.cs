@@ -862,9 +862,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
    {
     // crate new element for series
     dotnetCHARTING.WinForms.Element myElement = new dotnetCHARTING.WinForms.Element();
-    // The explicit cast means each legend entry must be a string at runtime. Anything else throws,
-    // and the caller's catch replaces the overview table with the error message.
-    myElement.Name = (String)dataObject.ServiceClassification.SpeedProfilRating.FourthGearLegend[i];
+    myElement.Name = dataObject.ServiceClassification.SpeedProfilRating.FourthGearLegend[i];
     myElement.YValue = dataObject.ServiceClassification.SpeedProfilRating.SpeedCurve[i];
     myElement.XValue = i;
     // add element to first serie
