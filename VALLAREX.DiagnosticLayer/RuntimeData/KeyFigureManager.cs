@@ -7,6 +7,7 @@ using VALLAREX.BasisApplicationLayer.Settings;
 using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
+using VALLAREX.DiagnosticLayer.ZenririxDiagnostics;
 using BasisConverter = VALLAREX.BasisApplicationLayer.Converter.Converter;
 
 namespace VALLAREX.DiagnosticLayer.RuntimeData
@@ -109,40 +110,40 @@ namespace VALLAREX.DiagnosticLayer.RuntimeData
             Func<int, int, double> sum = (first, last) => { double total = 0; for (int id = first; id <= last; id++) total += value(id); return total; };
             DIWAKeyData objData = objKeyFigures.E200keyData;
 
-            double hours = value(1) / 3600;
-            double driveHours = (value(1) - value(2)) / 3600;
-            double km = axle > 0 ? value(4) * 2 * Math.PI * dynamicTyreRadius / 1000 / (axle / 1000.0) / 1000 : double.NaN;
-            double gearTime = sum(6, 9);
-            double shifts = sum(14, 16);
-            double temperatureTime = sum(32, 43), temperatureSum = 0;
-            for (int id = 32; id <= 43; id++)
+            double hours = value(ID32Fields.BetriebsZeit) / 3600;
+            double driveHours = (value(ID32Fields.BetriebsZeit) - value(ID32Fields.Standzeit)) / 3600;
+            double km = axle > 0 ? value(ID32Fields.AnzahlNGA) * 2 * Math.PI * dynamicTyreRadius / 1000 / (axle / 1000.0) / 1000 : double.NaN;
+            double gearTime = sum(TimeAfterSwitch.ZeitErsterGang, TimeAfterSwitch.ZeitVierterGang);
+            double shifts = sum(ModuleSwitchFields.AnzahlSchalt1To2, ModuleSwitchFields.AnzahlSchalt3To4);
+            double temperatureTime = sum(TemperatureFields.ZeitOelTempKleiner_50, TemperatureFields.ZeitOelTempAb150), temperatureSum = 0;
+            for (int id = TemperatureFields.ZeitOelTempKleiner_50; id <= TemperatureFields.ZeitOelTempAb150; id++)
             {
-                temperatureSum += value(id) * (45 + 10 * (id - 32));
+                temperatureSum += value(id) * (45 + 10 * (id - TemperatureFields.ZeitOelTempKleiner_50));
             }//for
 
-            SetFigure(objData, "TotalTime", value(1), 1, Kind.Time);
+            SetFigure(objData, "TotalTime", value(ID32Fields.BetriebsZeit), 1, Kind.Time);
             SetFigure(objData, "TotalMileage", km, 10, Kind.Distance);
             for (int gear = 1; gear <= 4; gear++)
             {
-                SetFigure(objData, "Mileage" + gear + "Gear", km * value(5 + gear) / gearTime, 10, Kind.Distance);
-                SetFigure(objData, "PartOfDriveTime" + gear + "Gear", 100 * value(5 + gear) / gearTime, 10, Kind.Percent);
+                SetFigure(objData, "Mileage" + gear + "Gear", km * value(TimeAfterSwitch.ZeitEKAbschaltung + gear) / gearTime, 10, Kind.Distance);
+                SetFigure(objData, "PartOfDriveTime" + gear + "Gear", 100 * value(TimeAfterSwitch.ZeitEKAbschaltung + gear) / gearTime, 10, Kind.Percent);
             }//for
-            SetFigure(objData, "NumOfStopsPerKm", value(13) / km, 10, Kind.PerDistance);
-            SetFigure(objData, "NumOfBrakingsPerKm", sum(53, 58) / km, 10, Kind.PerDistance);
+            SetFigure(objData, "NumOfStopsPerKm", value(ModuleSwitchFields.AnzahlSchaltEKABTo1) / km, 10, Kind.PerDistance);
+            SetFigure(objData, "NumOfBrakingsPerKm", sum(ModuleBrakingFields.AnzahlBremse1G, ModuleBrakingFields.AnzahlBremseFBAUS) / km, 10, Kind.PerDistance);
             SetFigure(objData, "NumOfShiftingsPerKm", shifts / km, 10, Kind.PerDistance);
             SetFigure(objData, "RatioDriveToStandstillTime", 100 * driveHours / hours, 10, Kind.Percent);
             SetFigure(objData, "AverageSpeedWithStops", km / hours, 10, Kind.Speed);
             SetFigure(objData, "AverageSpeedWithoutStops", km / driveHours, 10, Kind.Speed);
             SetFigure(objData, "AverageTemperatureTransOil", temperatureSum / temperatureTime, 10, Kind.Temperature);
             SetFigure(objData, "NumOfGearShifts", shifts, 1, Kind.Count);
-            SetFigure(objData, "NumOfGearShifts1_2", value(14), 1, Kind.Count);
-            SetFigure(objData, "NumOfGearShifts2_3", value(15), 1, Kind.Count);
-            SetFigure(objData, "NumOfGearShifts3_4", value(16), 1, Kind.Count);
+            SetFigure(objData, "NumOfGearShifts1_2", value(ModuleSwitchFields.AnzahlSchalt1To2), 1, Kind.Count);
+            SetFigure(objData, "NumOfGearShifts2_3", value(ModuleSwitchFields.AnzahlSchalt2To3), 1, Kind.Count);
+            SetFigure(objData, "NumOfGearShifts3_4", value(ModuleSwitchFields.AnzahlSchalt3To4), 1, Kind.Count);
             SetFigure(objData, "NumOfGearShiftsPerHour", shifts / driveHours, 10, Kind.PerHour);
             // The pages show these two beside their own units "*1000" and "mm".
             SetFigure(objData, "HeaderParameterAxisCorrectionValue", axle, 1, Kind.Count);
             SetFigure(objData, "HeaderParameterDynamicTireRadius", dynamicTyreRadius, 1, Kind.Count);
-            objData.RuntimeVersion = (int)value(0);
+            objData.RuntimeVersion = (int)value(ID32Fields.Version);
             objData.DataIsValid = true;
             return objKeyFigures;
         }//GetDIWAKeyFigures

@@ -1432,7 +1432,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 AllEvents[i].EventCode = (((int)AllEventsArray[i, 2]) * 256 + ((int)AllEventsArray[i, 3])).ToString("X6");
                 // Times at or above int.MaxValue are treated as not available and drawn as 0. This
                 // also keeps Convert.ToInt32 from overflowing.
-                if (AllEventsArray[i, 8] < 2147483647)
+                if (AllEventsArray[i, 8] < Int32.MaxValue)
                 {
                     AllEvents[i].FirstOccurenceToRead = Convert.ToInt32(AllEventsArray[i, 8]);
                 }
@@ -1440,7 +1440,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 {
                     AllEvents[i].FirstOccurenceToRead = 0;
                 }
-                if (AllEventsArray[i, 9] < 2147483647)
+                if (AllEventsArray[i, 9] < Int32.MaxValue)
                 {
                     AllEvents[i].LastDisappearanceToRead = Convert.ToInt32(AllEventsArray[i, 9]);
                 }
@@ -2063,7 +2063,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
             // Values at or above int.MaxValue count as not available and keep the "-- : -- : --"
             // text.
-            if (sec < 2147483647)
+            if (sec < Int32.MaxValue)
             {
                 UInt32 seconds = 0;
                 // The time is split into hours, minutes and seconds; for example 3725 s gives 62
@@ -2167,7 +2167,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
             // Mileage is stored in metres. Values at or above int.MaxValue show "----" with the
             // unit.
-            if (milage < 2147483647)
+            if (milage < Int32.MaxValue)
             {
                 if (StrUnit == Units.SI)
                 {
@@ -2222,7 +2222,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
         {
             // Values of 96 and above count as active, and everything below as not active. IsActive
             // and GetActiveImageString use the same threshold.
-            if (EventState < 96)
+            if (EventState < (uint)EventStates.ACTIV)
             {
                 return objXmlReader.GetLanguageNode("EventMemory", "ID_000046", "???");
             }
@@ -2290,7 +2290,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
             {
                 string strTemp = "";
 
-                if (aktive >= 96)
+                if (aktive >= (uint)EventStates.ACTIV)
                 {
                     strTemp = ResourceReportFilenames.FilenameImageAktiveTrue;
                 }
@@ -2675,17 +2675,17 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 // picture. 254 is a fault, and 255 and any other value are not available.
                 switch (mvstate)
                 {
-                    case 0:
+                    case (uint)MVStates.OFF:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _OFF) + "' alt='OFF'> OFF";
-                    case 1:
+                    case (uint)MVStates.ON:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _ON) + "' alt='ON'> ON";
-                    case 2:
+                    case (uint)MVStates.Control:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _Controlled) + "' alt='Controlled'> Controlled";
-                    case 3:
+                    case (uint)MVStates.Trigger:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _Trigger) + "' alt='Triggered'> Triggered";
-                    case 254:
+                    case (uint)MVStates.Fault:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _Fault) + "' alt='Fault'> Fault";
-                    case 255:
+                    case (uint)MVStates.NotAvailable:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _NA1) + "' alt='Not available'> Not available";
                     default:
                         return "<img src='File:///" + Path.Combine(strPathHTMLImages, _NA2) + "' alt='Not available'> Not available";
@@ -2708,7 +2708,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
 
             // Values at or above int.MaxValue keep the blank text. The seconds are scaled by 10
             // because GetTimeString expects tenths.
-            if (sec < 2147483647)
+            if (sec < Int32.MaxValue)
             {
                 strResult = GetTimeString((int)sec * 10);
 
@@ -2807,7 +2807,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
         /// <param name="Activevalue">If the Event is active.</param>
         private bool IsActive(UInt32 Activevalue)
         {
-            if (Activevalue >= 96)
+            if (Activevalue >= (uint)EventStates.ACTIV)
             {
                 return true;
             }

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using VALLAREX.BasisApplicationLayer;
 using VALLAREX.BasisApplicationLayer.Defines;
+using VALLAREX.DiagnosticLayer.Defines;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 
 
@@ -679,7 +680,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
         /// </summary>
         private string GetEventStateString(uint EventState)
         {
-            if (EventState < 96)
+            if (EventState < (uint)EventStates.ACTIV)
             {
                 return objXmlReader.GetLanguageNode("EventMemory", "ID_000046", "???"); //Event was passive in the Event memory
             }
@@ -739,7 +740,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
             {
                 string ImageFile = "";
 
-                if (aktive >= 96)
+                if (aktive >= (int)EventStates.ACTIV)
                 {
                     ImageFile = ResourceReportFilenames.FilenameImageAktiveTrue;
                 }

@@ -1521,7 +1521,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				DataForHistogramm[i].EventCode = (((int)this.AllEventsArray[i, 2] * 256) + (int)this.AllEventsArray[i, 3]).ToString("X6");
 				// Values at or above int.MaxValue cannot pass through Convert.ToInt32, so they are
 				// treated as not available and drawn as 0.
-				if (this.AllEventsArray[i, 8] < 2147483647u)
+				if (this.AllEventsArray[i, 8] < Int32.MaxValue)
 				{
 					DataForHistogramm[i].FirstOccurenceToRead = Convert.ToInt32(this.AllEventsArray[i, 8]);
 				}
@@ -1529,7 +1529,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				{
 					DataForHistogramm[i].FirstOccurenceToRead = 0;
 				}
-				if (this.AllEventsArray[i, 9] < 2147483647u)
+				if (this.AllEventsArray[i, 9] < Int32.MaxValue)
 				{
 					DataForHistogramm[i].LastDisappearanceToRead = Convert.ToInt32(this.AllEventsArray[i, 9]);
 				}
@@ -1538,7 +1538,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					DataForHistogramm[i].LastDisappearanceToRead = 0;
 				}
 
-				DataForHistogramm[i].OccurenceCounter = this.AllEventsArray[i, 7] < 2147483647u ? Convert.ToInt32(this.AllEventsArray[i, 7]) : 0;
+				DataForHistogramm[i].OccurenceCounter = this.AllEventsArray[i, 7] < Int32.MaxValue ? Convert.ToInt32(this.AllEventsArray[i, 7]) : 0;
 				DataForHistogramm[i].Highlight = false;
 				string eventCodeHex = ((int)EventsArray[EventNr, 2] * 256 + (int)EventsArray[EventNr, 3]).ToString("X6");
 				if (eventCodeHex == ((int)this.AllEventsArray[i, 2] * 256 + (int)this.AllEventsArray[i, 3]).ToString("X6"))
@@ -1547,7 +1547,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				}
 			}
 
-			DataForRelativeTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < 2147483647u ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
+			DataForRelativeTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 			DataForRelativeTimeFlagsImage.T1 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 10]);
 			DataForRelativeTimeFlagsImage.T2 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 11]);
 			DataForRelativeTimeFlagsImage.T3 = this.GetPictureRelativeTimeString(EventsArray[EventNr, 8]);
@@ -1555,7 +1555,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 			// Same activity threshold as the state text: column 1 at or above 96.
 			DataForRelativeTimeFlagsImage.IsActive = IsActive(EventsArray[EventNr, 1]);
 
-			DataForAbsoluteTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < 2147483647u ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
+			DataForAbsoluteTimeFlagsImage.OccurenceCounter = EventsArray[EventNr, 7] < Int32.MaxValue ? Convert.ToInt32(EventsArray[EventNr, 7]) : 0;
 			DataForAbsoluteTimeFlagsImage.T1 = this.GetPictureAbsoluteTimeString(EventsArray[EventNr, 41], EventsArray[EventNr, 40], EventsArray[EventNr, 39]);
 			DataForAbsoluteTimeFlagsImage.T2 = this.GetPictureAbsoluteTimeString(EventsArray[EventNr, 47], EventsArray[EventNr, 46], EventsArray[EventNr, 45]);
 			DataForAbsoluteTimeFlagsImage.D1 = this.GetPictureAbsoluteDateString(EventsArray[EventNr, 44], EventsArray[EventNr, 43], EventsArray[EventNr, 42]);
@@ -2007,7 +2007,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 			// Values at or above int.MaxValue are treated as not available and keep the dashed
 			// placeholder. Example: 3725 s gives tmin 62 and thour 1, then tmin 2 and tsec 3725 -
 			// 120 - 3600 = 5, so the output is "01 : 02 : 05".
-			if (sec < 2147483647u)
+			if (sec < Int32.MaxValue)
 			{
 				uint tsec = 0;
 				uint tmin = sec / 60;
@@ -2031,7 +2031,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 			Units unit = this.objSettingsManager.AllSettings.ApplicationSets.Unit;
 
-			if (milage < 2147483647u)
+			if (milage < Int32.MaxValue)
 			{
 				// Mileage is divided by 1000 for km and mi output and printed raw for the Metrics
 				// unit. Values at or above int.MaxValue show a dashed placeholder in the chosen
@@ -2069,7 +2069,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 		{
 			// Column 1 at or above 96 counts as active, the same threshold used by IsActive and
 			// GetActiveImageString.
-			if(EventState < 96)
+			if(EventState < (uint)EventStates.ACTIV)
 			{
 				return this.objXmlReader.GetLanguageNode("EventMemory", "ID_000046", "???");
 			}
@@ -2136,7 +2136,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				aktive != VALLAREX.BasisApplicationLayer.Defines.Constants.Ui32Error)
 			{
 				string returnAktivestring = "";
-				if (aktive >= 96)
+				if (aktive >= (uint)EventStates.ACTIV)
 				{
 					returnAktivestring = ResourceReportFilenames.FilenameImageAktiveTrue;
 				}
@@ -2489,23 +2489,23 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 				// instead.
 				switch (mvstate)
 				{
-					case 0:
+					case (uint)MVStates.OFF:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandAus) + "' alt='OFF'> OFF";
 
 
-					case 1:
+					case (uint)MVStates.ON:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandAn) + "' alt='ON'> ON";
 
-					case 2:
+					case (uint)MVStates.Control:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandGesteuert) + "' alt='Controlled'> Controlled";
 
-					case 3:
+					case (uint)MVStates.Trigger:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandAngesteuert) + "' alt='Triggered'> Triggered";
 
-					case 254:
+					case (uint)MVStates.Fault:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandfehler) + "' alt='Fault'> Fault";
 
-					case 255:
+					case (uint)MVStates.NotAvailable:
 						return "<img src='File:///" + Path.Combine(strPathHTMLImages, imageZustandNAEin) + "' alt='Not available'> Not available";
 
 					default:
@@ -2523,7 +2523,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 		{
 			string returnString = "__ : __ :  __";
 
-			if (sec < 2147483647u)
+			if (sec < Int32.MaxValue)
 			{
 				// GetTimeString expects tenths of a second, so the seconds value is scaled by 10
 				// here.
@@ -2604,7 +2604,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 
 		private bool IsActive(uint Activevalue)
 		{
-			if (Activevalue >= 96)
+			if (Activevalue >= (uint)EventStates.ACTIV)
 			{
 				return true;
 			}

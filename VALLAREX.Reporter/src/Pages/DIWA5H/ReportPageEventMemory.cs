@@ -2691,7 +2691,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
         private Boolean IsActive(UInt32 Activevalue)
         {
             // 96 is the limit for an active event in the timing images.
-            if (Activevalue >= 96) return true;
+            if (Activevalue >= (uint)EventStates.ACTIV) return true;
             else return false;
         }
 

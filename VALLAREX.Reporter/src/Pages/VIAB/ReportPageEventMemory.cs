@@ -2058,7 +2058,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
         {
             // Event-state column values below 96 select ID_000046 and values of 96 or above select
             // ID_000045. IsActive and GetActiveImageString use the same threshold of 96.
-            if (EventState < 96) return objXmlReader.GetLanguageNode("EventMemory", "ID_000046", "???");
+            if (EventState < (uint)EventStates.ACTIV) return objXmlReader.GetLanguageNode("EventMemory", "ID_000046", "???");
             else return objXmlReader.GetLanguageNode("EventMemory", "ID_000045", "???");
         }
 
@@ -2096,7 +2096,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 string strReturn = "";
                 string filename = "";
 
-                if (aktive >= 96)
+                if (aktive >= (uint)EventStates.ACTIV)
                 {
                     filename = ResourceReportFilenames.FilenameImageAktiveTrue;
                 }
@@ -2395,27 +2395,27 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 // shows "not available".
                 switch (mvstate)
                 {
-                    case 0:
+                    case (uint)MVStates.OFF:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathOFF) + "' alt='OFF'> OFF");
                         }
-                    case 1:
+                    case (uint)MVStates.ON:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathON) + "' alt='ON'> ON");
                         }
-                    case 2:
+                    case (uint)MVStates.Control:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathControlled) + "' alt='Controlled'> Controlled");
                         }
-                    case 3:
+                    case (uint)MVStates.Trigger:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathTriggered) + "' alt='Triggered'> Triggered");
                         }
-                    case 254:
+                    case (uint)MVStates.Fault:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathFault) + "' alt='Fault'> Fault");
                         }
-                    case 255:
+                    case (uint)MVStates.NotAvailable:
                         {
                             return ("<img src='File:///" + Path.Combine(strPathHTMLImages, pathNA) + "' alt='Not available'> Not available");
                         }
@@ -2506,7 +2506,7 @@ namespace VALLAREX.Reporter.Pages.VIAB
 
         private bool IsActive(UInt32 Activevalue)
         {
-            if (Activevalue >= 96)
+            if (Activevalue >= (uint)EventStates.ACTIV)
             {
                 return true;
             }
