@@ -68,8 +68,7 @@ namespace VALLAREX.BasisApplicationLayer.Converter
             {
                 return "__ : __ : __";
             }//if
-            int hours = seconds / 3600;
-            return hours.ToString("D2") + " : " + (seconds / 60 % 60).ToString("D2") + " : " + (seconds % 60).ToString("D2");
+            return (seconds / 3600).ToString("D2") + " : " + (seconds / 60 % 60).ToString("D2") + " : " + (seconds % 60).ToString("D2");
         }//GetTimeString
 
         /// <summary>

@@ -9,8 +9,7 @@ namespace VALLAREXScanner
     {
         public static void Main(string[] args)
         {
-            string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
-            File.AppendAllText(Path.Combine(folder, "scanner.log"), string.Join(" ", args) + Environment.NewLine);
+            File.AppendAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "scanner.log"), string.Join(" ", args) + Environment.NewLine);
         }
     }
 }

@@ -60,8 +60,7 @@ namespace VALLAREX.Tests
                 Assert.Matches(">80 to 89 °C</td><td[^>]*>383 : 20 : 00</td><td[^>]*>28.40 %</td>", runtime);
                 Assert.All(new[] { "SORTvs.png", "SORTvt.png", "SORTts.png" }, image => Assert.True(File.Exists(Path.Combine(folder, "SORT", image)), image));
 
-                string ident = Page(folder, "Identification.htm");
-                Assert.Matches(">Hardware</td><td[^>]*>E200 HW 3.1</td><td[^>]*>H56.321.07</td><td[^>]*>16-0412-0173</td>", ident);
+                Assert.Matches(">Hardware</td><td[^>]*>E200 HW 3.1</td><td[^>]*>H56.321.07</td><td[^>]*>16-0412-0173</td>", Page(folder, "Identification.htm"));
                 Assert.Contains(">0.62</td>", Page(folder, "Adaption.htm"));
             });
         }

@@ -109,8 +109,7 @@ namespace VALLAREX.Tests
                     Assert.Contains("<frame src='Content.htm'", start);
                     string frame = Regex.Match(start, "<frame src='Overview.htm' name='(\\w+)'").Groups[1].Value;
                     Assert.Contains("<a href='" + pageLinked + "' target='" + frame + "'>", Page(folder, "Content.htm"));
-                    string user = Regex.Match(File.ReadAllText(file), "<User>(.*)</User>").Groups[1].Value;
-                    Assert.Contains(user, Page(folder, "Overview.htm").Replace("&nbsp;", " "));
+                    Assert.Contains(Regex.Match(File.ReadAllText(file), "<User>(.*)</User>").Groups[1].Value, Page(folder, "Overview.htm").Replace("&nbsp;", " "));
                     check(folder);
                 });
             }
