@@ -233,10 +233,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 // only the FileStream does not push out text still buffered in the StreamWriter.
                 objSWriter.Flush();
             }
-            catch (System.Exception)
-            {
-                throw;
-            }
             finally
             {
                 // The stream stays null if the FileStream constructor threw, so this check keeps
@@ -278,10 +274,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 objSWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objSWriter.Flush();
 
-            }
-            catch (System.Exception)
-            {
-                throw;
             }
             finally
             {
@@ -327,10 +319,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                 objSWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objSWriter.Flush();
 
-            }
-            catch (System.Exception)
-            {
-                throw;
             }
             finally
             {

@@ -229,8 +229,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 // Flushing before the finally block matters: only the FileStream is closed there,
                 // so data still in the StreamWriter buffer would otherwise be lost.
                 htmlWriter.Flush();
-            } catch (Exception) {
-                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();
@@ -263,8 +261,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 htmlWriter.WriteLine(HTMLWriter.TagBodyEnd());
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 htmlWriter.Flush();
-            } catch (Exception) {
-                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();
@@ -301,8 +297,6 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2 {
                 htmlWriter.WriteLine(OptionalEndBLock);
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 htmlWriter.Flush();
-            } catch (Exception) {
-                throw;
             } finally {
                 if (htmlFile != null) {
                     htmlFile.Close();

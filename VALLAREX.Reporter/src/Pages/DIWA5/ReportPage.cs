@@ -299,7 +299,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 objStreamWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objStreamWriter.Flush();
             }
-            catch (Exception) { throw; }
             finally
             {
                 // Closing the file stream releases the file handle even when writing fails part
@@ -359,8 +358,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 objStreamWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objStreamWriter.Flush();
             }
-            catch (Exception)
-            { throw; }
             finally
             {
                 if (aStream != null)
@@ -424,8 +421,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5
                 // Flush before the stream is closed so that the buffered text reaches the file.
                 objStreamWriter.Flush();
             }
-            catch (Exception)
-            { throw; }
             finally
             {
                 if (aStream != null)

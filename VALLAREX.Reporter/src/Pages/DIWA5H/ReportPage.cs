@@ -266,10 +266,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 // empty or cut off.
                 htmlWriter.Flush();
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 // Closing the stream here releases the file handle even when a write throws. Any
@@ -319,10 +315,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
 
                 htmlWriter.Flush();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
@@ -374,10 +366,6 @@ namespace VALLAREX.Reporter.Pages.DIWA5H
                 htmlWriter.WriteLine(HTMLWriter.TagHtmlEnde());
 
                 htmlWriter.Flush();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

@@ -135,10 +135,6 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
                 // would otherwise not reach the file.
                 objHTMLWriter.Flush();
             }
-            catch (Exception)
-            { 
-                throw;
-            }
             finally
             {
                 //Filestream immer sauber schließen
@@ -188,10 +184,6 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
                 objHTMLWriter.WriteLine(HTMLWriter.TagBodyEnd());
                 objHTMLWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objHTMLWriter.Flush();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
@@ -247,10 +239,6 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
 
                 objHTMLWriter.WriteLine(HTMLWriter.TagHtmlEnde());
                 objHTMLWriter.Flush();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

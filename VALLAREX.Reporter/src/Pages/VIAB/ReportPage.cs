@@ -215,10 +215,6 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 // or all of a short page, would be lost.
                 FileWriter.Flush();
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 if (FileStream != null)
@@ -260,10 +256,6 @@ namespace VALLAREX.Reporter.Pages.VIAB
                 FileWriter.WriteLine(HTMLWriter.TagHtmlEnde());
 
                 FileWriter.Flush();
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {
