@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.BasisApplicationLayer.Defines;
 using VALLAREX.DiagnosticLayer.ECUFile;
@@ -94,13 +95,7 @@ namespace VALLAREX.Reporter.Pages.DIWA3
                     // Create Stream for output
                     //----------------
                     // Each group adds a spacer and a header row, and at least 12 extra rows are kept.
-                    int iGroupCount = 0;
-                    for (int g = 0; g < dataObject.ServiceData.ServiceData.Count; g++)
-                    {
-                        if (g == 0 || dataObject.ServiceData.ServiceData[g].Group != dataObject.ServiceData.ServiceData[g - 1].Group) { iGroupCount++; }
-                    }
-
-                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * iGroupCount), 2];
+                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * dataObject.ServiceData.ServiceData.Select(S => S.Group).Distinct().Count()), 2];
 
                     int i = 0;
                     int iLastGroup = -1;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using VALLAREX.BasisApplicationLayer.IO.HTML;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
@@ -55,11 +56,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					
 					// Each group takes two extra rows, a spacer and a heading, so at least 12 spare
 					// rows are kept and more are added when there are more than six groups.
-					int iGroupCount = 0;
-					for (int g = 0; g < dataObject.ServiceData.ServiceData.Count; g++)
-						if (g == 0 || dataObject.ServiceData.ServiceData[g].Group != dataObject.ServiceData.ServiceData[g - 1].Group)
-							iGroupCount++;
-					HtmlTabField[,] ServiceTab = new VALLAREX.BasisApplicationLayer.IO.HTML.HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * iGroupCount),2];
+					HtmlTabField[,] ServiceTab = new VALLAREX.BasisApplicationLayer.IO.HTML.HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * dataObject.ServiceData.ServiceData.Select(S => S.Group).Distinct().Count()),2];
 					
 					int i = 0, iLastGroup = 0;
 					iLastGroup = -1;					

@@ -1,5 +1,6 @@
 namespace VALLAREX.Reporter.Pages.DIWA5H {
 	using System;
+	using System.Linq;
 	using VALLAREX.DiagnosticLayer.ECUFile;
 	using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 	using VALLAREX.BasisApplicationLayer.IO.HTML;
@@ -36,12 +37,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5H {
 					});
 					// Size is one row per item plus spare rows for group spacers and headings;
 					// each group adds two extra rows, so the spare rows grow with the group count.
-					int iGroupCount=0;
-					int iPrevGroup=-1;
-					foreach (ServiceDataValue S in dataObject.ServiceData.ServiceData) {
-						if (S.Group!=iPrevGroup) { iGroupCount++; iPrevGroup=S.Group; }
-					}
-					HtmlTabField[,] ServiceTab=new HtmlTabField[dataObject.ServiceData.ServiceData.Count+Math.Max(15,2*iGroupCount),2];
+					HtmlTabField[,] ServiceTab=new HtmlTabField[dataObject.ServiceData.ServiceData.Count+Math.Max(15,2*dataObject.ServiceData.ServiceData.Select(S=>S.Group).Distinct().Count()),2];
 
 					int i=0;
 					int iLastGroup=-1;

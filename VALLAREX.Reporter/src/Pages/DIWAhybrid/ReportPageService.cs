@@ -2,6 +2,7 @@
 
 using System;
 using System.IO;
+using System.Linq;
 using VALLAREX.DiagnosticLayer.ECUFile;
 using VALLAREX.DiagnosticLayer.ECUFile.SubClasses;
 using VALLAREX.BasisApplicationLayer.IO.XML;
@@ -81,16 +82,10 @@ namespace VALLAREX.Reporter.Pages.DIWAhybrid
                     }
                     );
 
-                    int iGroupCount = 0;
-                    for (int g = 0; g < dataObject.ServiceData.ServiceData.Count; g++)
-                    {
-                        if (g == 0 || dataObject.ServiceData.ServiceData[g].Group != dataObject.ServiceData.ServiceData[g - 1].Group) { iGroupCount++; }
-                    }
-
                     // The extra rows (at least 12) leave room for the spacer and header rows, two per group.
                     // Rows that are never filled stay default. Group 6 rows are skipped when
                     // access is missing but are still counted in the size.
-                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * iGroupCount), 2];
+                    HtmlTabField[,] ServiceTab = new HtmlTabField[dataObject.ServiceData.ServiceData.Count + Math.Max(12, 2 * dataObject.ServiceData.ServiceData.Select(S => S.Group).Distinct().Count()), 2];
 
                     int i = 0;
                     int iLastGroup = -1;
