@@ -109,6 +109,29 @@ namespace VALLAREX.Tests
             }, Invalid("RuntimeData", "SIDData", "AdaptionData", "DataSetData", "HistoryData"));
         }
 
+        /// <summary>
+        /// With the service report the first page that the settings select, the report opens on it.
+        /// </summary>
+        [Fact]
+        public void ServiceReportSelectedBeforeAnyOtherPageOpensTheReport()
+        {
+            File.Delete(Settings.FilenameSettings);
+            Settings settings = new Settings();
+            settings.AllSettings.ReportingSets.SelectedPages.Overview = false;
+            settings.AllSettings.ReportingSets.SelectedPages.Event = false;
+            settings.AllSettings.ReportingSets.SelectedPages.Service = false;
+            settings.SaveSettings();
+            try
+            {
+                CheckReport((report, worker, e) => report.CreateReport(Sample("DIWA5.ecu"), worker, e),
+                    folder => Assert.Contains("<frame src='ServiceReport.htm'", Page(folder, "start.htm")));
+            }
+            finally
+            {
+                File.Delete(Settings.FilenameSettings);
+            }
+        }
+
         [Fact]
         public void AdaptionValuesAreRatedAgainstTheLimitsAndWarningOffsetsOfTheSettings()
         {

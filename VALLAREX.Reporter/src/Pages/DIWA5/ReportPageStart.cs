@@ -137,9 +137,7 @@ namespace VALLAREX.Reporter.Pages.DIWA5
 					HTMLFrontpageFileWriter.WriteLine(HTMLWriter.TagFrame(ResourceReportFilenames.FilenamePageServiceData, Target.TargetIDWorkspace));	// Zuletzt anlegen wg. Reihenfolge!
 					break;
 					case ReportContentPages.PageDetailsServiceReportInfo:
-					// This case points the workspace at an image file name rather than an HTML
-					// page.
-					HTMLFrontpageFileWriter.WriteLine(HTMLWriter.TagFrame(ResourceReportFilenames.FilenameImagehlServiceReport, Target.TargetIDWorkspace));	// Zuletzt anlegen wg. Reihenfolge!
+					HTMLFrontpageFileWriter.WriteLine(HTMLWriter.TagFrame(ResourceReportFilenames.FilenamePageServiceReport, Target.TargetIDWorkspace));	// Zuletzt anlegen wg. Reihenfolge!
 					break;
 					case ReportContentPages.PageDetailsSoTi:
 					HTMLFrontpageFileWriter.WriteLine(HTMLWriter.TagFrame(ResourceReportFilenames.FilenamePageSORT, Target.TargetIDWorkspace));	// Zuletzt anlegen wg. Reihenfolge!
