@@ -57,6 +57,7 @@ namespace VALLAREX.Tests
 
                 string runtime = Page(folder, "RuntimeData.htm");
                 Assert.Matches(">Operating time</td><td[^>]*>1350 : 00 : 00</td>", runtime);
+                Assert.Matches(">Operating time at reset</td><td[^>]*>1349 : 15 : 00</td>", runtime);
                 Assert.Matches(">80 to 89 °C</td><td[^>]*>383 : 20 : 00</td><td[^>]*>28.40 %</td>", runtime);
                 Assert.All(new[] { "SORTvs.png", "SORTvt.png", "SORTts.png" }, image => Assert.True(File.Exists(Path.Combine(folder, "SORT", image)), image));
 

@@ -2327,6 +2327,10 @@ namespace VALLAREX.Reporter.Pages.DIWA3_E2
                     + HTMLWriter.Table(htmlTabFieldRuntimeContent32,
                     0, 0, 100, true).ToString();
 
+                    strHTMLCodeContent += "<br>" + strCommentContent38 + "<br>"
+                        + HTMLWriter.Table(htmlTabFieldRuntimeContent38,
+                        0, 0, 100, true).ToString();
+
                     strHTMLCodeContent += "<br>" + strCommentContent37 + "<br>"
                         + HTMLWriter.Table(htmlTabField37,
                         0, 0, 100, true).ToString();
