@@ -576,11 +576,11 @@ namespace VALLAREX.Reporter
       }
       else
       {
-        // If the dialog is cancelled, the path already in the text box is checked again. On this
-        // path only EDC15_X gives OK. Anything else returns idle with an empty name, which the
-        // caller shows as a blank box without saving.
+        // If the dialog is cancelled, the path already in the text box is checked again; a file
+        // that a pick takes as OK stays OK. Anything else returns idle with an empty name, which
+        // the caller shows as a blank box without saving.
         BDFileCheckResult test = CheckFile(Filename);
-        if (test.BDexist && (test.DiagObject == ProjectTyp.EDC15_X))
+        if (test.BDexist && (test.DiagObject == ProjectTyp.EDC15_X || test.DiagObject == ProjectTyp.DIWA_5 || test.DiagObject == ProjectTyp.EDC16CP39))
         {
           ret.FileState = ECUFileState.OK;
           ret.Filename = Filename;
@@ -595,6 +595,8 @@ namespace VALLAREX.Reporter
         ret.DiagObject = test.DiagObject;
         ret.Hardware = test.Hardware;
         ret.Software = test.Software;
+        ret.Time = test.Time;
+        ret.Date = test.Date;
         ret.RuntimeVersion = test.RuntimeVersion;
       }
 

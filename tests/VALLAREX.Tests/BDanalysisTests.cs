@@ -74,7 +74,8 @@ namespace VALLAREX.Tests
         /// Difference A-B as the runtime command runs it: the two files picked in slots A and B,
         /// the button clicked, the report handed back in HTMLLink. Field 0x10 of the samples counts
         /// the seconds per oil temperature class: 1200 s in class 1 in DIWA5.ecu, 1567 s in
-        /// DIWA5_2.ecu, a later read-out of the same unit.
+        /// DIWA5_2.ecu, a later read-out of the same unit. A pick cancelled in the file dialog
+        /// leaves slot A with its file.
         /// </summary>
         [Fact]
         public void DifferenceABReportNamesBothFilesWithTheirReadOutTimes()
@@ -86,6 +87,7 @@ namespace VALLAREX.Tests
                 {
                     Pick(window, 1, Sample("DIWA5.ecu"));
                     Pick(window, 2, Sample("DIWA5_2.ecu"));
+                    Pick(window, 1, null);
                     Member<Button>(window, "customButtonDiffAB").PerformClick();
                 }));
                 string folder = Path.GetDirectoryName(window.HTMLLink);

@@ -137,7 +137,8 @@ namespace VALLAREX.Tests
 
         /// <summary>
         /// Answers the next file dialog that opens over window as a user does: the file's name in
-        /// the dialog's editable name box, then the dialog's accept button.
+        /// the dialog's editable name box, then the dialog's accept button; without a file, the
+        /// dialog is closed (cancelled).
         /// </summary>
         internal static void AnswerNextFileDialog(Form window, string file)
         {
@@ -152,6 +153,11 @@ namespace VALLAREX.Tests
                 if (dialog == null)
                     return;
                 timer.Stop();
+                if (file == null)
+                {
+                    dialog.Close();
+                    return;
+                }//if
                 foreach (ComboBox box in Descendants(dialog).OfType<ComboBox>().Where(box => box.DropDownStyle == ComboBoxStyle.DropDown))
                     box.Text = file;
                 dialog.AcceptButton.PerformClick();
