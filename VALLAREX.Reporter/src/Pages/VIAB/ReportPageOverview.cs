@@ -375,9 +375,9 @@ namespace VALLAREX.Reporter.Pages.VIAB
             // All texts are looked up on every call, even though only one of them is returned.
             string ValDeleted = objXmlReader.GetLanguageNode("OverviewData", "ID_000027", "Deleted");
             string ValNotDeleted = objXmlReader.GetLanguageNode("OverviewData", "ID_000028", "Not Deleted");
-            string ValOK = objXmlReader.GetLanguageNode("OverviewData", "ID_000080", "OK");
-            string ValWarning = objXmlReader.GetLanguageNode("OverviewData", "ID_000081", "Warning");
-            string ValError = objXmlReader.GetLanguageNode("OverviewData", "ID_000082", "Error");
+            string ValOK = objXmlReader.GetLanguageNode("OverviewData", "ID_000090", "OK");
+            string ValWarning = objXmlReader.GetLanguageNode("OverviewData", "ID_000091", "Warning");
+            string ValError = objXmlReader.GetLanguageNode("OverviewData", "ID_000092", "Error");
             string ValChanges = objXmlReader.GetLanguageNode("OverviewData", "ID_000083", "Changes");
             string ValNoChanges = objXmlReader.GetLanguageNode("OverviewData", "ID_000084", "No Changes");
             // "n.a." is fixed and does not come from the language file.
